@@ -1,0 +1,6 @@
+namespace ValdaLor.Classes
+{
+    public class Language
+    {
+    }
+}

@@ -1,0 +1,425 @@
+using System;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using ValdaLor.Classes;
+using Database.Maintenance;
+
+
+namespace EasyAccPlusServer.Factor
+{
+    public partial class FactorListForm : ValdaLor.Forms.LocalForm
+    {
+        private string GetHeaderText()
+        {
+            var header = "";
+            switch (docType)
+            {
+                case DocTypes.SellFactor:
+                    header = header.Replace("%Docgoods%", "Dorgoods");
+                    header = header.Replace("%Banakcheck%", "DBankCheck");
+                    header = header.Replace("%Services%", "DSellServices");
+                    header = header.Replace("%Costumer%", "DCostumer");
+                    break;
+                case DocTypes.ReturnFactor:
+                    header = header.Replace("%Docgoods%", "DSellBackGoods");
+                    header = header.Replace("%BSellBankCheck%", "BSellBankCheck");
+                    header = header.Replace("%Sellfactor%", "Sellfactor");
+                    break;
+                case DocTypes.BackFactor:
+                    header = header.Replace("%Docgoods%", "DBuyBackGoods");
+                    header = header.Replace("%Buyfactor%", "Buyfactor");
+                    break;
+                case DocTypes.PreSellFactor:
+                    header = GetPreSellHeaderText();
+                    break;
+                case DocTypes.BuyFactor:
+                    break;
+            }
+
+            return header;
+        }
+
+        private string GetPreSellHeaderText()
+        {
+            var text = "";
+            switch (docType)
+            {
+                case DocTypes.SellFactor:
+                    text = text.Replace("%Sellfactor%", "Prepsellfactor");
+                    text = text.Replace("%PDocGoods%", "PDorgoods");
+                    break;
+                case DocTypes.ReturnFactor:
+                    text = text.Replace("%Sellfactor%", "Prepsellfactor");
+                    break;
+                case DocTypes.BackFactor:
+                    text = text.Replace("%Buyfactor%", "Prepbuyfactor");
+                    break;
+                case DocTypes.PreSellFactor:
+                    text = text.Replace("%Sellfactor%", "Prepsellfactor");
+                    text = text.Replace("%PDocGoods%", "");
+                    break;
+                case DocTypes.BuyFactor: break;
+            }
+            return text;
+        }
+
+        #region Events
+
+        private void UpdateButtonStates
+            (Object sender, EventArgs e)
+        {
+            if (FactorListView.SelectedItems.Count > 0)
+            {
+                int columnIndex = -1;
+                for (int i = 0; i < FactorListView.Columns.Count; i++)
+                {
+                    if (FactorListView.Columns[i].Text == "حمل" ||
+                        FactorListView.Columns[i].Text == "باربری")
+                    {
+                        columnIndex = i;
+                        break;
+                    }
+                }
+
+                FirstPageButton.Enabled = EditButton2.Enabled = DeleteButton.Enabled = AddButton2.Enabled = CancelButton.Enabled = true;
+                ExportButton2.Enabled = PreviousPageButton.Enabled = EditButton.Enabled = AddButton.Enabled = true;
+                PrintButton.Enabled = ExportButton.Enabled = ReportButton.Enabled = RefreshButton.Enabled = CloseButton.Enabled = true;
+                if (AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Factor ||
+                    AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Asset ||
+                    AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Taxpayer ||
+                    docType == DocTypes.PreSellFactor)
+                {
+                    RefreshButton.Enabled = false;
+                    return;
+                }
+
+                if (columnIndex >= 0)
+                {
+                    if (FactorListView.SelectedItems[0].SubItems[columnIndex].Text == "حمل" ||
+                        FactorListView.SelectedItems[0].SubItems[columnIndex].Text == "باربری")
+                    {
+                        RefreshButton.Enabled = false;
+                        return;
+                    }
+                }
+            }
+            else
+            {
+                FirstPageButton.Enabled = EditButton2.Enabled = DeleteButton.Enabled = AddButton2.Enabled = CancelButton.Enabled = false;
+                ExportButton2.Enabled = PreviousPageButton.Enabled = EditButton.Enabled = AddButton.Enabled = false;
+                PrintButton.Enabled = ExportButton.Enabled = ReportButton.Enabled = RefreshButton.Enabled = CloseButton.Enabled = false;
+            }
+        }
+
+        private void SortListView(Object sender,
+            ColumnClickEventArgs e)
+        {
+            if (FactorListView.ListViewItemSorter == null)
+            {
+                FactorListView.ListViewItemSorter = new ListViewItemComparer(e.Column);
+            }
+            else
+            {
+                ((ListViewItemComparer)FactorListView.ListViewItemSorter).UpdateComparer(e.Column);
+            }
+
+            FactorListView.Sort();
+        }
+
+        private void ReloadItems(Object sender, EventArgs e)
+        {
+            if (Utils.DisplayData.SearchCount > 0 && AllItems.Count > Utils.DisplayData.SearchCount)
+            {
+                return;
+            }
+
+            ApplyFilter();
+        }
+
+        private void ClearSearchAndReload(Object sender, EventArgs e)
+        {
+            SearchBox.Text = "";
+            LoadFactors();
+        }
+
+        private void AddItem(Object sender, EventArgs e)
+        {
+            if (!currentAccess.HasAccess(AccessRules.Add, true)) return;
+            Form AddNew;
+            switch (docType)
+            {
+                case DocTypes.BuyFactor:
+                    AddNew = new BuyAddForm(0, "docbuys");
+                    break;
+                case DocTypes.SellFactor:
+                    AddNew = new SellAddForm(0, "docsells");
+                    break;
+                case DocTypes.ReturnFactor:
+                    AddNew = new ReturnAddForm(0, "docreturn");
+                    break;
+                case DocTypes.PreSellFactor:
+                    AddNew = new PreSellAddForm(0, "prepdocsell");
+                    break;
+                default:
+                    AddNew = new BackAddForm(0, "docbacks");
+                    break;
+            }
+
+            if (AddNew.ShowDialog() == DialogResult.OK)
+            {
+                LoadFactors();
+            }
+        }
+
+        private void EditItem(Object sender, EventArgs e)
+        {
+            if (!currentAccess.HasAccess(AccessRules.Edit, true)) return;
+            int FactorId = (int)FactorListView.SelectedItems[0].Tag;
+            Form AddNew;
+            switch (docType)
+            {
+                case DocTypes.BuyFactor:
+                    AddNew = new BuyAddForm(FactorId, "docbuys");
+                    break;
+                case DocTypes.SellFactor:
+                    AddNew = new SellAddForm(FactorId, "docsells");
+                    break;
+                case DocTypes.ReturnFactor:
+                    AddNew = new ReturnAddForm(FactorId, "docreturn");
+                    break;
+                case DocTypes.PreSellFactor:
+                    AddNew = new PreSellAddForm(FactorId, "prepdocsell");
+                    break;
+                default:
+                    AddNew = new BackAddForm(FactorId, "docbacks");
+                    break;
+            }
+
+            if (AddNew.ShowDialog() == DialogResult.OK)
+            {
+                LoadFactors();
+            }
+        }
+
+        private void DeleteItems(Object sender, EventArgs e)
+        {
+            if (!currentAccess.HasAccess(AccessRules.Delete, true)) return;
+            if (MessageBoxFa.Show("از حذف مورد انتخاب شده مطمئن میباشید؟",
+                "حذف",
+                MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) ==
+                MBFDialogResult.Yes)
+            {
+                Utils.OpenConnection();
+                for (int i = 0; i < FactorListView.SelectedItems.Count; i++)
+                {
+                    int DocId = (int)FactorListView.SelectedItems[i].Tag;
+
+                    if (AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Factor &&
+                        AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Taxpayer &&
+                        docType != DocTypes.PreSellFactor)
+                    {
+                        if (Finance.FinanceDelete(DocumentNo, DocId) == 0)
+                        {
+                            var RemQuery = new OleDbCommand("SELECT Reminder FROM " + DocumentNo +
+                                                            " WHERE " + DocumentNo +
+                                                            "Id=?",
+                                DatabaseHelper.MainConnection);
+                            RemQuery.Parameters.AddWithValue("", DocId);
+                            var RemCmd = RemQuery.ExecuteReader();
+
+                            RemCmd.Read();
+                            int RemId = int.Parse(RemCmd["Reminder"].ToString());
+                            var RemDate = DateTime.Parse(RemCmd[DocumentNo + "date"].ToString());
+                            double TotalPrice = double.Parse(RemCmd[DocumentNo + "total"].ToString());
+                            int Reminder = int.Parse(RemCmd[DocumentNo + "reminder"].ToString());
+
+                            RemCmd.Close();
+                            if (Reminder != 0)
+                            {
+                                var BankName = Finance.GetFinanceFactor(DocumentNo);
+                                var RemoveRem = new OleDbCommand("DELETE FROM " +
+                                                                 BankName + " WHERE forgien=? AND " + BankName +
+                                                                 "date=? AND " + BankName + "value=?",
+                                    DatabaseHelper.MainConnection);
+
+                                RemoveRem.Parameters.AddWithValue("", RemId);
+                                RemoveRem.Parameters.AddWithValue("", RemDate);
+                                RemoveRem.Parameters.AddWithValue("", TotalPrice);
+
+
+                                RemoveRem.ExecuteNonQuery();
+                            }
+                        }
+                    }
+
+                    ExportDocument(DocId);
+
+                    DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + DocumentNo + " WHERE " + DocumentNo + "Id=" + DocId);
+                    DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + DocumentNo + "goods WHERE " + DocumentNo + "Id=" + DocId);
+
+                    if (AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Factor)
+                    {
+                        if (docType == DocTypes.SellFactor)
+                        {
+                            DatabaseHelper.ExecuteNonQuery2("dshhnzi.DocHeaderId=" + DocId);
+                        }
+                        else if (docType == DocTypes.BackFactor)
+                        {
+                            DatabaseHelper.ExecuteNonQuery2("DocJoz.DocHeaderId=" + DocId);
+                        }
+                    }
+                }
+
+                DatabaseHelper.MainConnection.Close();
+                LoadFactors();
+            }
+        }
+
+        private void PrintFactor(object sender, EventArgs e)
+        {
+            new FactorPrintForm((int)FactorListView.SelectedItems[0].Tag, 1, docType).ShowDialog();
+        }
+
+        private void ApplyPeriodDates(object sender, EventArgs e)
+        {
+            if (periodComboBox.SelectedIndex > 0)
+            {
+                DateTime? FDate = DateTime.Today;
+                DateTime? SDate = DateTime.Today;
+                Utils.SetDates(periodComboBox.SelectedIndex, ref FDate,
+                    ref SDate);
+                StartDatePicker.Value = FDate;
+                EndDatePicker.Value = SDate;
+            }
+        }
+
+        private void PrintFactorCopy(Object sender, EventArgs e)
+        {
+            new FactorPrintForm((int)FactorListView.SelectedItems[0].Tag, 2, docType).ShowDialog();
+        }
+
+        private void OpenPrintSettings(object sender, EventArgs e)
+        {
+            new EasyAccPlusServer.Setting.PrintSettingForm().ShowDialog();
+        }
+
+        private void HandleShortcutKeys(Object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F5)
+            {
+                SearchBox.Text = "";
+                LoadFactors();
+            }
+            else
+            {
+                if (e.Control)
+                {
+                    switch (e.KeyCode)
+                    {
+                        case Keys.N:
+                            AddItem(sender, e);
+                            break;
+                    }
+                }
+
+                if (e.Control && e.KeyCode == Keys.S && printSettingsButton.Enabled)
+                {
+                    OpenPrintSettings(sender, e);
+                    return;
+                }
+
+                if (e.Control && e.KeyCode == Keys.F)
+                {
+                    SearchBox.Focus();
+                }
+            }
+
+
+            if (FactorListView.SelectedItems.Count > 0)
+            {
+                if (e.Control)
+                {
+                    switch (e.KeyCode)
+                    {
+                        case Keys.E:
+                            EditItem(sender, e);
+                            return;
+                        case Keys.D:
+                            DeleteItems(sender, e);
+                            return;
+                        case Keys.P:
+                            PrintFactor(sender, e);
+                            return;
+                        case Keys.Q:
+                            PrintFactorCopy(sender, e);
+                            return;
+                        case Keys.R:
+                            PrintFactorClick(sender, e);
+                            return;
+                        case Keys.O:
+                            if (AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Factor &&
+                                AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Taxpayer)
+                            {
+                                PrintDocClick(sender, e);
+                                return;
+                            }
+
+                            break;
+                        case Keys.C:
+                            AddFactorClick(sender, e);
+                            return;
+                        case Keys.M:
+                            SendSmsClick(sender, e);
+                            return;
+                        case Keys.T:
+                            if (docType == DocTypes.PreSellFactor)
+                            {
+                                DeleteFactorClick(sender, e);
+                                return;
+                            }
+
+                            if (AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.AccountingPlus ||
+                                AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.AS)
+                            {
+                                EditSelectedFactor(sender, e);
+                                return;
+                            }
+
+                            break;
+                        case Keys.G:
+                            if (docType == DocTypes.SellFactor)
+                            {
+                                PrintSelected(sender, e);
+                                return;
+                            }
+
+                            break;
+                        case Keys.V:
+                            if (CloseButton.Visible)
+                            {
+                                if (docType == DocTypes.SellFactor)
+                                {
+                                    OpenProfitReport(sender, e);
+                                    return;
+                                }
+                            }
+
+                            break;
+                        case Keys.Y:
+                            if (docType != DocTypes.PreSellFactor)
+                            {
+                                OpenFinancialRecord(sender, e);
+                                return;
+                            }
+
+                            break;
+                    }
+                }
+            }
+        }
+
+        #endregion
+    }
+}

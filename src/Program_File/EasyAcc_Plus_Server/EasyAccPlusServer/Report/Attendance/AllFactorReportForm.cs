@@ -1,0 +1,87 @@
+#region
+
+using System;
+using System.Windows.Forms;
+using EasyExcel.Component;
+using EasyExcel.Library;
+using EasyExcel.Library.EasyExcelStyle.Table;
+using EasyExcel.Library.ExportExcel;
+using EasyExcel.Library.FormatStyle;
+using EasyExcel.Library.HtmlComponent;
+using EasyExcel.Library.PrintComponent;
+using EasyExcel.Object;
+using ValdaLor.DateTimeConvertor;
+using ValdaLor.DateTimeConvertor.Classes;
+using ValdaLor.Forms;
+using ValdaLor.MaskedTextBox;
+using ValdaLor.MdiTabStrip;
+using EasyAccSOAP.Config;
+using EasyAccSOAP.Functions;
+using EasyAccSOAP.Helpers;
+using EasyAccSOAP.SQL;
+using EasyAccSOAP.Reader;
+using EasyAccPlusServer;
+
+#endregion
+
+
+namespace EasyAccPlusServer.Report
+{
+    public partial class AllFactorReportForm : LocalForm
+    {
+        private class AccountRecord
+        {
+            public int Code;
+            public string Label;
+
+            public override string ToString()
+            {
+                return Label;
+            }
+        }
+
+        private struct FactorItem
+        {
+            public int Index;
+            public string Title;
+            public int Rank;
+            public string Note;
+
+            public override string ToString()
+            {
+                return Title;
+            }
+        }
+
+        private struct FactorReportRow
+        {
+            public DateTime StartDate;
+            public DateTime EndDate;
+            public string Department;
+            public string Category;
+            public string FactorName;
+            public string Unit;
+            public DateTime ReportDate;
+            public string Code;
+            public string Owner;
+            public string Location;
+            public string Supplier;
+            public string Grade;
+            public string Remarks;
+            public string Status;
+            public string Reviewer;
+            public string Approver;
+            public double Weight;
+            public double Minimum;
+            public double Maximum;
+            public string Comment;
+            public double Actual;
+            public double Target;
+            public double Variance;
+            public double Ratio;
+            public double Score;
+            public string Tag;
+            public string Signature;
+        }
+    }
+}
