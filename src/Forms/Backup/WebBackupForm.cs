@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EasyAccPlusServer.Backup;
+
+// An empty window for now: MainForm opens it; a later issue makes it work.
+public class WebBackupForm : Form
+{
+    public WebBackupForm()
+    {
+        Text = "پشتیبان‌گیری اینترنتی";
+        RightToLeft = RightToLeft.Yes;
+        RightToLeftLayout = true;
+        Size = new Size(450, 300);
+    }
+}

@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EasyAccPlusServer.Framework;
+
+// An empty window for now: MainForm opens it; a later issue makes it work.
+public class PersonListForm : Form
+{
+    public PersonListForm()
+    {
+        Text = "فهرست اشخاص";
+        RightToLeft = RightToLeft.Yes;
+        RightToLeftLayout = true;
+        Size = new Size(800, 500);
+    }
+}

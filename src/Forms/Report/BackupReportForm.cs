@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EasyAccPlusServer.Report;
+
+// An empty window for now: MainForm opens it; a later issue makes it work.
+public class BackupReportForm : Form
+{
+    public BackupReportForm()
+    {
+        Text = "گزارش پشتیبان‌گیری‌ها";
+        RightToLeft = RightToLeft.Yes;
+        RightToLeftLayout = true;
+        Size = new Size(800, 500);
+    }
+}

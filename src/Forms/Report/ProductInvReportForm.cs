@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EasyAccPlusServer.Report;
+
+// An empty window for now: MainForm opens it; a later issue makes it work.
+public class ProductInvReportForm : Form
+{
+    public ProductInvReportForm()
+    {
+        Text = "گزارش موجودی کالا";
+        RightToLeft = RightToLeft.Yes;
+        RightToLeftLayout = true;
+        Size = new Size(800, 500);
+    }
+}

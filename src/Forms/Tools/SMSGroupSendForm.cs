@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EasyAccPlusServer.Tools;
+
+// An empty window for now: MainForm opens it; a later issue makes it work.
+public class SMSGroupSendForm : Form
+{
+    public SMSGroupSendForm()
+    {
+        Text = "ارسال گروهی پیامک";
+        RightToLeft = RightToLeft.Yes;
+        RightToLeftLayout = true;
+        Size = new Size(450, 300);
+    }
+}

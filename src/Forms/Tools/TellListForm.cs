@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EasyAccPlusServer.Tools;
+
+// An empty window for now: MainForm opens it; a later issue makes it work.
+public class TellListForm : Form
+{
+    public TellListForm()
+    {
+        Text = "دفترچه تلفن";
+        RightToLeft = RightToLeft.Yes;
+        RightToLeftLayout = true;
+        Size = new Size(800, 500);
+    }
+}
