@@ -1,0 +1,9 @@
+namespace ValdaLor.AnalogClock
+{
+    // A dial marker's shape.
+    public enum MarkerStyle
+    {
+        Line,
+        Rectangle
+    }
+}

@@ -1,0 +1,8 @@
+namespace ValdaLor.AnalogClock
+{
+    // How a dial marker's edges are smoothed.
+    public enum SmoothMode
+    {
+        AntiAlias
+    }
+}
