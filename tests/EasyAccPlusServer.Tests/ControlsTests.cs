@@ -15,6 +15,21 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
+        public void DatePickerTakesATypedPersianDateShowsItsValueInPersianAndEmptyTextIsNoDate()
+        {
+            var picker = new ValdaLor.ToolStripEasyDateTime { UsePersianFormat = true };
+            TextBox box = picker.Control.Controls.OfType<TextBox>().Single();
+            box.Text = "۱۴۰۳/۱۲/۳۰";
+            Assert.Equal(new DateTime(2025, 3, 20), picker.Value);
+
+            picker.Value = new DateTime(2024, 3, 20, 15, 30, 0);
+            Assert.Equal("1403/01/01", box.Text);
+
+            box.Text = "";
+            Assert.Null(picker.Value);
+        }
+
+        [Fact]
         public void MdiTabStripHasATabPerChildWindowThatActivatesItAndGoesWhenItCloses()
         {
             using (Form main = new Form())

@@ -53,6 +53,7 @@ namespace ValdaLor.AnalogClock
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             using (Pen pen = new Pen(ForeColor, rim))
                 g.DrawEllipse(pen, centre.X - radius, centre.Y - radius, 2 * radius, 2 * radius);
+            radius -= rim / 2;
             foreach (Marker marker in SmallMarkers)
                 marker.Paint(g, centre, radius);
             foreach (Marker marker in BigMarkers)

@@ -112,15 +112,16 @@ namespace ValdaLor.Controls
             string text = matches.GetItemText(matches.Items[e.Index]);
             Match match = Find(text);
             TextFormatFlags flags = TextFormatFlags.NoPadding | TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter;
-            bool rtl = matches.RightToLeft == RightToLeft.Yes;
-            if (rtl)
+            if (matches.RightToLeft == RightToLeft.Yes)
                 flags |= TextFormatFlags.Right | TextFormatFlags.RightToLeft;
+            Func<string, int> width = part => TextRenderer.MeasureText(e.Graphics, part, e.Font, Size.Empty, flags).Width;
             if (match.Length > 0)
             {
-                int before = TextRenderer.MeasureText(e.Graphics, text.Substring(0, match.Index), e.Font, Size.Empty, flags).Width;
-                int width = TextRenderer.MeasureText(e.Graphics, match.Value, e.Font, Size.Empty, flags).Width;
-                int x = rtl ? e.Bounds.Right - before - width : e.Bounds.Left + before;
-                e.Graphics.FillRectangle(Brushes.Gold, x, e.Bounds.Top, width, e.Bounds.Height);
+                int full = width(text), before = width(text.Substring(0, match.Index)), length = width(match.Value);
+                int left = (flags & TextFormatFlags.Right) != 0 ? e.Bounds.Right - full : e.Bounds.Left;
+                // Persian text runs from the right, so its match stands that far from the text's right end.
+                int x = Regex.IsMatch(text, @"\p{IsArabic}") ? left + full - before - length : left + before;
+                e.Graphics.FillRectangle(Brushes.Gold, x, e.Bounds.Top, length, e.Bounds.Height);
             }
             TextRenderer.DrawText(e.Graphics, text, e.Font, e.Bounds, e.ForeColor, flags);
         }
