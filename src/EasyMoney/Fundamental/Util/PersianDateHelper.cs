@@ -3,7 +3,7 @@ using System.Globalization;
 
 namespace PersianDateUtilities
 {
-    class PersianDateHelper
+    public class PersianDateHelper
     {
         public static string FormatLongPersianDate(DateTime date)
         {
@@ -848,7 +848,7 @@ namespace PersianDateUtilities
             return result;
         }
 
-        public static string AmountToWords(double amount)
+        public static string FormatAmount(double amount)
         {
             amount = (long)Math.Round(amount);
 
