@@ -102,7 +102,7 @@ namespace ValdaLor.Classes
         public static double Convert(double value, UnitConverter fromUnit, UnitConverter toUnit)
         {
             double result;
-            if (fromUnit.Group.Name == "دما")
+            if (fromUnit.Group == UnitGroup.UnitGroups[6])
             {
                 result = ConvertTemperature(value, fromUnit.UnitName, toUnit.UnitName);
             }
@@ -227,7 +227,7 @@ namespace ValdaLor.Classes
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Micrometer", "میکرومتر", "μm", 0.000001));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Nanometer", "نانومتر", "nm", 1E-09));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Picometer", "پیکومتر", "pm", 1E-12));
-            list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Ångström", "آنگستروم", "Å", 1E-06));
+            list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Ångström", "آنگستروم", "Å", 1E-10));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Mile", "مایل", "mi", 1609.344));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Yard", "یارد", "yd", 0.9144));
             list.Add(new UnitConverter(UnitGroup.UnitGroups[0], "Foot", "فوت", "ft", 0.3048));
@@ -258,7 +258,7 @@ namespace ValdaLor.Classes
             list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Acre", "آکر", "ac", 4046.8564224));
             list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Square Mile", "مایل مربع", "mi²", 2589988.110336));
             list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Square Yard", "یارد مربع", "yd²", 0.83612736));
-            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Circular Inch", "اینچ دایره‌ای", "circ", 0.09290304));
+            list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Circular Inch", "اینچ دایره‌ای", "circ", 0.00050670748));
             list3.Add(new UnitConverter(UnitGroup.UnitGroups[2], "Square inch", "اینچ مربع", "in²", 0.00064516));
             array4[num3] = list3;
             List<UnitConverter>[] array5 = array;
@@ -267,8 +267,8 @@ namespace ValdaLor.Classes
             list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Cubic Meter", "متر مکعب", "m³", 1.0));
             list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Liter", "لیتر", "L", 0.001));
             list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Milliliter", "میلی‌لیتر", "ml", 1E-06));
-            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Cubic Centimeter", "سانتیمتر مکعب", "cm³", 0.00378541));
-            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Cubic Millimeter", "میلیمتر مکعب", "mm³", 1E-06));
+            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Cubic Centimeter", "سانتیمتر مکعب", "cm³", 1E-06));
+            list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], "Cubic Millimeter", "میلیمتر مکعب", "mm³", 1E-09));
             list4.Add(new UnitConverter(UnitGroup.UnitGroups[3], StringTable2.StringTable.Lookup2(518126), StringTable2.StringTable.Lookup2(518134), StringTable2.StringTable.Lookup2(518148), 1E-06));
             array5[num4] = list4;
             List<UnitConverter>[] array6 = array;
@@ -286,14 +286,14 @@ namespace ValdaLor.Classes
             int num6 = 5;
             List<UnitConverter> list6 = new List<UnitConverter>();
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Pascal", "پاسکال", "Pa", 1.0));
-            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Kilopascal", "کیلوپاسکال", "kPa", 100000.0));
+            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Kilopascal", "کیلوپاسکال", "kPa", 1000.0));
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Millibar", "میلی بار", "mbar", 100.0));
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Psi", "psi", "psi", 6894.7572931));
-            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Torr", "تور", "Torr", 1000000000.0));
-            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Millimeter of mercury", "میلی متر جیوه", "mmHg", 1000000.0));
-            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Bar", "بار", "bar", 1000.0));
+            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Torr", "تور", "Torr", 133.32236842));
+            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Millimeter of mercury", "میلی متر جیوه", "mmHg", 133.32238742));
+            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Bar", "بار", "bar", 100000.0));
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Atmosphere", "جو", "atm", 101325.0));
-            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Inch of Mercury", "اینچ جیوه", "inHg", 133.32238742));
+            list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Inch of Mercury", "اینچ جیوه", "inHg", 3386.38864));
             list6.Add(new UnitConverter(UnitGroup.UnitGroups[5], "Millimeter of Mercury", "میلی متر جیوه", "mmHg", 133.32236842));
             array7[num6] = list6;
             List<UnitConverter>[] array8 = array;
