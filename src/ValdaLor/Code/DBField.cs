@@ -1,0 +1,8 @@
+namespace ValdaLor.Code
+{
+    public class DBField
+    {
+        public int SubID { get; set; }
+        public string SubName { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+namespace ValdaLor.Code
+{
+    public enum DocTypes
+    {
+        None,
+        Factor,
+        BuyFactor,
+        SellFactor,
+        PreSellFactor,
+        ReturnFactor,
+        BackFactor,
+        Enter,
+        Exit,
+        InBack,
+        OutBack,
+        Received,
+        Pay,
+        Fund,
+        Harvest,
+        Income,
+        Cost,
+        Wage,
+        Creditor,
+        Debtor,
+        BuyCheck,
+        SellCheck,
+        Transfer,
+        Dealing,
+        Loan,
+        LoanDetail,
+        Salary
+    }
+}
