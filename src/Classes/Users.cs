@@ -6,7 +6,7 @@ using Database.Maintenance;
 
 namespace ValdaLor.Classes
 {
-    public class User : ValdaLor.Entities.IEntity
+    public class User : ValdaLor.Code.IEntity
     {
         public static User CurrentUser = new User();
 
@@ -132,6 +132,11 @@ namespace ValdaLor.Classes
             return this.Name;
         }
 
+        public bool Search(string text)
+        {
+            return this.Name.Contains(text);
+        }
+
         public static List<User> GetList()
         {
             return GetList(false);
@@ -213,7 +218,7 @@ namespace ValdaLor.Classes
         {
             List<ValdaLor.Code.DBQueryField> queryFields = GetDBQueryFields(item, false);
             queryFields.Add(new ValdaLor.Code.DBQueryField("Visible", 1, ValdaLor.Code.DBDataType.Integer));
-            int id = DatabaseHelper.InsertRecord(queryFields, "tbl_Users");
+            int id = DatabaseHelper.InsertWithNextId(queryFields, "tbl_Users");
             UserAccess.InsertGroup(item.AccessList, id);
             return id;
         }

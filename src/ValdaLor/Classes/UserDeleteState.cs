@@ -1,0 +1,8 @@
+namespace ValdaLor.Classes
+{
+    public enum UserDeleteState
+    {
+        OK,
+        IDError
+    }
+}
