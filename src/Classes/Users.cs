@@ -132,11 +132,6 @@ namespace ValdaLor.Classes
             return this.Name;
         }
 
-        public bool Search(string text)
-        {
-            return this.Name.Contains(text);
-        }
-
         public static List<User> GetList()
         {
             return GetList(false);

@@ -67,10 +67,5 @@ namespace ValdaLor.Code
         /// </summary>
         string Name { set; get; }
 
-        /// <summary>
-        /// 用于搜索
-        /// </summary>
-        bool Search(string text);
-
     }
 }
