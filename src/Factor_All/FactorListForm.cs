@@ -221,7 +221,7 @@ namespace EasyAccPlusServer.Factor
 			List<CustomShow> list = CustomShow.GetList(Text);
 			for (int num = FactorListView.Columns.Count - 1; num >= 0; num--)
 			{
-				if (list.FindIndex((CustomShow x) => x.Title == FactorListView.Columns[num].Text) >= 0)
+				if (list.FindIndex((CustomShow x) => x.ColumnNameFa == FactorListView.Columns[num].Text) >= 0)
 				{
 					FactorListView.Columns.RemoveAt(num);
 				}

@@ -16,7 +16,7 @@ using EasyAccPlusServer.Properties;
 using Database.Maintenance;
 using ReceiptPrinting;
 using PersianDateUtilities;
-using DisplayData = ValdaLor.Code.Utils.DisplayData;
+using static ValdaLor.Code.Utils;
 
 namespace EasyAccPlusServer.Factor
 {

@@ -209,22 +209,22 @@ namespace ValdaLor.Classes
 		}
 		public static string GetFinanceFactor(string factorType)
 		{
-			if (factorType == "Invoice" || factorType == "Deposit") {
+			if (factorType == "Sell" || factorType == "Return") {
 				return "OrderFinance";
-			} else if (factorType == "BuyInvoice" || factorType == "OrderInvoice") {
+			} else if (factorType == "Buy" || factorType == "Back") {
 				return "BuyFinance";
 			}
 			return "";
 		}
 		public static int GetFactorType(string factorType)
 		{
-			if (factorType == "Invoice") {
+			if (factorType == "Sell") {
 				return 1;
-			} else if (factorType == "BuyInvoice") {
+			} else if (factorType == "Buy") {
 				return 2;
-			} else if (factorType == "Deposit") {
+			} else if (factorType == "Return") {
 				return 3;
-			} else if (factorType == "OrderInvoice") {
+			} else if (factorType == "Back") {
 				return 4;
 			}
 			return -1;

@@ -13,7 +13,7 @@ namespace EasyAccPlusServer.Factor
     {
         private string GetHeaderText()
         {
-            var header = "";
+            var header = GetPreSellHeaderText();
             switch (docType)
             {
                 case DocTypes.SellFactor:
@@ -43,7 +43,7 @@ namespace EasyAccPlusServer.Factor
 
         private string GetPreSellHeaderText()
         {
-            var text = "";
+            var text = "* FROM (SELECT %T%.*, %T%ID AS ID, %T%ID AS DocumentNumber, %T%Number AS FactorNumber, %T%Date AS [Date], %T%Date AS [Factors.Date], %T%Date AS FactorDate, %T%Discount AS FactorDiscount, %T%Tax AS FactorTax, %T%Total AS FactorTotal, %T%Desc AS FactorDesc, %T%Discount AS Fee, %T%Tax AS ReFee, %T%Total AS Total, %T%Star AS HasFile, iif(Sent, '1', '') AS StoreNumber, iif(G.Price IS NULL, 0, G.Price) AS GoodsTotalPrice, iif(G.Price IS NULL, 0, G.Price) AS RTotal, iif(G.Discount IS NULL, 0, G.Discount) AS GoodsTotalDiscount, iif(G.Discount IS NULL, 0, G.Discount) AS RialFee, iif(G.Tax IS NULL, 0, G.Tax) AS GoodsTotalTax, iif(G.Tax IS NULL, 0, G.Tax) AS RReFee, iif(G.Price IS NULL, 0, G.Price - G.Discount + G.Tax) AS NetAmount FROM %T% LEFT JOIN (SELECT %T%ID AS GoodsID, SUM(Quantity * Price) AS Price, SUM(Discount) AS Discount, SUM(Tax) AS Tax FROM %T%goods GROUP BY %T%ID) AS G ON %T%.%T%ID = G.GoodsID WHERE %T%Pre = %P%) AS Factors WHERE".Replace("%T%", DocumentNo).Replace("%P%", (docType == DocTypes.PreSellFactor).ToString());
             switch (docType)
             {
                 case DocTypes.SellFactor:

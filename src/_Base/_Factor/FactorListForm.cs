@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Forms;
-using EasyAccPlusServer.Share;
-using PcPosClassLibrary;
 using System.Collections.Generic;
 using ValdaLor;
 
@@ -22,7 +20,6 @@ namespace EasyAccPlusServer.Factor
         DocTypes docType = DocTypes.Factor;
         List<SMSMessage> pendingMessages = new List<SMSMessage>();
 
-        private System.ComponentModel.IContainer components;
         private ColumnHeader colBuyerName;
         private StatusStrip statusBar;
         private ToolStripStatusLabel statusRecordCount;
@@ -33,10 +30,10 @@ namespace EasyAccPlusServer.Factor
         private ToolStrip mainToolbar;
         private ToolStripLabel toolbarTitleLabel;
         private ToolStripButton printButton;
-        private ColumnHeader colDetails;
+        private ColumnHeader colFactorDate;
         private ColumnHeader colStatus;
         private ToolStrip FilterStrip;
-        private ToolStripButton NextPageButton;
+        private ToolStripButton NewFactorButton;
         private ToolStripButton EditButton2;
         private ToolStripButton FirstPageButton;
         private ListView FactorListView;

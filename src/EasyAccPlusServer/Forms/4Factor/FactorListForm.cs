@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using ValdaLor.EasyExcel;
 using AppState;
 using StringTable2;
 using Database.Maintenance;
@@ -166,7 +165,7 @@ namespace EasyAccPlusServer.Factor
                         }
                         else
                         {
-                            item[i++] = GetCommitmentText(GetSellFactorsList["ID"].ToString());
+                            item[i++] = GetCommitmentText(GetSellFactorsList["FactorCommitment"].ToString());
                         }
                     }
                     else if (temp == StringTable.Lookup2(unchecked(-(634888021)) ^ -635401719))
@@ -199,7 +198,7 @@ namespace EasyAccPlusServer.Factor
                 }
                 AllItems.Add(tempListItem);
                 FactorListView.Items.Add(tempListItem);
-                TotalAmount += double.Parse(GetSellFactorsList["Fee"].ToString());
+                TotalAmount += double.Parse(GetSellFactorsList["Total"].ToString());
             }
             GetSellFactorsList.Close();
             DatabaseHelper.MainConnection.Close();

@@ -1,11 +1,8 @@
 using ValdaLor;
 using ValdaLor.Code;
 using ValdaLor;
-using ValdaLor.Dal;
 using ValdaLor.Forms;
-using ValdaLor.Tools;
 using ValdaLor.Classes;
-using ValdaLor.Management;
 using Database.Maintenance;
 namespace EasyAccPlusServer.Factor
 {
