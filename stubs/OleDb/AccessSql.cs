@@ -1,0 +1,62 @@
+// Part of the OleDb stand-in: the one place where the Access SQL that the program sends is made readable
+// for SQLite, and where values are put in the form the SQLite file keeps. Only what the program's SQL uses:
+// "SELECT TOP n", #date# literals, Now(), and parameter markers (?, @name, #name#) bound by position.
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace System.Data.OleDb
+{
+    internal static class AccessSql
+    {
+        // Dates are kept as text in this one form, so that they compare and sort as dates.
+        internal const string DateFormat = "yyyy-MM-dd HH:mm:ss";
+
+        private static readonly Regex Top = new Regex(@"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
+        private static readonly Regex Marker = new Regex(@"#([^#]*)#|@\w+|\?|\bNow\(\)", RegexOptions.IgnoreCase);
+
+        internal static string Translate(string sql)
+        {
+            string limit = "";
+            Match top = Top.Match(sql);
+            if (top.Success)
+            {
+                limit = " LIMIT " + top.Groups[1].Value;
+                sql = "SELECT " + sql.Substring(top.Length);
+            }
+            // Outside 'quoted' text: markers become ?, #date# literals 'yyyy-MM-dd HH:mm:ss', Now() the local time.
+            StringBuilder result = new StringBuilder();
+            string[] parts = sql.Split('\'');
+            for (int i = 0; i < parts.Length; i++)
+            {
+                if (i > 0)
+                    result.Append('\'');
+                result.Append(i % 2 == 1 ? parts[i] : Marker.Replace(parts[i], Replace));
+            }
+            return result.Append(limit).ToString();
+        }
+
+        private static string Replace(Match match)
+        {
+            if (match.Value.StartsWith("#"))
+            {
+                string inside = match.Groups[1].Value.Trim();
+                if (Regex.IsMatch(inside, @"^[A-Za-z_]\w*$"))
+                    return "?";
+                return "'" + DateTime.Parse(inside, CultureInfo.InvariantCulture).ToString(DateFormat, CultureInfo.InvariantCulture) + "'";
+            }
+            if (match.Value.EndsWith(")"))
+                return "datetime('now', 'localtime')";
+            return "?";
+        }
+
+        internal static object Bindable(object value)
+        {
+            if (value is DateTime date)
+                return date.ToString(DateFormat, CultureInfo.InvariantCulture);
+            if (value is bool flag)
+                return flag ? 1 : 0;
+            return value;
+        }
+    }
+}
