@@ -10,9 +10,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using EasyAccPlusServer.Backup;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
-using ValdaLor.Code.SMS;
+using static ValdaLor.Code.SMS;
 using ValdaLor.Controls;
 
 internal partial class DatabaseHelper
@@ -699,6 +699,8 @@ internal partial class DatabaseHelper
 	public static bool ValidateDatabaseAccess()
 	{
 		string text = AppState.ProgramSettings.AppDirectory + StringTable2.StringTable.Lookup2(16452) + AppState.ProgramSettings.LookupTextFive + StringTable2.StringTable.Lookup2(19912);
+		if (!File.Exists(text))
+			CreateDatabase();
 		if (!File.Exists(text))
 		{
 			MessageBoxFa.Show(StringTable2.StringTable.Lookup2(440048) + text, StringTable2.StringTable.Lookup2(1780), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);

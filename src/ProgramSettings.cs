@@ -2,7 +2,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using ValdaLor.Classes;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using Database.Maintenance;
 using StringTable2;
 

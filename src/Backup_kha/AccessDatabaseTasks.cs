@@ -3,7 +3,6 @@ namespace App.Lookup
 	using ValdaLor.Classes;
 	using ValdaLor.Code;
 	using ValdaLor.Entities;
-	using ValdaLor.Enums;
 	using App.Items;
 	using App.Categories;
 	using Database.Maintenance;
@@ -68,6 +67,7 @@ namespace App.Lookup
 
 		private class AccessFormRow
 		{
+			public int Id;
 			public int PageNumber;
 			public int PageSize;
 			public int TotalCount;

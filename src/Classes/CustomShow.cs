@@ -52,6 +52,11 @@ namespace ValdaLor.Classes
             set { _ColumnNameFa = value; }
         }
 
+        public string Title
+        {
+            get { return ColumnNameFa; }
+        }
+
         public DateTime RegTime
         {
             get { return _RegTime; }

@@ -10,7 +10,7 @@ namespace App.Lookup
         {
             int index = Array.FindIndex(UserAccess.AccessForms, delegate (AccessForm af)
            {
-               String afn = af.Text.Trim();
+               String afn = af.Name.Trim();
                return afn.ToLower().Equals(a.ToLower());
            });
 

@@ -2,7 +2,6 @@
 // for SQLite, and where values are put in the form the SQLite file keeps. Only what the program's SQL uses:
 // "SELECT TOP n", #date# literals, Now(), and parameter markers (?, @name, #name#) bound by position.
 using System.Globalization;
-using System.Text;
 using System.Text.RegularExpressions;
 
 namespace System.Data.OleDb
@@ -13,7 +12,8 @@ namespace System.Data.OleDb
         internal const string DateFormat = "yyyy-MM-dd HH:mm:ss";
 
         private static readonly Regex Top = new Regex(@"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
-        private static readonly Regex Marker = new Regex(@"#([^#]*)#|@\w+|\?|\bNow\(\)", RegexOptions.IgnoreCase);
+        // 'quoted text' and -- comments are matched first, to be left as they are.
+        private static readonly Regex Marker = new Regex(@"'(?:[^']|'')*'|--[^\n]*|#([^#\r\n]*)#|@\w+|\?|\bNow\(\)", RegexOptions.IgnoreCase);
 
         internal static string Translate(string sql)
         {
@@ -24,28 +24,26 @@ namespace System.Data.OleDb
                 limit = " LIMIT " + top.Groups[1].Value;
                 sql = "SELECT " + sql.Substring(top.Length);
             }
-            // Outside 'quoted' text: markers become ?, #date# literals 'yyyy-MM-dd HH:mm:ss', Now() the local time.
-            StringBuilder result = new StringBuilder();
-            string[] parts = sql.Split('\'');
-            for (int i = 0; i < parts.Length; i++)
-            {
-                if (i > 0)
-                    result.Append('\'');
-                result.Append(i % 2 == 1 ? parts[i] : Marker.Replace(parts[i], Replace));
-            }
-            return result.Append(limit).ToString();
+            return Marker.Replace(sql, Replace) + limit;
         }
 
+        // Markers become ?, #date# literals 'yyyy-MM-dd HH:mm:ss', Now() the local time.
         private static string Replace(Match match)
         {
-            if (match.Value.StartsWith("#"))
+            string text = match.Value;
+            if (text.StartsWith("'") || text.StartsWith("--"))
+                return text;
+            if (text.StartsWith("#"))
             {
                 string inside = match.Groups[1].Value.Trim();
                 if (Regex.IsMatch(inside, @"^[A-Za-z_]\w*$"))
                     return "?";
-                return "'" + DateTime.Parse(inside, CultureInfo.InvariantCulture).ToString(DateFormat, CultureInfo.InvariantCulture) + "'";
+                DateTime date;
+                if (DateTime.TryParse(inside, CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                    return "'" + date.ToString(DateFormat, CultureInfo.InvariantCulture) + "'";
+                return text;
             }
-            if (match.Value.EndsWith(")"))
+            if (text.EndsWith(")"))
                 return "datetime('now', 'localtime')";
             return "?";
         }

@@ -8,16 +8,22 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbConnection
     {
-        internal readonly SqliteConnection Sqlite;
+        private readonly string _connectionString;
+        internal readonly SqliteConnection Sqlite = new SqliteConnection();
 
         public OleDbConnection(string connectionString)
         {
-            Sqlite = new SqliteConnection("Data Source=" + DataSourceOf(connectionString));
+            _connectionString = connectionString;
         }
 
         public ConnectionState State => Sqlite.State;
 
-        public void Open() => Sqlite.Open();
+        // The Data Source is found when the connection opens, as OleDb expands |DataDirectory| then.
+        public void Open()
+        {
+            Sqlite.ConnectionString = "Data Source=" + DataSourceOf(_connectionString);
+            Sqlite.Open();
+        }
 
         public void Close() => Sqlite.Close();
 

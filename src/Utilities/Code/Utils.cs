@@ -14,7 +14,6 @@ using ValdaLor.Classes;
 using ValdaLor.Sources;
 using System.Data;
 using System.Data.OleDb;
-using System.Windows;
 using System.Net;
 using System.Globalization;
 using System.Drawing.Text;
@@ -366,8 +365,8 @@ namespace ValdaLor.Code
 
                     for (int i = 0; i < data.Count; i++)
                         for (int j = 0; j < data[i].Length; j++)
-                            if (data[i][j].IsNumber())
-                                worksheet.Cells[i + 2, j + 1].Value = Convert.ToDouble(data[i][j].GetExcellNumber());
+                            if (StringTools.IsNumber(data[i][j]))
+                                worksheet.Cells[i + 2, j + 1].Value = Convert.ToDouble(StringTools.GetExcellNumber(data[i][j]));
                             else
                                 worksheet.Cells[i + 2, j + 1].Value = data[i][j];
 

@@ -84,6 +84,8 @@ namespace ValdaLor.Code
 
 		public string Currency = "";
 
+		public string CurrencyName => Currency;
+
 		public string Line = "";
 
 		public string BackColorTitle = "";
@@ -343,7 +345,7 @@ namespace ValdaLor.Code
 				' '
 			};
 			Utils.OpenConnection();
-			OleDbDataReader oleDbDataReader = new OleDbCommand("SELECT Item1, Item2, Item3, Item4, Item5, Item6, Item7, Item8, Item9, Item10, Item11, Item12, Item13, Item14, Item15, Item16, Item17, Item18, Item19, Item09* FROM tblDisplay", DatabaseHelper.MainConnection).ExecuteReader();
+			OleDbDataReader oleDbDataReader = new OleDbCommand("SELECT Item1, Item2, Item3, Item4, Item5, Item6, Item7, Item8, Item9, Item10, Item11, Item12, Item13, Item14, Item15, Item16, Item17, Item18, Item19, * FROM tblDisplay", DatabaseHelper.MainConnection).ExecuteReader();
 			oleDbDataReader.Read();
 			this.NameText = oleDbDataReader[0].ToString();
 			oleDbDataReader.Read();
@@ -647,7 +649,7 @@ namespace ValdaLor.Code
 				string value = showValues[i];
 				joined = joined + value + "#";
 			}
-			DatabaseHelper.ExecuteNonQuery2("UPDATE tblDisplay SET Item9 = '" + joined.Replace("'", "''") + "'");
+			DatabaseHelper.ExecuteNonQuery2("UPDATE tblDisplay SET Item10 = '" + joined.Replace("'", "''") + "'");
 			DatabaseHelper.MainConnection.Close();
 			this.Read();
 		}
@@ -670,6 +672,7 @@ namespace ValdaLor.Code
 				this.FactorSubGroup.ToString(),
 				"#",
 				this.FactorSerial.ToString(),
+				"#",
 				"#",
 				this.PrintDate.ToString(),
 				"#",
@@ -738,6 +741,8 @@ namespace ValdaLor.Code
 				this.DocAmountLetter.ToString(),
 				"#",
 				this.DocSign.ToString(),
+				"#",
+				"#",
 				"#",
 				this.FactorServiceName.ToString(),
 				"#",

@@ -1,0 +1,62 @@
+-- The tables of a new, empty database (DatabaseHelper.CreateDatabase runs this once, on the SQLite file that
+-- stands in for the Access one). Names and columns are those of the program's SQL.
+
+-- The catalogue of tables of Access, as the program asks it ("SELECT COUNT(*) FROM MSysObjects WHERE Name=...").
+CREATE VIEW MSysObjects AS SELECT name AS Name, type AS Type FROM sqlite_master;
+
+-- ID 1: the version of the program that the database is at (written when the database is made); ID 4: 13
+-- values, the form Utils.CorrectItemValues keeps.
+CREATE TABLE TblOptions (ID INT PRIMARY KEY, Val MEMO);
+INSERT INTO TblOptions VALUES (1, ''), (4, '#*#*#*#*#*#*#*#*#*#*#*#');
+
+CREATE TABLE TblOptionsDisplay ([ID] INT PRIMARY KEY, [Name] TEXT(50), [Type] TEXT(50), [Val] TEXT(50), OrderNumber INT, LastCheckUpdate TEXT(100), LockState TEXT(500));
+INSERT INTO TblOptionsDisplay VALUES (-4, 'AutoUpdate', 'DTCConfig', '867187413', 0, '', '123');
+
+-- DisplayInfo.Read takes setting n from row n, by position: Item1..Item19, then the columns of this table in
+-- order, so Item20..Item28 come first here and Item6 fifth (rows 5 and 21 keep the last backup and the last
+-- web backup in Item6). Write a setting with WHERE ID=<its row>.
+CREATE TABLE tblDisplay (Item20 MEMO, Item21 MEMO, Item22 MEMO, Item23 MEMO, Item6 MEMO, Item25 MEMO, Item26 MEMO,
+  Item27 MEMO, Item28 MEMO, Item1 MEMO, Item2 MEMO, Item3 MEMO, Item4 MEMO, Item5 MEMO, Item7 MEMO, Item8 MEMO,
+  Item9 MEMO, Item10 MEMO, Item11 MEMO, Item12 MEMO, Item13 MEMO, Item14 MEMO, Item15 MEMO, Item16 MEMO, Item17 MEMO,
+  Item18 MEMO, Item19 MEMO, ID INT PRIMARY KEY);
+WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 24)
+INSERT INTO tblDisplay (ID, Item1, Item2, Item3, Item4, Item5, Item7, Item8, Item9, Item10, Item11, Item12, Item15,
+  Item17, Item18, Item19, Item21, Item22, Item23, Item25, Item26, Item27, Item28)
+SELECT i, '', '', '', '###############100#100#60#80', 'False#7#', '0#0', 'ریال', '1 1 1', '', '|*#|*#|*#', '0#0#0#221#0', '0',
+  '9', '##', '',
+  'False%$&1%$&%$&%$&%$&%$&False%$&False%$&|*#False%$&1%$&%$&%$&%$&%$&False%$&False%$&|*#False%$&1%$&%$&%$&%$&%$&False%$&False%$&|*#False%$&1%$&%$&%$&%$&%$&False%$&False%$&|*#False%$&1%$&%$&%$&%$&%$&False%$&False%$&',
+  'False|*#0|*#0|*#0|*#0|*#0', 'False|*#7|*#0|*#|*#|*#|*#|*#25|*#False|*#|*#|*#|*#', '0|*#0|*#False|*#0|*#0', '', 'False', ''
+FROM n;
+UPDATE tblDisplay SET Item8 = '20' WHERE ID = 14;
+UPDATE tblDisplay SET Item11 = '' WHERE ID = 18;
+
+CREATE TABLE TblNetwork (pValue MEMO, Local BIT);
+INSERT INTO TblNetwork VALUES ('', FALSE);
+
+CREATE TABLE Patterns (ID INT PRIMARY KEY, PatternCode TEXT(150), ResetCode TEXT(2), Start INT, MaxNumber INT, MaxDate DATETIME);
+CREATE TABLE SMSTexts (ID INT PRIMARY KEY, [Text] MEMO);
+
+CREATE TABLE ts_DefineShow (ID INT PRIMARY KEY, Name TEXT(50), FormName TEXT(50), ColumnName TEXT(100), ColumnNameFa TEXT(100),
+  RegTime DATETIME DEFAULT (datetime('now', 'localtime')), EditTime DATETIME, UserID INT);
+CREATE TABLE ts_DefineSort (ID INT PRIMARY KEY, Name TEXT(50), FormName TEXT(50), Level1Name TEXT(100), Level1Asc BIT,
+  Level2Name TEXT(100), Level2Asc BIT, UseCustomShow BIT, RegTime DATETIME DEFAULT (datetime('now', 'localtime')),
+  EditTime DATETIME, UserID INT);
+
+CREATE TABLE [log] (log_id INT PRIMARY KEY, log_name TEXT(255), log_type INT, log_desc MEMO, user_id INT, date_time DATETIME,
+  user_name TEXT(50), user_full_name TEXT(100));
+
+CREATE TABLE tbl_Users (ID INT PRIMARY KEY, Name TEXT(50), Password TEXT(50), FirstName TEXT(50), LastName TEXT(50),
+  [Default] INT, SaveName BIT, SavePass BIT, Visible INT, LockDateTime TEXT(50), IncDec TEXT(50));
+INSERT INTO tbl_Users VALUES (1, 'admin', '', 'مدیر', 'سیستم', 1, FALSE, FALSE, 1, '', '');
+CREATE VIEW Users AS SELECT * FROM tbl_Users;
+CREATE TABLE tbl_Access (UserID INT, FormTag TEXT(50), AccessValue INT);
+
+CREATE TABLE Reminder (ID INT PRIMARY KEY, Title TEXT(255), Description MEMO, RemDate DATETIME, InUser INT);
+CREATE TABLE Holidays (ID INT PRIMARY KEY, [Date] DATETIME, Description TEXT(255), Holiday BIT);
+
+CREATE TABLE settings (setting_name TEXT(50) PRIMARY KEY, setting_value MEMO);
+INSERT INTO settings VALUES ('SendVersion', 'FALSE'), ('DemoMode', 'FALSE');
+
+CREATE TABLE ex_Param (pName TEXT(50) PRIMARY KEY, pValue MEMO);
+CREATE TABLE DataPos (UCode TEXT(50), ACode TEXT(50), HashText MEMO, StatusHP BIT);
+INSERT INTO DataPos VALUES ('', '', '', FALSE);

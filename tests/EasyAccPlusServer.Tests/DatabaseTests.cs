@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using System.Reflection;
+using App.Lookup;
+using Database.Maintenance;
+using ValdaLor.Code;
+using Xunit;
+
+namespace EasyAccPlusServer.Tests
+{
+    // The start path on the database: a new database made in an empty folder, opened again, read back.
+    public class DatabaseTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-db-" + Guid.NewGuid().ToString("N"));
+
+        public DatabaseTests()
+        {
+            Directory.CreateDirectory(_folder);
+            AppState.ProgramSettings.LoadSettings();
+            AppState.ProgramSettings.AppDirectory = _folder;
+            AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
+        }
+
+        public void Dispose()
+        {
+            DatabaseHelper.MainConnection.Close();
+            Directory.Delete(_folder, true);
+        }
+
+        private static void Start()
+        {
+            Assert.True(DatabaseHelper.InitializeConnection());
+            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
+            Assert.True(DatabaseHelper.CheckAppVersion());
+            AccessDatabaseTasks.RunStartupMigrations();
+            Utils.InitValues();
+        }
+
+        private static string Snapshot()
+        {
+            Utils.OpenConnection();
+            string counts = "";
+            foreach (string table in new[] { "TblOptions", "TblOptionsDisplay", "tblDisplay", "TblUser", "TblTrace", "log", "tbl_Users" })
+                counts += table + "=" + DatabaseHelper.ExecuteScalar2("SELECT COUNT(*) FROM " + table) + " ";
+            counts += DatabaseHelper.ExecuteScalar2("SELECT Item10 FROM tblDisplay WHERE ID=9");
+            DatabaseHelper.MainConnection.Close();
+            return counts;
+        }
+
+        [Fact]
+        public void TheStartPathMakesANewDatabaseAndASecondStartChangesNothing()
+        {
+            Start();
+
+            Assert.True(File.Exists(Path.Combine(_folder, AppState.ProgramSettings.LookupTextFive + ".agdb")));
+            Assert.Equal(Assembly.GetAssembly(typeof(DatabaseHelper)).GetName().Version.ToString(), DatabaseHelper.GetDatabaseVersion());
+            Assert.Equal("ریال", Utils.DisplayData.Currency);
+            Assert.Equal(20, Utils.DisplayData.SearchCount);
+            Assert.False(Utils.DisplayData.BackupAuto);
+            Assert.Equal(new DateTime(2017, 1, 1), Utils.DisplayData.LastBackup);
+            Assert.Equal(2, Utils.DisplayData.AutoSizeList);
+
+            string before = Snapshot();
+            Start();
+            Assert.Equal(before, Snapshot());
+        }
+
+        [Fact]
+        public void AutoBackupDateIsKeptApartFromTheWebBackupDate()
+        {
+            Start();
+            Utils.DisplayData.BackupAuto = true;
+            Utils.DisplayData.BackupPath = _folder;
+
+            Assert.True(DatabaseHelper.RunAutoBackup());
+            Utils.ReadDisplayInfo();
+
+            Assert.Equal(DateTime.Today, Utils.DisplayData.LastBackup);
+            Assert.Equal(new DateTime(2017, 1, 1), Utils.DisplayData.LastBackupWeb);
+            Assert.Single(Directory.GetDirectories(_folder));
+        }
+
+        [Fact]
+        public void RecordExistsAndGetNextSequenceAsTheScreensCallThem()
+        {
+            Start();
+            Utils.OpenConnection();
+            Assert.Equal(2, DatabaseHelper.GetNextSequence("tbl_Users", "ID"));
+            DatabaseHelper.MainConnection.Close();
+
+            // as Users.IsExist: another user of that name, the user itself excluded
+            Assert.True(DatabaseHelper.RecordExists("tbl_Users", "Name", "admin", "ID", 0));
+            Assert.False(DatabaseHelper.RecordExists("tbl_Users", "Name", "admin", "ID", 1));
+            Assert.False(DatabaseHelper.RecordExists("tbl_Users", "Name", "other", "ID", 0));
+        }
+    }
+}
