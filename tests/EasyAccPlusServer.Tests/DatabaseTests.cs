@@ -81,6 +81,20 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
+        public void ANewNumberStartsAtThePatternsFirstNumberAndSkipsNumbersInUse()
+        {
+            Start();
+            Utils.OpenConnection();
+            string first = DatabaseHelper.GenerateFactorNumber("tbl_Users", "ID", "LockDateTime", "Name", ValdaLor.Classes.Constants.FactorPatterns.Member);
+            DatabaseHelper.ExecuteNonQuery2("UPDATE tbl_Users SET Name='1001'");
+            string next = DatabaseHelper.GenerateFactorNumber("tbl_Users", "ID", "LockDateTime", "Name", ValdaLor.Classes.Constants.FactorPatterns.Member);
+            DatabaseHelper.MainConnection.Close();
+
+            Assert.Equal("1001", first);
+            Assert.Equal("1002", next);
+        }
+
+        [Fact]
         public void RecordExistsAndGetNextSequenceAsTheScreensCallThem()
         {
             Start();
