@@ -81,6 +81,22 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
+        public void TheBackupCheckAsksForABackupUntilOneIsLogged()
+        {
+            Start();
+            Utils.OpenConnection();
+            int never = DatabaseHelper.CheckLicenseStatus();
+            DatabaseHelper.MainConnection.Close();
+            DatabaseHelper.CreateBackup(DatabaseHelper.BackupKind.Manual);
+            Utils.OpenConnection();
+            int fresh = DatabaseHelper.CheckLicenseStatus();
+            DatabaseHelper.MainConnection.Close();
+
+            Assert.Equal(-1, never);
+            Assert.Equal(0, fresh);
+        }
+
+        [Fact]
         public void ANewNumberStartsAtThePatternsFirstNumberAndSkipsNumbersInUse()
         {
             Start();
