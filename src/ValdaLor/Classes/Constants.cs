@@ -41,7 +41,7 @@ namespace ValdaLor.Classes
 
         public enum FactorPatterns
         {
-            Exit = 6,
+            Exit = 5,
             Member = 12
         }
 
