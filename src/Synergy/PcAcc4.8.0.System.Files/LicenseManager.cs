@@ -13,7 +13,7 @@ using ValdaLor.Controls;
 
 namespace App.Licensing
 {
-    internal class LicenseManager
+    internal partial class LicenseManager
     {
         private string m_licenseFile;
 
