@@ -10,7 +10,7 @@ using System.Text;
 
 namespace App.Invoicing
 {
-    class ReceiptBuilder : ReceiptPrinting.ReceiptBuilder
+    partial class ReceiptBuilder : ReceiptPrinting.ReceiptBuilder
     {
         public static string BuildInvoiceHtml(string title, List<string> columns, List<string[]> rows, bool headerFlag, List<string> labels, List<string> values, string extraHtml)
         {

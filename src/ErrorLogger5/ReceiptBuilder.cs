@@ -15,79 +15,79 @@ namespace ReceiptPrinting
         public static string WrapWithFontAndLabel(Font PFont, string Data, string tAlign)
         {
             string result =
-                "<F1:" + PFont.FontFamily.Name;
-            result += ";Size:" + PFont.Size.ToString() + ";";
-            result += "Align:" + tAlign + ";";
+                "<span style='font-family:" + PFont.FontFamily.Name;
+            result += "; font-size:" + PFont.Size.ToString() + "pt;";
+            result += " text-align:" + tAlign + ";'>";
             if (PFont.Bold)
-                result += "B" ;
+                result += "<b>" ;
             if (PFont.Italic)
-                result += "I";
+                result += "<i>";
             result += Data;
             if (PFont.Italic)
-                result += "/I";
+                result += "</i>";
             if (PFont.Bold)
-                result += "/B";
-            result += ">";
+                result += "</b>";
+            result += "</span>";
             return result;
         }
 
         public static string WrapWithFont(Font PFont, string Data)
         {
             string result =
-                "<F1:" + PFont.FontFamily.Name;
-            result += ";Size:" + PFont.Size.ToString() + ";";
+                "<span style='font-family:" + PFont.FontFamily.Name;
+            result += "; font-size:" + PFont.Size.ToString() + "pt;'>";
             if (PFont.Bold)
-                result += "B";
+                result += "<b>";
             if (PFont.Italic)
-                result += "I";
+                result += "<i>";
             result += Data;
             if (PFont.Italic)
-                result += "/I";
+                result += "</i>";
             if (PFont.Bold)
-                result += "/B";
-            result += "/>";
+                result += "</b>";
+            result += "</span>";
             return result;
         }
 
         public static string DescribeFont(Font PFont)
         {
             string result =
-                "<F1:" + PFont.FontFamily.Name + ";Size:" + PFont.Size.ToString() + ";";
+                " style='font-family:" + PFont.FontFamily.Name + "; font-size:" + PFont.Size.ToString() + "pt;";
             if (PFont.Bold)
-                result += "B";
+                result += " font-weight:bold;";
             if (PFont.Italic)
-                result += "I";
-            result += ">";
+                result += " font-style:italic;";
+            result += "'";
             return result;
         }
         public static string DescribeFontWithPosition(Font PFont, int Left, int Right, int Top)
         {
             string result =
-            "<F1:" + PFont.FontFamily.Name + ";Size:" + PFont.Size.ToString() + ";";
+            " style='font-family:" + PFont.FontFamily.Name + "; font-size:" + PFont.Size.ToString() + "pt;";
             if (PFont.Bold)
-                result += "B";
+                result += " font-weight:bold;";
             if (PFont.Italic)
-                result += "I";
+                result += " font-style:italic;";
 
             if (Left != 0)
-                result += ";Left:" + Left.ToString() + "mm";
+                result += " margin-left:" + Left.ToString() + "mm;";
 
-            result += ";Right:" + Right.ToString() + "mm";
-            result += ";Top:" + Top.ToString() + "mm";
-            result += ">";
+            result += " margin-right:" + Right.ToString() + "mm;";
+            result += " margin-top:" + Top.ToString() + "mm;";
+            result += "'";
             return result;
         }
 
         public static string DescribeFontWithCount(Font PFont, int Left)
         {
             string result =
-                "<F1:" + PFont.FontFamily.Name + ";Size:" + PFont.Size.ToString() + ";" +
-                "Right:" + Left.ToString() + "Top:" + Left.ToString() + "mm;";
+                " style='font-family:" + PFont.FontFamily.Name + "; font-size:" + PFont.Size.ToString() + "pt;" +
+                " margin-right:" + Left.ToString() + "mm; margin-top:" + Left.ToString() + "mm;";
             if (PFont.Bold)
-                result += "B";
+                result += " font-weight:bold;";
             if (PFont.Italic)
-                result += "I";
-            result += ">";
+                result += " font-style:italic;";
+            result += "'";
             return result;
         }
 
@@ -236,7 +236,7 @@ namespace ReceiptPrinting
             Fonts[2] = dspdis.Fonts[2];//Title
             Fonts[3] = dspdis.Fonts[3];//Foot
             Fonts[4] = dspdis.Fonts[4];//Date
-            LeftAlign = "right";
+            LeftAlign = "8";
             if (!EasyPos)
             {
                 Fonts[0] = dspdis.Fonts[5];
@@ -244,7 +244,7 @@ namespace ReceiptPrinting
                 Fonts[2] = dspdis.Fonts[7];
                 Fonts[3] = dspdis.Fonts[8];
                 Fonts[4] = dspdis.Fonts[9];
-                LeftAlign = "left";
+                LeftAlign = "7";
             }
 
             StringBuilder sb = new StringBuilder();
@@ -252,10 +252,10 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(-1532040164 ^ -1532083466));
             sb.Append(StringTable.Lookup2(~1660557078 ^ -1660598453));
 
-            sb.Append("<BackColorEven:" + dspdis.BackColorEven + ">");
-            sb.Append("<BackColorOdd:" + dspdis.BackColorOdd + ">");
+            sb.Append("tr:nth-child(even) td { background-color: " + dspdis.BackColorEven + "; }");
+            sb.Append("tr:nth-child(odd) td { background-color: " + dspdis.BackColorOdd + "; }");
 
-            sb.Append("<Line:" + dspdis.Line + ">");
+            sb.Append("table.grid td { border: 1px solid rgb(" + dspdis.Line + "); }");
 
             sb.Append(StringTable.Lookup2(1035446637 ^ -1409116110 ^ -1850530519));
             sb.Append(StringTable.Lookup2(1442047641 ^ 1442181725));
@@ -285,14 +285,14 @@ namespace ReceiptPrinting
             Fonts[2] = dspdis.Fonts[12];//Title
             Fonts[3] = dspdis.Fonts[13];//Foot
             Fonts[4] = dspdis.Fonts[14];//Date
-            RightAlign = "right";
+            RightAlign = "8";
 
             StringBuilder sb = new StringBuilder();
 
             sb.Append(StringTable.Lookup2(unchecked(-(1326812496)) ^ -1326785446));
             sb.Append(StringTable.Lookup2(-1896047627 >> 3 ^ -237028132));
 
-            sb.Append("<Line:" + dspdis.Line + ">");
+            sb.Append("table.grid td { border: 1px solid rgb(" + dspdis.Line + "); }");
 
             sb.Append(StringTable.Lookup2(unchecked(-1952415950 + -415371723) ^ 1927205169));
             sb.Append(StringTable.Lookup2(unchecked(-728225929 + -839235714) ^ -1567436165));
@@ -315,8 +315,8 @@ namespace ReceiptPrinting
             Fonts[2] = dspdis.Fonts[2];//Title
             Fonts[3] = dspdis.Fonts[3];//Foot
             Fonts[4] = dspdis.Fonts[4];//Date
-            string LeftAlign = "left";
-            RightAlign = "right";
+            string LeftAlign = "7";
+            RightAlign = "8";
             string logoSize = dspdis.LogoSizeA4;
             string tsize = StringTable.Lookup2(-1761139742 ^ -1761112766);
             if (!EasyPos)//Factor print is A5
@@ -327,7 +327,7 @@ namespace ReceiptPrinting
                 Fonts[3] = dspdis.Fonts[8];
                 Fonts[4] = dspdis.Fonts[9];
                 LeftAlign = StringTable.Lookup2(545179590 ^ 545184518);
-                RightAlign = "left";
+                RightAlign = "7";
                 logoSize = dspdis.LogoSizeA5;
                 tsize = StringTable.Lookup2(unchecked(491623126 - -305845115) ^ 797499715);
             }
@@ -339,10 +339,10 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(-575178223 ^ -575154949));
             sb.Append(StringTable.Lookup2(1348571757 ^ 1348550095));
 
-            sb.Append("<BackColorEven:" + dspdis.BackColorEven + ">");
-            sb.Append("<BackColorOdd:" + dspdis.BackColorOdd + ">");
+            sb.Append("tr:nth-child(even) td { background-color: " + dspdis.BackColorEven + "; }");
+            sb.Append("tr:nth-child(odd) td { background-color: " + dspdis.BackColorOdd + "; }");
 
-            sb.Append("<Line:" + dspdis.Line + ">");
+            sb.Append("table.grid td { border: 1px solid rgb(" + dspdis.Line + "); }");
 
             sb.Append(StringTable.Lookup2(2119356491 ^ 2119484477));
             sb.Append(StringTable.Lookup2(244919069 ^ 245317593));
@@ -364,9 +364,9 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(-1255741211 ^ -1255777987));
 
             //printdate
-            string cPrintDate = "FGColorPrntDate:black";
+            string cPrintDate = "color:black";
             if (dspdis.PrintDateColor == 1)
-                cPrintDate = "FGColorPrntDate:red";
+                cPrintDate = "color:red";
 
             sb.Append(StringTable.Lookup2(-761878056 >> 2 ^ -190506938));
             sb.Append(StringTable.Lookup2(unchecked(-(1326812496)) ^ -1326792698));
@@ -379,7 +379,7 @@ namespace ReceiptPrinting
 
             if (dspdis.PrintDate == 2)
                 sb.Append(StringTable.Lookup2(-442758292 << 4 ^ 1505756138) +
-                    PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatDateForDisplay(DateTime.Today)) + "<nl/>" +
+                    PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatDateForDisplay(DateTime.Today)) + "<br />" +
                     PersianDateHelper.LocalizeDigitsForDisplay(DateTime.Now.ToString("HH:mm")));
 
             sb.Append(StringTable.Lookup2(1585647607 ^ 1585691391));
@@ -396,8 +396,8 @@ namespace ReceiptPrinting
             Fonts[2] = dspdis.Fonts[2];//Title
             Fonts[3] = dspdis.Fonts[3];//Foot
             Fonts[4] = dspdis.Fonts[4];//Date
-            string LeftAlign = "left";
-            RightAlign = "right";
+            string LeftAlign = "7";
+            RightAlign = "8";
             string logoSize = dspdis.LogoSizeA4;
             string tSize = StringTable.Lookup2(387941899 ^ 387917995);
             if (!EasyPos)//Factor print is A5
@@ -408,7 +408,7 @@ namespace ReceiptPrinting
                 Fonts[3] = dspdis.Fonts[8];
                 Fonts[4] = dspdis.Fonts[9];
                 LeftAlign = StringTable.Lookup2(228443958 ^ 228449270);
-                RightAlign = "left";
+                RightAlign = "7";
                 logoSize = dspdis.LogoSizeA5;
                 tSize = StringTable.Lookup2(1883453594 ^ 1883488136);
             }
@@ -420,10 +420,10 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(-2012406903 ^ -2012367517));
             sb.Append(StringTable.Lookup2(1984809768 ^ 1984783498));
 
-            sb.Append("<BackColorEven:" + dspdis.BackColorEven + ">");
-            sb.Append("<BackColorOdd:" + dspdis.BackColorOdd + ">");
+            sb.Append("tr:nth-child(even) td { background-color: " + dspdis.BackColorEven + "; }");
+            sb.Append("tr:nth-child(odd) td { background-color: " + dspdis.BackColorOdd + "; }");
 
-            sb.Append("<Line:" + dspdis.Line + ">");
+            sb.Append("table.grid td { border: 1px solid rgb(" + dspdis.Line + "); }");
 
             sb.Append(StringTable.Lookup2(-1246767378 << 1 ^ 1801042346));
             sb.Append(StringTable.Lookup2(1073497069 ^ 1073370921));
@@ -447,9 +447,9 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(-1199303703 ^ -1199267279));
 
             //printdate
-            string cPrintDate = "FGColorPrntDate:black";
+            string cPrintDate = "color:black";
             if (dspdis.PrintDateColor == 1)
-                cPrintDate = "FGColorPrntDate:red";
+                cPrintDate = "color:red";
 
             sb.Append(StringTable.Lookup2(1984809768 ^ 1984788760));
             sb.Append(StringTable.Lookup2(-442758292 << 4 ^ 1506176424));
@@ -462,7 +462,7 @@ namespace ReceiptPrinting
 
             if (dspdis.PrintDate == 2)
                 sb.Append(StringTable.Lookup2(742088190 ^ 742228458) +
-                    PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatDateForDisplay(DateTime.Today)) + "<nl/>" +
+                    PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatDateForDisplay(DateTime.Today)) + "<br />" +
                     PersianDateHelper.LocalizeDigitsForDisplay(DateTime.Now.ToString("HH:mm")));
 
             sb.Append(StringTable.Lookup2(380356943 ^ 380337223));
@@ -482,8 +482,8 @@ namespace ReceiptPrinting
             Fonts[2] = dspdis.Fonts[2];//Title
             Fonts[3] = dspdis.Fonts[3];//Foot
             Fonts[4] = dspdis.Fonts[4];//Date
-            string LeftAlign = "left";
-            RightAlign = "right";
+            string LeftAlign = "7";
+            RightAlign = "8";
             string tStyle = StringTable.Lookup2(unchecked(-563132768 - 1605609968) ^ 2126221898);
             string logoSize = dspdis.LogoSizeA4;
             string tSize = StringTable.Lookup2(unchecked(-(1326812496)) ^ -1326785520);
@@ -495,7 +495,7 @@ namespace ReceiptPrinting
                 Fonts[3] = dspdis.Fonts[8];
                 Fonts[4] = dspdis.Fonts[9];
                 LeftAlign = StringTable.Lookup2(-1902196576 >> 5 ^ -59446651);
-                RightAlign = "left";
+                RightAlign = "7";
                 tStyle = StringTable.Lookup2(1073497069 ^ 1073503993);
                 logoSize = dspdis.LogoSizeA5;
                 tSize = StringTable.Lookup2(1814884123 ^ 1814849545);
@@ -507,10 +507,10 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(-442908773 ^ -442953359));
             sb.Append(StringTable.Lookup2(930200866 ^ 930157184));
 
-            sb.Append("<BackColorEven:" + dspdis.BackColorEven + ">");
-            sb.Append("<BackColorOdd:" + dspdis.BackColorOdd + ">");
+            sb.Append("tr:nth-child(even) td { background-color: " + dspdis.BackColorEven + "; }");
+            sb.Append("tr:nth-child(odd) td { background-color: " + dspdis.BackColorOdd + "; }");
 
-            sb.Append("<Line:" + dspdis.Line + ">");
+            sb.Append("table.grid td { border: 1px solid rgb(" + dspdis.Line + "); }");
 
             sb.Append(StringTable.Lookup2(unchecked(-(634888021)) ^ -634489635));
             sb.Append(StringTable.Lookup2(-1905052234 >> 2 ^ -476390999));
@@ -543,7 +543,7 @@ namespace ReceiptPrinting
 
             if (dspdis.FactorNumber == 2)
                 sb.Append(PersianDateHelper.LocalizeDigitsForDisplay(strCompany) + StringTable.Lookup2(unchecked(686290097 + 1045331550) ^ 1731243829) +
-                    PersianDateHelper.LocalizeDigitsForDisplay(strFactor) + "<nl/>");
+                    PersianDateHelper.LocalizeDigitsForDisplay(strFactor) + "<br />");
 
             if (dspdis.FactorDate == 2)
                 sb.Append(PersianDateHelper.LocalizeDigitsForDisplay(strDate) + StringTable.Lookup2(~-634742482 ^ 634632939) +
@@ -561,15 +561,15 @@ namespace ReceiptPrinting
             if (!global::AppContext.LicenseInfo.LicenseState.rApDU2Ao0X)
             {
 
-                sb.Append("<font unicode=0 align=center angle=0 color=black fsize=1>" + strMtd + "<NL/> </font>");
+                sb.Append("<table width='100%' dir='rtl' style='font-size:" + strMtd + "pt;'><tr><td align='center'>");
 
-                sb.Append("<font unicode=0 angle=0 align=center color=black fsize=2>ارايه شده توسط<NL/> </font>");
-                sb.Append("<font unicode=0 align=center angle=0 color=black fsize=16 bold=1> <font color=blue>" + AppState.ProgramSettings.AppDirectory + "</font> <NL/> </font>");
-                sb.Append("<font unicode=0 align=center angle=0 color=black fsize=10>تلفن نمايندگان<NL/>02100000000  " + AppState.ProgramSettings.LookupTextTwo + "</font>");
-                sb.Append("<font unicode=0 align=center angle=0 color=black fsize=1> <NL/> </font>");
+                sb.Append("ارايه شده توسط<br />");
+                sb.Append("<span style='font-size:16pt; font-weight:bold; color:blue;'>" + AppState.ProgramSettings.LookupTextFour + "</span><br />");
+                sb.Append("<span style='font-size:10pt;'>تلفن نمايندگان<br />02100000000  " + AppState.ProgramSettings.LookupTextTwo + "</span>");
+                sb.Append("</td></tr>");
                 sb.Append(StringTable.Lookup2(unchecked(-728225929 + -839235714) ^ -1567313279));
                 sb.Append(StringTable.Lookup2(unchecked(41454543 + -1413993817) ^ -1372141488));
-                sb.Append("<font unicode=0 align=center angle=0 color=black fsize=1> <NL/> </font>");
+                sb.Append("</tr>");
                 sb.Append(StringTable.Lookup2(-2010080951 ^ -2010108113));
 
             }
@@ -585,7 +585,7 @@ namespace ReceiptPrinting
             Fonts[2] = dspdis.Fonts[12];//Title
             Fonts[3] = dspdis.Fonts[13];//Foot
             Fonts[4] = dspdis.Fonts[14];//Date
-            RightAlign = "right";
+            RightAlign = "8";
 
             string logoSize = dspdis.LogoSizeFish;
             string Logo = BuildContactBlock(Fonts, logoSize);
@@ -595,7 +595,7 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(-671886171 ^ -671909297));
             sb.Append(StringTable.Lookup2(-1517188674 ^ -1517214180));
 
-            sb.Append("<Line:" + dspdis.Line + ">");
+            sb.Append("table.grid td { border: 1px solid rgb(" + dspdis.Line + "); }");
 
             sb.Append(StringTable.Lookup2(unchecked(-(1332624635)) ^ -1332641965));
             sb.Append(StringTable.Lookup2(244919069 ^ 244946835));
@@ -625,29 +625,29 @@ namespace ReceiptPrinting
                 switch (dspdis.Logo)
                 {
                     case 1:
-                        Logo += WrapWithFont(Fonts[0], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.NameText)) + "<nl/>";
+                        Logo += WrapWithFont(Fonts[0], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.NameText)) + "<br />";
                         if (dspdis.Tel == 2)
-                            Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText)) + "<nl/>";
+                            Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText)) + "<br />";
                         if (dspdis.Address == 2)
-                            Logo += WrapWithFont(Fonts[2], dspdis.AddressText) + "<nl/>";
+                            Logo += WrapWithFont(Fonts[2], dspdis.AddressText) + "<br />";
                         break;
                     case 2:
                         Logo += StringTable.Lookup2(unchecked(-(1710557888)) ^ -1710603724) + LogoSize + StringTable.Lookup2(548073628 ^ 548030220) +
                             AppState.ProgramSettings.AppDirectory + StringTable.Lookup2(-442758292 << 4 ^ 1505755494);
-                        Logo += WrapWithFont(Fonts[0], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.NameText)) + "<nl/>";
+                        Logo += WrapWithFont(Fonts[0], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.NameText)) + "<br />";
                         if (dspdis.Tel == 2)
-                            Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText)) + "<nl/>";
+                            Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText)) + "<br />";
                         if (dspdis.Address == 2)
-                            Logo += WrapWithFont(Fonts[2], dspdis.AddressText) + "<nl/>";
+                            Logo += WrapWithFont(Fonts[2], dspdis.AddressText) + "<br />";
                         break;
                     case 3:
                         Logo += WrapWithFont(Fonts[0], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.NameText)) + StringTable.Lookup2(1073497069 ^ 1073542819);
                         Logo += StringTable.Lookup2(~1660557078 ^ -1660592227) + LogoSize + StringTable.Lookup2(-1432625342 ^ -1432655662) +
                             AppState.ProgramSettings.AppDirectory + StringTable.Lookup2(742088190 ^ 742124120);
                         if (dspdis.Tel == 2)
-                            Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText)) + "<nl/>";
+                            Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText)) + "<br />";
                         if (dspdis.Address == 2)
-                            Logo += WrapWithFont(Fonts[2], dspdis.AddressText) + "<nl/>";
+                            Logo += WrapWithFont(Fonts[2], dspdis.AddressText) + "<br />";
                         break;
                     case 4:
                         Logo += StringTable.Lookup2(712108258 ^ 712073010);
@@ -662,7 +662,7 @@ namespace ReceiptPrinting
                             if (dspdis.Tel == 2)
                                 Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText));
                             if (dspdis.Tel == 2 && dspdis.Address == 2)
-                                Logo += "<nl/>";
+                                Logo += "<br />";
                             if (dspdis.Address == 2)
                                 Logo += WrapWithFont(Fonts[2], dspdis.AddressText );
                             Logo += StringTable.Lookup2(334087815 << 3 ^ -1622244828);
@@ -682,7 +682,7 @@ namespace ReceiptPrinting
                             if (dspdis.Tel == 2)
                                 Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText));
                             if (dspdis.Tel == 2 && dspdis.Address == 2)
-                                Logo += "<nl/>";
+                                Logo += "<br />";
                             if (dspdis.Address == 2)
                                 Logo += WrapWithFont(Fonts[2], dspdis.AddressText );
                             Logo += StringTable.Lookup2(~1937898827 ^ -1937853272);
@@ -697,9 +697,9 @@ namespace ReceiptPrinting
                     Logo += StringTable.Lookup2(-812114351 << 6 ^ -435739852) + LogoSize + StringTable.Lookup2(-522773462 ^ -522736710) +
                         AppState.ProgramSettings.AppDirectory + StringTable.Lookup2(unchecked(-728225929 + -839235714) ^ -1567434413);
                 if (dspdis.Tel == 2)
-                    Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText)) + "<nl/>";
+                    Logo += WrapWithFont(Fonts[1], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.TelText)) + "<br />";
                 if (dspdis.Address == 2)
-                    Logo += WrapWithFont(Fonts[2], dspdis.AddressText ) + "<nl/>";
+                    Logo += WrapWithFont(Fonts[2], dspdis.AddressText ) + "<br />";
             }
             #endregion Logo
 
@@ -717,7 +717,7 @@ namespace ReceiptPrinting
                 switch (dspdis.Logo)
                 {
                     case 1:
-                        Logo += WrapWithFont(Fonts[0], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.NameText)) + "<nl/>";
+                        Logo += WrapWithFont(Fonts[0], PersianDateHelper.LocalizeDigitsForDisplay(dspdis.NameText)) + "<br />";
                         break;
                     case 2:
                         Logo += StringTable.Lookup2(294726543 ^ -1062654092 ^ -784813169) + LogoSize + StringTable.Lookup2(1598480113 << 3 ^ -97107944) +
@@ -1023,7 +1023,7 @@ namespace ReceiptPrinting
                 if (strAdress == "")
                     customerInfo = ID;//customerInfo, Adress
                 else
-                    customerInfo = ID + "<nl/>" + strAdress;//customerInfo, Adress
+                    customerInfo = ID + "<br />" + strAdress;//customerInfo, Adress
             }
             else
             {

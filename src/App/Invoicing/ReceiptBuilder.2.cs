@@ -8,7 +8,7 @@ using ValdaLor.Code;
 using PersianDateUtilities;
 namespace App.Invoicing
 {
-    class ReceiptBuilder : ReceiptPrinting.ReceiptBuilder
+    partial class ReceiptBuilder : ReceiptPrinting.ReceiptBuilder
     {
         /// <summary>
         /// 根据表头、表格大小、内容获取打印模板

@@ -7,7 +7,7 @@ using System.Text;
 
 namespace App.Invoicing
 {
-    class ReceiptBuilder : ReceiptPrinting.ReceiptBuilder
+    partial class ReceiptBuilder : ReceiptPrinting.ReceiptBuilder
     {
         public static string BuildInvoiceText(string title, List<string> columns, List<string[]> rows, bool headerFlag, List<string> labels, List<string> values, string extraContent)
         {
