@@ -110,39 +110,39 @@ namespace App.Invoicing
             kpSource.Append(StringTable2.StringTable.Lookup2(1073497069 ^ 1073542617));
             foreach (string Head in HeadList)
             {
-                if (Head == "TxtRow")
+                if (Head == StringTable2.StringTable.Lookup2(8980))
                 {
                     if (DisplayData.FactorRow == 2)
                     {
                         kpSource.Append(StringTable2.StringTable.Lookup2(-412943771 >> 3 ^ -51771820) + WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(Head)) + StringTable2.StringTable.Lookup2(-671886171 ^ -671915603));
                     }
                 }
-                else if (Head == "TxtProductCode")
+                else if (Head == StringTable2.StringTable.Lookup2(15076))
                 {
                     if (DisplayData.FactorProductCode == 2)
                     {
                         kpSource.Append(StringTable2.StringTable.Lookup2(~-634742482 ^ 634601349) + WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(Head)) + StringTable2.StringTable.Lookup2(2083407048 ^ 2083451328));
                     }
                 }
-                else if (Head == "TxtFactorStartPower" || Head == "TxtFactorEndPower" || Head == "TxtFactorThisPower")
+                else if (Head == StringTable2.StringTable.Lookup2(14408) || Head == StringTable2.StringTable.Lookup2(416144) || Head == StringTable2.StringTable.Lookup2(171434))
                 {
                     kpSource.Append(StringTable2.StringTable.Lookup2(-1612147698 ^ -1611748828) + Count.ToString() + StringTable2.StringTable.Lookup2(unchecked(1575336451 - -1123671648) ^ -1596341815) + WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(Head)) + StringTable2.StringTable.Lookup2(1883453594 ^ 1883475346));
                 }
-                else if (Head == "TxtCount")
+                else if (Head == StringTable2.StringTable.Lookup2(14450))
                 {
                     if (DisplayData.FactorCount == 2)
                     {
                         kpSource.Append(StringTable2.StringTable.Lookup2(742088190 ^ 742211594) + WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(Head)) + StringTable2.StringTable.Lookup2(-1834888706 ^ -1834916618));
                     }
                 }
-                else if (Head == "TxtFactorUnit")
+                else if (Head == StringTable2.StringTable.Lookup2(14464))
                 {
                     if (DisplayData.FactorUnit == 2)
                     {
                         kpSource.Append(StringTable2.StringTable.Lookup2(712108258 ^ 712504598) + WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(Head)) + StringTable2.StringTable.Lookup2(930200866 ^ 930154538));
                     }
                 }
-                else if (Head == "TxtFactorAmount")
+                else if (Head == StringTable2.StringTable.Lookup2(15084))
                 {
                     if (Utils.DisplayData.FactorRoll == 2)
                     {
@@ -164,7 +164,7 @@ namespace App.Invoicing
                             {
                                 if (!PersianDateHelper.IsHolidayName(Factor1List[11]) || !PersianDateHelper.IsHolidayName(Factor1List[14]))
                                 {
-                                    kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay("TxtFactorStartTime")));
+                                    kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(StringTable2.StringTable.Lookup2(14550))));
                                 }
                             }
                             kpSource.Append(StringTable2.StringTable.Lookup2(991211718 >> 6 ^ 15525835));
@@ -185,7 +185,7 @@ namespace App.Invoicing
                             }
                             if (DisplayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(Factor1List[11]))
                             {
-                                kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay("TxtDiscountUnit")));
+                                kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(StringTable2.StringTable.Lookup2(15092))));
                             }
                             kpSource.Append(StringTable2.StringTable.Lookup2(-2056243023 ^ -2056221255));
                         }
@@ -205,20 +205,20 @@ namespace App.Invoicing
                             }
                             if (DisplayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(Factor1List[11]))
                             {
-                                kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay("TxtShopPrice")));
+                                kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(StringTable2.StringTable.Lookup2(15112))));
                             }
                             kpSource.Append(StringTable2.StringTable.Lookup2(1883453594 ^ 1883475346));
                         }
                     }
                 }
-                else if (Head == "TxtFactorTotalFee" && Utils.DisplayData.FactorRoll == 2)
+                else if (Head == StringTable2.StringTable.Lookup2(14568) && Utils.DisplayData.FactorRoll == 2)
                 {
                     if (DisplayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(Factor1List[11]))
                     {
                         kpSource.Append(StringTable2.StringTable.Lookup2(2119356491 ^ 2119486911));
                         kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(Head)));
                         kpSource.Append(StringTable2.StringTable.Lookup2(~-1491170171 ^ 1491191348));
-                        kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay("TxtFactorEndTime")));
+                        kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(StringTable2.StringTable.Lookup2(15136))));
                         kpSource.Append(StringTable2.StringTable.Lookup2(334087815 << 3 ^ -1622245072));
                     }
                 }
@@ -248,7 +248,7 @@ namespace App.Invoicing
                             }
                             if (DisplayData.DiscountUnit == 2 && !PersianDateHelper.IsHolidayName(Factor1List[11]))
                             {
-                                kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay("TxtDiscountAmount")));
+                                kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(StringTable2.StringTable.Lookup2(15136))));
                             }
                             kpSource.Append(StringTable2.StringTable.Lookup2(~1660557078 ^ -1660592671));
                         }
@@ -277,13 +277,13 @@ namespace App.Invoicing
                             }
                             if (DisplayData.ShopPrice == 2 && !PersianDateHelper.IsHolidayName(Factor1List[11]))
                             {
-                                kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay("TxtShopTotalPrice")));
+                                kpSource.Append(WrapWithFont(FishFont[3], PersianDateHelper.LocalizeDigitsForDisplay(StringTable2.StringTable.Lookup2(15136))));
                             }
                             kpSource.Append(StringTable2.StringTable.Lookup2(-247109128 ^ -247079696));
                         }
                     }
                 }
-                else if (Head == "TxtCopyRight")
+                else if (Head == StringTable2.StringTable.Lookup2(15166))
                 {
                     kpSource.Append(StringTable2.StringTable.Lookup2(930200866 ^ 930586838));
                     if (DisplayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(Factor1List[14]))
@@ -304,39 +304,39 @@ namespace App.Invoicing
                 kpSource.Append(StringTable2.StringTable.Lookup2(unchecked(347806221 + -1436245487) ^ -1088484822));
                 for (int j = 0; j < RowList[0].Length; j++)
                 {
-                    if (HeadList[j] == "TxtRow")
+                    if (HeadList[j] == StringTable2.StringTable.Lookup2(8980))
                     {
                         if (DisplayData.FactorRow == 2)
                         {
                             kpSource.Append(StringTable2.StringTable.Lookup2(-575178223 ^ -575576091) + WrapWithFont(FishFont[4], PersianDateHelper.LocalizeDigitsForDisplay(tmp[j])) + StringTable2.StringTable.Lookup2(-1199303703 ^ -1199266079));
                         }
                     }
-                    else if (HeadList[j] == "TxtProductCode")
+                    else if (HeadList[j] == StringTable2.StringTable.Lookup2(15076))
                     {
                         if (DisplayData.FactorProductCode == 2)
                         {
                             kpSource.Append(StringTable2.StringTable.Lookup2(691132387 ^ 691522071) + WrapWithFont(FishFont[4], PersianDateHelper.LocalizeDigitsForDisplay(tmp[j])) + StringTable2.StringTable.Lookup2(228443958 ^ 228422206));
                         }
                     }
-                    else if (HeadList[j] == "TxtFactorStartPower" || HeadList[j] == "TxtFactorEndPower" || HeadList[j] == "TxtFactorThisPower")
+                    else if (HeadList[j] == StringTable2.StringTable.Lookup2(14408) || HeadList[j] == StringTable2.StringTable.Lookup2(416144) || HeadList[j] == StringTable2.StringTable.Lookup2(171434))
                     {
                         kpSource.Append(StringTable2.StringTable.Lookup2(387941899 ^ 387561505) + Count.ToString() + StringTable2.StringTable.Lookup2(unchecked(-464329321 + 1110244882) ^ 645879435) + WrapWithFont(FishFont[4], PersianDateHelper.LocalizeDigitsForDisplay(tmp[j])) + StringTable2.StringTable.Lookup2(357530169 ^ 357551921));
                     }
-                    else if (HeadList[j] == "TxtCount")
+                    else if (HeadList[j] == StringTable2.StringTable.Lookup2(14450))
                     {
                         if (DisplayData.FactorCount == 2)
                         {
                             kpSource.Append(StringTable2.StringTable.Lookup2(unchecked(-(1332624635)) ^ -1332224271) + WrapWithFont(FishFont[4], PersianDateHelper.LocalizeDigitsForDisplay(tmp[j])) + StringTable2.StringTable.Lookup2(1655295272 ^ 1655273504));
                         }
                     }
-                    else if (HeadList[j] == "TxtFactorUnit")
+                    else if (HeadList[j] == StringTable2.StringTable.Lookup2(14464))
                     {
                         if (DisplayData.FactorUnit == 2)
                         {
                             kpSource.Append(StringTable2.StringTable.Lookup2(1442047641 ^ 1442184045) + WrapWithFont(FishFont[4], PersianDateHelper.LocalizeDigitsForDisplay(tmp[j])) + StringTable2.StringTable.Lookup2(unchecked(-(1332624635)) ^ -1332644339));
                         }
                     }
-                    else if (HeadList[j] == "TxtFactorAmount")
+                    else if (HeadList[j] == StringTable2.StringTable.Lookup2(15084))
                     {
                         if (Utils.DisplayData.FactorRoll == 2)
                         {
@@ -405,7 +405,7 @@ namespace App.Invoicing
                             }
                         }
                     }
-                    else if (HeadList[j] == "TxtFactorTotalFee" && Utils.DisplayData.FactorRoll == 2)
+                    else if (HeadList[j] == StringTable2.StringTable.Lookup2(14568) && Utils.DisplayData.FactorRoll == 2)
                     {
                         if (DisplayData.FactorEndTime == 2 && !PersianDateHelper.IsHolidayName(Factor1List[11]))
                         {
@@ -477,7 +477,7 @@ namespace App.Invoicing
                             }
                         }
                     }
-                    else if (HeadList[j] == "TxtCopyRight")
+                    else if (HeadList[j] == StringTable2.StringTable.Lookup2(15166))
                     {
                         kpSource.Append(StringTable2.StringTable.Lookup2(unchecked(-(634888021)) ^ -634487457));
                         if (DisplayData.FactorServiceFi == 2 && !PersianDateHelper.IsHolidayName(Factor1List[14]))
