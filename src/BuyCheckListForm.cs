@@ -80,9 +80,9 @@ namespace EasyAccPlusServer.Evidence {
 
          if(accRefNo != 0) {
             PeriodComboBox.SelectedIndex = 7;
-            initfilter = " AND c.accrefno=" +
+            initfilter = " AND c.AccRefType=" +
                Check.GetFinanceType(cardex).ToString() +
-               " AND c.bln=" + accRefNo.ToString();
+               " AND c.AccRefNo=" + accRefNo.ToString();
             StatusSeparatorLabel2.Visible = FilterInfoLabel.Visible = true;
             FilterInfoLabel.Text = "شماره " +
                   Check.GetFinanceName(cardex) + " : " + accRefNo.ToString();
@@ -100,17 +100,17 @@ namespace EasyAccPlusServer.Evidence {
          TotalsCount = 0;
 
          string q51 = "";
-         if(StatusComboBox.SelectedIndex == 1) q51 = "=1";
-         if(StatusComboBox.SelectedIndex == 2) q51 = "=2";
-         else if(StatusComboBox.SelectedIndex == 3) q51 = "=3";
-         else if(StatusComboBox.SelectedIndex == 4) q51 = "=4";
+         if(StatusComboBox.SelectedIndex == 1) q51 = " AND c.Status=1";
+         if(StatusComboBox.SelectedIndex == 2) q51 = " AND c.Status=2";
+         else if(StatusComboBox.SelectedIndex == 3) q51 = " AND c.Status=3";
+         else if(StatusComboBox.SelectedIndex == 4) q51 = " AND c.Status=4";
 
          string cs = "";
-         if(TypeComboBox.SelectedIndex == 1) cs = "<>0";
-         if(TypeComboBox.SelectedIndex == 2) cs = "<>4";
+         if(TypeComboBox.SelectedIndex == 1) cs = " AND c.CheckType<>'چك'";
+         if(TypeComboBox.SelectedIndex == 2) cs = " AND c.CheckType='چك'";
 
-         string q50 = "<>-1";
-         if(StateFilterComboBox.SelectedIndex == 1) q50 = "<>4";
+         string q50 = "ChDate";
+         if(StateFilterComboBox.SelectedIndex == 1) q50 = "AccDate";
 
          string cn = "";
          if(SourceAccountComboBox.SelectedIndex > 0) {
@@ -538,7 +538,7 @@ namespace EasyAccPlusServer.Evidence {
          System.Data.OleDb.OleDbDataReader dr =
                   new System.Data.OleDb.OleDbCommand(
                         "SELECT Name,MobileNo,Tell1,ChDate,XbxNo,BankTitle," +
-                        "Amount,AccDate,MojodyBefore FROM BuyCheck LEFT JOIN Crd " +
+                        "Amount,AccDate,MojodyBefore,BlnDetails AS CheckDesc FROM BuyCheck LEFT JOIN Crd " +
                         "ON Crd.ID= BuyCheck.drclaccead WHERE" + IDs,
                         DatabaseHelper.MainConnection)
                      .ExecuteReader();

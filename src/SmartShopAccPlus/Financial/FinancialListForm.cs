@@ -143,9 +143,9 @@ namespace EasyAccPlusServer.Financial
 			{
 			case DocTypes.Received:
 				this.Text = "سند دریافت";
-				this.formTag = "dd";
-				documentsListView.Columns[0].Text = "حساب دریافت کننده";
-				documentsListView.Columns[4].Text = "حساب پرداخت کننده";
+				this.formTag = "Receive";
+				documentsListView.Columns[1].Text = "حساب دریافت کننده";
+				documentsListView.Columns[5].Text = "حساب پرداخت کننده";
 				base.Icon = global::EasyAccPlusServer.Properties.Resources.down_48;
 				checkListButton.Image = global::EasyAccPlusServer.Properties.Resources.FolderDown_48;
 				if (Utils.DisplayData.ToolbarImageSize == 1)
@@ -174,9 +174,9 @@ namespace EasyAccPlusServer.Financial
 				break;
 			case DocTypes.Pay:
 				this.Text = "سند پرداخت";
-				this.formTag = "pmpm";
-				documentsListView.Columns[0].Text = "حساب پرداخت کننده";
-				documentsListView.Columns[4].Text = "حساب دریافت کننده";
+				this.formTag = "Pay";
+				documentsListView.Columns[1].Text = "حساب پرداخت کننده";
+				documentsListView.Columns[5].Text = "حساب دریافت کننده";
 				base.Icon = global::EasyAccPlusServer.Properties.Resources.up_48;
 				if (AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Finance || AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Loan)
 				{
@@ -200,9 +200,9 @@ namespace EasyAccPlusServer.Financial
 				break;
 			case DocTypes.Fund:
 				this.Text = "صندوق داری";
-				this.formTag = "fpfp";
-				documentsListView.Columns[0].Text = "عنوان حساب محو شونده";
-				documentsListView.Columns[4].Text = "عنوان حساب منتقل شونده";
+				this.formTag = "Fund";
+				documentsListView.Columns[1].Text = "عنوان حساب محو شونده";
+				documentsListView.Columns[5].Text = "عنوان حساب منتقل شونده";
 				base.Icon = global::EasyAccPlusServer.Properties.Resources.down_48;
 				checkListButton.Image = global::EasyAccPlusServer.Properties.Resources.FolderDown_48;
 				if (Utils.DisplayData.ToolbarImageSize == 1)
@@ -221,9 +221,9 @@ namespace EasyAccPlusServer.Financial
 				break;
 			case DocTypes.Harvest:
 				this.Text = "سند برداشت";
-				this.formTag = "hrhr";
-				documentsListView.Columns[0].Text = "حساب برداشت کننده";
-				documentsListView.Columns[4].Text = "حساب واریزی";
+				this.formTag = "Harvest";
+				documentsListView.Columns[1].Text = "حساب برداشت کننده";
+				documentsListView.Columns[5].Text = "حساب واریزی";
 				base.Icon = global::EasyAccPlusServer.Properties.Resources.up_48;
 				if (AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Finance || AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Loan)
 				{
@@ -237,10 +237,10 @@ namespace EasyAccPlusServer.Financial
 				break;
 			case DocTypes.Income:
 				this.Text = "سند درآمد";
-				this.formTag = "iiin";
-				documentsListView.Columns[0].Text = "عنوان حساب";
-				documentsListView.Columns[1].Text = "شماره حساب";
-				documentsListView.Columns[4].Text = "عنوان طرف حساب";
+				this.formTag = "Income";
+				documentsListView.Columns[1].Text = "عنوان حساب";
+				documentsListView.Columns[0].Text = "شماره حساب";
+				documentsListView.Columns[5].Text = "عنوان طرف حساب";
 				base.Icon = global::EasyAccPlusServer.Properties.Resources.Income_64;
 				checkListButton.Image = global::EasyAccPlusServer.Properties.Resources.FolderDown_48;
 				if (Utils.DisplayData.ToolbarImageSize == 1)
@@ -261,10 +261,10 @@ namespace EasyAccPlusServer.Financial
 				break;
 			case DocTypes.Cost:
 				this.Text = "سند هزینه";
-				this.formTag = "cccc";
-				documentsListView.Columns[0].Text = "عنوان حساب";
-				documentsListView.Columns[1].Text = "شماره حساب";
-				documentsListView.Columns[4].Text = "عنوان طرف حساب";
+				this.formTag = "Cost";
+				documentsListView.Columns[1].Text = "عنوان حساب";
+				documentsListView.Columns[0].Text = "شماره حساب";
+				documentsListView.Columns[5].Text = "عنوان طرف حساب";
 				base.Icon = global::EasyAccPlusServer.Properties.Resources.Cost_48;
 				this.smsButton.Visible = (this.smsButton.Enabled = false);
 				this.groupAddButton.Visible = (this.groupAddButton.Enabled = false);
@@ -280,8 +280,8 @@ namespace EasyAccPlusServer.Financial
 				break;
 			case DocTypes.Creditor:
 				this.Text = "بستانکاران";
-				this.formTag = "crcr";
-				documentsListView.Columns[0].Text = "عنوان حساب";
+				this.formTag = "Creditor";
+				documentsListView.Columns[1].Text = "عنوان حساب";
 				base.Icon = global::EasyAccPlusServer.Properties.Resources.Person_Green_16;
 				this.printButton.Visible = (this.printButton.Enabled = false);
 				this.thermalPrintButton.Visible = (this.thermalPrintButton.Enabled = false);
@@ -298,8 +298,8 @@ namespace EasyAccPlusServer.Financial
 				break;
 			case DocTypes.Debtor:
 				this.Text = "بدهکاران";
-				this.formTag = "dbdb";
-				documentsListView.Columns[0].Text = "عنوان حساب";
+				this.formTag = "Debtor";
+				documentsListView.Columns[1].Text = "عنوان حساب";
 				base.Icon = global::EasyAccPlusServer.Properties.Resources.Person_Red_16;
 				this.printButton.Visible = (this.printButton.Enabled = false);
 				this.thermalPrintButton.Visible = (this.thermalPrintButton.Enabled = false);
@@ -316,9 +316,9 @@ namespace EasyAccPlusServer.Financial
 				break;
 			case DocTypes.Wage:
 				this.Text = "محاسب حقوق و دستمزد";
-				this.formTag = "wpwp";
-				documentsListView.Columns[0].Text = "حساب پرداخت کننده";
-				documentsListView.Columns[4].Text = "عنوان حساب";
+				this.formTag = "Wage";
+				documentsListView.Columns[1].Text = "حساب پرداخت کننده";
+				documentsListView.Columns[5].Text = "عنوان حساب";
 				base.Icon = global::EasyAccPlusServer.Properties.Resources.up_48;
 				documentsListView.Columns.RemoveAt(8);
 				if (AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Salary || AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.SalaryPlus)
@@ -338,7 +338,7 @@ namespace EasyAccPlusServer.Financial
 				}
 				break;
 			}
-			this.userAccess = UserAccess.GetFromTag(this.formTag + "63l5ku");
+			this.userAccess = UserAccess.GetFromTag(this.formTag + "ListForm");
 		}
 
 		private void FinancialListForm_Load(object sender, EventArgs e)
@@ -608,7 +608,7 @@ namespace EasyAccPlusServer.Financial
 				for (int i = 0; i < this.documentsListView.SelectedItems.Count; i++)
 				{
 					int num = (int)this.documentsListView.SelectedItems[i].Tag;
-					DatabaseHelper.ExecuteNonQuery2(StringTable.Lookup2(1883453594 ^ 1883608370) + this.formTag + StringTable.Lookup2(324725232 ^ -1191572174 ^ -1415165216) + this.formTag + StringTable.Lookup2(-118033059 ^ -118455399) + num);
+					DatabaseHelper.ExecuteNonQuery2(StringTable.Lookup2(1883453594 ^ 1883608370) + this.formTag + " WHERE " + this.formTag + StringTable.Lookup2(-118033059 ^ -118455399) + num);
 					if (this.documentsListView.SelectedItems[i].SubItems[4].Text == "سیستمی")
 					{
 						Check.CheckDelete(this.formTag, num);
@@ -1048,11 +1048,11 @@ namespace EasyAccPlusServer.Financial
 			this.documentsListView.Columns.AddRange(new ColumnHeader[]
 			{
 				this.numberColumn,
+				this.accountColumn,
 				this.dateColumn,
 				this.amountColumn,
-				this.accountColumn,
-				this.counterAccountColumn,
 				this.accountTypeColumn,
+				this.counterAccountColumn,
 				this.descriptionColumn,
 				this.checkColumn,
 				this.operationColumn

@@ -224,7 +224,7 @@ namespace EasyAccPlusServer.Evidence
 					array[15] = ValdaLor.Classes.Check.GetFinanceName(oleDbDataReader[StringTable2.StringTable.Lookup2(-1489958871 ^ -1489252353)].ToString()) + StringTable2.StringTable.Lookup2(1655295272 ^ 1656479442) + oleDbDataReader[StringTable2.StringTable.Lookup2(-581114260 << 3 ^ -353504204)].ToString();
 				}
 				ListViewItem item = new ListViewItem(array);
-				item.Tag = oleDbDataReader[StringTable2.StringTable.Lookup2(387309567 << 6 ^ -982487282)].ToString() + StringTable2.StringTable.Lookup2(9031849 ^ 9040829) + oleDbDataReader[StringTable2.StringTable.Lookup2(-1761139742 ^ -1761169560)].ToString();
+				item.Tag = oleDbDataReader[StringTable2.StringTable.Lookup2(387309567 << 6 ^ -982487282)].ToString() + "#" + oleDbDataReader[StringTable2.StringTable.Lookup2(-1761139742 ^ -1761169560)].ToString();
 				if (array[12] == StringTable2.StringTable.Lookup2(930200866 ^ 930824652))
 				{
 					item.BackColor = Color.LightGreen;

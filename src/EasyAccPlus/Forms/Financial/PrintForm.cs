@@ -372,7 +372,7 @@ namespace EasyAccPlusServer.Financial
       if (_type == FinanceTypes.SellCheck || _type == FinanceTypes.BuyCheck)
         str4 = "کاربر";
 
-      string amountInWords = PersianDateHelper.NumberToWords(double.Parse(sqlDataReader[tableName2 + ".هزینه"].ToString()));
+      string amountInWords = PersianDateHelper.FormatAmount(double.Parse(sqlDataReader[tableName2 + ".هزینه"].ToString()));
       _newValues.Add(tsCheckBox1.Checked ? sqlDataReader[tableSoftware + ".شماره"].ToString() : "");
       _newValues.Add(PersianDateHelper.FormatDateForDisplay(DateTime.Parse(sqlDataReader[tableName2 + ".تاريخ"].ToString())));
       _newValues.Add(text2);
