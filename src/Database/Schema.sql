@@ -60,3 +60,54 @@ INSERT INTO settings VALUES ('SendVersion', 'FALSE'), ('DemoMode', 'FALSE');
 CREATE TABLE ex_Param (pName TEXT(50) PRIMARY KEY, pValue MEMO);
 CREATE TABLE DataPos (UCode TEXT(50), ACode TEXT(50), HashText MEMO, StatusHP BIT);
 INSERT INTO DataPos VALUES ('', '', '', FALSE);
+
+-- Treasury: issued (BuyCheck) and received (SellCheck) cheques, the sheets of cheque books, the cheque reminders, the
+-- financial documents (one table a kind, named by FinancialListForm's form tag, columns <tag>ID, <tag>Date, ...) and the
+-- accounting vouchers DocPrintForm prints. AccRefType/AccRefNo: the kind (Check.GetFinanceType) and number of the
+-- document a cheque came with.
+CREATE TABLE BuyCheck (BltID INT PRIMARY KEY, cn TEXT(50), BankTitle TEXT(100), XbxNo TEXT(50), ChDate DATETIME,
+  Name TEXT(100), AccDate DATETIME, Amount DOUBLE, Status INT DEFAULT 0, drclaccead INT DEFAULT 0, drclacc INT DEFAULT 0,
+  AccRefType INT DEFAULT -1, AccRefNo INT DEFAULT 0, MojodyBefore TEXT(50), BlnDetails TEXT(255), CheckTo TEXT(100),
+  CheckType TEXT(50) DEFAULT '', CheckSayyad TEXT(50), UserID INT, CheckbookID INT DEFAULT 0, ChecksheetID INT DEFAULT 0);
+CREATE TABLE BuyCheckImages (BltID INT, Image MEMO);
+CREATE TABLE SellCheck (SellCheckID INT PRIMARY KEY, SellCheckNumber TEXT(50), PersonID INT DEFAULT 0,
+  PersonName TEXT(100), BankID INT DEFAULT 0, BankName TEXT(100), CheckTo TEXT(100), CheckDate DATETIME,
+  CheckPrice DOUBLE, CheckBank TEXT(100), CheckBranch TEXT(100), CheckStatus INT DEFAULT 1, CheckDesc TEXT(255),
+  [Local] TEXT(50), CheckDate2 DATETIME, CheckType TEXT(50) DEFAULT '', AccRefType INT DEFAULT 0, AccRefNo INT DEFAULT 0,
+  SellCheckSayyad TEXT(50), UserID INT);
+CREATE TABLE Checksheet (ChecksheetID INT PRIMARY KEY, CheckbookID INT, ChecksheetNo TEXT(50), ChecksheetUsed BIT DEFAULT FALSE);
+ALTER TABLE Reminder ADD COLUMN ReminderNumber INT DEFAULT 0;
+ALTER TABLE Reminder ADD COLUMN BltID INT DEFAULT 0;
+CREATE TABLE Crd (ID INT PRIMARY KEY, Code TEXT(50), FullName TEXT(100), MobileNo TEXT(50), Tell1 TEXT(50));
+CREATE TABLE Account (Code INT PRIMARY KEY, Name TEXT(100), Type INT);
+CREATE TABLE Receive (ReceiveID INT PRIMARY KEY, ReceiveDate DATETIME, ReceiveTotal DOUBLE, ReceiveDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Pay (PayID INT PRIMARY KEY, PayDate DATETIME, PayTotal DOUBLE, PayDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Fund (FundID INT PRIMARY KEY, FundDate DATETIME, FundTotal DOUBLE, FundDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Harvest (HarvestID INT PRIMARY KEY, HarvestDate DATETIME, HarvestTotal DOUBLE, HarvestDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Income (IncomeID INT PRIMARY KEY, IncomeDate DATETIME, IncomeTotal DOUBLE, IncomeDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT, IncomeTypeID INT DEFAULT 0);
+CREATE TABLE Cost (CostID INT PRIMARY KEY, CostDate DATETIME, CostTotal DOUBLE, CostDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT, CostTypeID INT DEFAULT 0);
+CREATE TABLE Creditor (CreditorID INT PRIMARY KEY, CreditorDate DATETIME, CreditorTotal DOUBLE, CreditorDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Debtor (DebtorID INT PRIMARY KEY, DebtorDate DATETIME, DebtorTotal DOUBLE, DebtorDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Wage (WageID INT PRIMARY KEY, WageDate DATETIME, WageTotal DOUBLE, WageDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE AccountingDoc (CounterTitle TEXT(100), CounterAddress TEXT(255), DocDate DATETIME, Amount DOUBLE,
+  FactorNumber TEXT(50), CodeKind INT, CodeNumber INT, Title TEXT(100), Address TEXT(255), Regarding TEXT(255), Total DOUBLE,
+  ID INT PRIMARY KEY, PreFactorId INT, DocId INT, SubjectTypeId INT, SubjectId INT, DocTypeId INT, CheckId INT, FundId INT,
+  BargahId INT, ReturnFactorId INT);

@@ -1,0 +1,16 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace EasyAccPlusServer.Financial;
+
+// An empty window for now: FinancialListForm opens it; a later issue makes it work.
+public class FundAddGroupForm : Form
+{
+    public FundAddGroupForm()
+    {
+        Text = "سرمایه گروهی";
+        RightToLeft = RightToLeft.Yes;
+        RightToLeftLayout = true;
+        Size = new Size(800, 500);
+    }
+}
