@@ -181,7 +181,7 @@ namespace ValdaLor.Classes
         /// <returns>شی نام ستون</returns>
         public static CustomSort Get(string formName)
         {
-            CustomSort item = null;
+            CustomSort item = new CustomSort(0, formName) { Level1Name = "", Level2Name = "" };
             bool oldState = DatabaseHelper.EnsureConnectionOpen();
             OleDbCommand cmd = new OleDbCommand("SELECT * FROM ts_DefineSort WHERE FormName=?", DatabaseHelper.MainConnection);
             cmd.Parameters.AddWithValue("@FormName", formName ?? "");

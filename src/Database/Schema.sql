@@ -60,3 +60,35 @@ INSERT INTO settings VALUES ('SendVersion', 'FALSE'), ('DemoMode', 'FALSE');
 CREATE TABLE ex_Param (pName TEXT(50) PRIMARY KEY, pValue MEMO);
 CREATE TABLE DataPos (UCode TEXT(50), ACode TEXT(50), HashText MEMO, StatusHP BIT);
 INSERT INTO DataPos VALUES ('', '', '', FALSE);
+
+-- Base data (branch base): banks and cash boxes, products, their groups, stock and price history.
+-- Banks: Balance/Unchecked are the account's balance and remainder the list shows; ID 0 is the default cash box.
+CREATE TABLE Banks (ID INT PRIMARY KEY, Name TEXT(100), BankKind INT DEFAULT 1, UserID INT DEFAULT 0, Star BIT DEFAULT FALSE,
+  Info MEMO DEFAULT '', Balance DOUBLE DEFAULT 0, Unchecked DOUBLE DEFAULT 0, OPTLongName TEXT(255) DEFAULT '',
+  ShortName TEXT(50) DEFAULT '', Branch TEXT(100) DEFAULT '', Show BIT DEFAULT TRUE);
+INSERT INTO Banks (ID, Name, BankKind, Star) VALUES (0, 'نقد', 1, TRUE);
+-- Groups (CatType 'B') and their sub-groups (ParentCode: the group).
+CREATE TABLE ProCategory (CatCode INT PRIMARY KEY, CatName TEXT(100), CatType TEXT(1) DEFAULT 'S', ParentCode INT DEFAULT 0);
+INSERT INTO ProCategory VALUES (1, 'کالا', 'B', 0), (2, 'عمومی', 'S', 1);
+-- Products as ProductAddForm writes them; the product list names the number ProCode and the price history ID.
+CREATE TABLE Products (ProductId INT PRIMARY KEY, ProCode INT GENERATED ALWAYS AS (ProductId), ID INT GENERATED ALWAYS AS (ProductId),
+  ProductName TEXT(255), CurrName TEXT(100) DEFAULT '', CurrPath TEXT(255) DEFAULT '', BarcodeNumber TEXT(50) DEFAULT '',
+  BuyingPrice DOUBLE DEFAULT 0, SellingPrice DOUBLE DEFAULT 0, Note TEXT(255) DEFAULT '', ManagerId INT DEFAULT 0,
+  CategoryId INT DEFAULT 0, AlertQuantity TEXT(50) DEFAULT '', MinQty DOUBLE DEFAULT 0, MaxQty DOUBLE DEFAULT 0,
+  CompPer INT DEFAULT 0, CompVal DOUBLE DEFAULT 0, UserId INT DEFAULT 0, ItemDesc TEXT(255) DEFAULT '', ItemModel TEXT(100) DEFAULT '',
+  [Password] TEXT(50) DEFAULT '', Rank DOUBLE DEFAULT 0, IsActive BIT DEFAULT TRUE, Barcode TEXT(50) DEFAULT '',
+  Unit TEXT(50) DEFAULT '', PackDivide BIT DEFAULT FALSE, SaleCost2 DOUBLE DEFAULT 0, LastCost DOUBLE DEFAULT 0,
+  MemberName TEXT(100) DEFAULT '', IncreaseCost DOUBLE DEFAULT 0, VatPcnt DOUBLE DEFAULT 0,
+  P_Buy_Now DOUBLE GENERATED ALWAYS AS (BuyingPrice), P_Buy_Last DOUBLE DEFAULT 0, P_Buy_Change DOUBLE DEFAULT 0,
+  P_Sale_Now DOUBLE GENERATED ALWAYS AS (SellingPrice), P_Sale_Last DOUBLE DEFAULT 0, P_Sale_Change DOUBLE DEFAULT 0);
+-- Stock of a product in a store: Qty1 the count, Qty2 the surplus (+) or deficit (-) found at stock-taking.
+CREATE TABLE Stock (ProCode INT, StoreID INT DEFAULT 0, Qty1 DOUBLE DEFAULT 0, Qty2 DOUBLE DEFAULT 0);
+-- The product list of the accounting program (a saved query of Access): products with their stock, under the list's names.
+CREATE VIEW P_Products AS SELECT P.*, P.ProductName AS ProName, P.CurrName AS SerialCode, P.CategoryId AS CatCode,
+  P.BuyingPrice AS PurchCost, P.SellingPrice AS SaleCost, IFNULL(S.Qty1, 0) AS Qty1, IFNULL(S.Qty2, 0) AS Qty2,
+  IFNULL(S.Qty1, 0) + IFNULL(S.Qty2, 0) AS Quantity, IFNULL(S.Qty2, 0) AS PurchPcnt
+  FROM Products P LEFT JOIN (SELECT ProCode, SUM(Qty1) AS Qty1, SUM(Qty2) AS Qty2 FROM Stock GROUP BY ProCode) S ON P.ProductId = S.ProCode;
+-- One row a price change (ProductPriceForm): the prices before and after, and when.
+CREATE TABLE PRICEHISTORY (ID INT PRIMARY KEY, ProductId INT, P_Buy_Before DOUBLE DEFAULT 0, P_Buy_Now DOUBLE DEFAULT 0,
+  P_Buy_Change DOUBLE DEFAULT 0, P_Buy_Change_DateTime DATETIME, P_Sale_Before DOUBLE DEFAULT 0, P_Sale_Now DOUBLE DEFAULT 0,
+  P_Sale_Change DOUBLE DEFAULT 0, P_Sale_Change_DateTime DATETIME);

@@ -42,7 +42,7 @@ namespace EasyAccPlusServer.Products
                 string insertProductQry = "INSERT INTO Products (ProductId, ProductName, BarcodeNumber, BuyingPrice, SellingPrice, Note, ManagerId, CategoryId, AlertQuantity,CompPer,CompVal,UserId,ItemDesc,ItemModel) VALUES (@ProductId, @ProductName, @BarcodeNumber, @BuyingPrice, @SellingPrice, @Note, @ManagerId, @CategoryId, @AlertQuantity,@CompPer,@CompVal,@UserId,@ItemDesc,@ItemModel)";
                 if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus || AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
                 {
-                    insertProductQry = "INSERT INTO Products (ProductId, ProductName,CurrName,CurrPath,BarcodeNumber, BuyingPrice, SellingPrice, Note, ManagerId, CategoryId, AlertQuantity,CompPer,CompVal,UserId,ItemDesc,ItemModel) VALUES (@ProductId, @ProductName,@CurrName,@CurrPath,@BarcodeNumber, @BuyingPrice, @SellingPrice, @Note, @ManagerId, @CategoryId, @AlertQuantity,@CompPer,@CompVal,@UserId,@ItemDesc,@ItemModel)";
+                    insertProductQry = "INSERT INTO Products (ProductId, ProductName,CurrName, BuyingPrice, SellingPrice, ItemDesc, ManagerId, CategoryId, Note, AlertQuantity,MinQty,MaxQty,CompPer,CompVal,UserId,[Password],Rank) VALUES (@ProductId, @ProductName,@CurrName, @BuyingPrice, @SellingPrice, @ItemDesc, @ManagerId, @CategoryId, @Note, @AlertQuantity,@MinQty,@MaxQty,@CompPer,@CompVal,@UserId,@Password,@Rank)";
                 }
                 else if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Inventory)
                 {
@@ -128,7 +128,7 @@ namespace EasyAccPlusServer.Products
                 string insertProductQry = "UPDATE Products SET ProductName=@ProductName,BarcodeNumber=@BarcodeNumber, BuyingPrice=@BuyingPrice, SellingPrice=@SellingPrice, Note=@Note, ManagerId=@ManagerId, CategoryId=@CategoryId, AlertQuantity=@AlertQuantity,CompPer=@CompPer,CompVal=@CompVal,UserId=@UserId,ItemDesc=@ItemDesc,ItemModel=@ItemModel WHERE [ProductId]=@ProductId";
                 if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus || AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
                 {
-                    insertProductQry = "UPDATE Products SET ProductName=@ProductName&CurrName=@CurrName,CurrPath=@CurrPath,BarcodeNumber=@BarcodeNumber, BuyingPrice=@BuyingPrice, SellingPrice=@SellingPrice, Note=@Note, ManagerId=@ManagerId, CategoryId=@CategoryId, AlertQuantity=@AlertQuantity,CompPer=@CompPer,CompVal=@CompVal,UserId=@UserId,ItemDesc=@ItemDesc,ItemModel=@ItemModel WHERE [ProductId]=@ProductId";
+                    insertProductQry = "UPDATE Products SET ProductName=@ProductName,CurrName=@CurrName, BuyingPrice=@BuyingPrice, SellingPrice=@SellingPrice, ItemDesc=@ItemDesc, ManagerId=@ManagerId, CategoryId=@CategoryId, Note=@Note, AlertQuantity=@AlertQuantity,MinQty=@MinQty,MaxQty=@MaxQty,CompPer=@CompPer,CompVal=@CompVal,UserId=@UserId,[Password]=@ComputerPwd,Rank=@Rank WHERE [ProductId]=@ProductId";
                 }
                 else if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Inventory)
                 {

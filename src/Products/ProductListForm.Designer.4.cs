@@ -1,6 +1,5 @@
 using AppState;
 using Database.Maintenance;
-using EasyAccPlusServer.ValdaLorHelpers;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Forms;

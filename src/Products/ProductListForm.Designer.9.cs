@@ -2,7 +2,6 @@ using AccountingRules;
 using App.Import;
 using AppState;
 using Database.Maintenance;
-using EasyAccPlusServer.ValdaLorHelpers;
 using EasyAccPlusServer.Factor;
 using EasyAccPlusServer.Help;
 using EasyAccPlusServer.Properties;

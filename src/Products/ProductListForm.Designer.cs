@@ -296,22 +296,22 @@ namespace EasyAccPlusServer.Products
             // 
             // ColPurchCost
             // 
-            this.ColPurchCost.Text = "قیمت خرید ( ت )";
+            this.ColPurchCost.Text = "قیمت خرید ( ریال )";
             this.ColPurchCost.Width = 100;
             // 
             // ColSaleCost
             // 
-            this.ColSaleCost.Text = "قیمت فروش ( ت )";
+            this.ColSaleCost.Text = "قیمت فروش ( ریال )";
             this.ColSaleCost.Width = 100;
             // 
             // ColSaleCost2
             // 
-            this.ColSaleCost2.Text = "قیمت فروش دوم ( ت )";
+            this.ColSaleCost2.Text = "قیمت فروش دوم ( ریال )";
             this.ColSaleCost2.Width = 100;
             // 
             // ColLastCost
             // 
-            this.ColLastCost.Text = "قیمت تمام شده ( ت )";
+            this.ColLastCost.Text = "قیمت تمام شده ( ریال )";
             this.ColLastCost.Width = 105;
             // 
             // ColMemberName

@@ -1,6 +1,7 @@
 // Stand-in for System.Data.OleDb.OleDbDataReader (a DbDataReader, as the real one) over Mono.Data.Sqlite's
 // reader. Values come back as the Access engine gives them: whole numbers as Int32 (COUNT, MAX, ...), dates as
-// DateTime (also from MAX(date) and the like), Yes/No as bool.
+// DateTime (also from MAX(date) and the like), Yes/No as bool. A field named "alias.Column", as Access names the
+// fields of a join, is found by its column name where SQLite names it plainly.
 using System.Collections;
 using System.Data.Common;
 using System.Globalization;
@@ -29,7 +30,7 @@ namespace System.Data.OleDb
 
         public override object GetValue(int ordinal) => AccessValue(_reader.GetValue(ordinal));
         public override object this[int ordinal] => GetValue(ordinal);
-        public override object this[string name] => GetValue(_reader.GetOrdinal(name));
+        public override object this[string name] => GetValue(GetOrdinal(name));
         public override bool Read() => _reader.Read();
         public override void Close() => _reader.Close();
         public override bool HasRows => _reader.HasRows;
@@ -39,7 +40,13 @@ namespace System.Data.OleDb
         public override int RecordsAffected => _reader.RecordsAffected;
         public override bool NextResult() => _reader.NextResult();
         public override string GetName(int ordinal) => _reader.GetName(ordinal);
-        public override int GetOrdinal(string name) => _reader.GetOrdinal(name);
+        public override int GetOrdinal(string name)
+        {
+            for (int i = 0; i < FieldCount; i++)
+                if (string.Equals(_reader.GetName(i), name, StringComparison.OrdinalIgnoreCase))
+                    return i;
+            return _reader.GetOrdinal(name.Substring(name.LastIndexOf('.') + 1));
+        }
         public override string GetDataTypeName(int ordinal) => _reader.GetDataTypeName(ordinal);
         public override Type GetFieldType(int ordinal) => _reader.GetFieldType(ordinal);
         public override bool IsDBNull(int ordinal) => _reader.IsDBNull(ordinal);

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 namespace ValdaLor.Classes
 {
+    // The captions of ProductListForm's columns, as its ColumnName/SortColumnName know them.
     public class Language
     {
         private static Dictionary<string, string> texts = new Dictionary<string, string>
@@ -13,19 +14,19 @@ namespace ValdaLor.Classes
             { "Barcode", "بارکد" },
             { "SerialCode", "شماره سریال" },
             { "ProName", "نام کالا" },
-            { "Unit", "واحد" },
-            { "OrderPack", "تعداد در بسته" },
-            { "MinimumQuantity", "حداقل موجودی" },
-            { "ProductGroup", "گروه کالا" },
-            { "Quantity", "موجودی" },
-            { "DeficitExce", "کسری / اضافه" },
+            { "Unit", "واحد شمارش" },
+            { "OrderPack", "بسته سفارش" },
+            { "MinimumQuantity", "حداقل میزان موجودی" },
+            { "ProductGroup", "کد گروه" },
+            { "Quantity", "تعداد موجودی" },
+            { "DeficitExce", "فزونی و کسری" },
             { "PurchaseCost", "قیمت خرید" },
             { "SaleCost", "قیمت فروش" },
-            { "SaleCost2", "قیمت فروش ۲" },
-            { "DetailCost", "قیمت جزئی" },
-            { "DetailGroupName", "زیر گروه" },
-            { "IncreaseCost", "افزایش قیمت" },
-            { "VatPersent", "درصد مالیات" },
+            { "SaleCost2", "قیمت فروش دوم" },
+            { "DetailCost", "قیمت تمام شده" },
+            { "DetailGroupName", "نام گروه جزیات" },
+            { "IncreaseCost", "افزایش هزینه تولید محصول" },
+            { "VatPersent", "درصد مالیات فروش" },
             { "Last_PurchaseCost", "آخرین قیمت خرید" },
             { "Last_SaleCost", "آخرین قیمت فروش" },
             { "LastOutCost", "آخرین قیمت خروج" }

@@ -84,7 +84,8 @@ namespace ValdaLor.Code
 
 		public string Currency = "";
 
-		public string CurrencyName => Currency;
+		// The currency as list captions show it ("قیمت خرید ( ریال )"): the bare name is also inside "شماره سریال".
+		public string CurrencyName => "( " + Currency + " )";
 
 		public string Line = "";
 

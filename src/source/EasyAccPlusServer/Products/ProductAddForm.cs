@@ -17,7 +17,7 @@ namespace EasyAccPlusServer.Products
             /// <summary>
             /// 显示的内容
             /// </summary>
-            public string Text;
+            public string Name;
 
             /// <summary>
             /// 返回显示的内容
@@ -25,7 +25,7 @@ namespace EasyAccPlusServer.Products
             /// <returns>显示的内容</returns>
             public override string ToString()
             {
-                return Text;
+                return Name;
             }
         }
     }

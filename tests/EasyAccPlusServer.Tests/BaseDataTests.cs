@@ -1,0 +1,257 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Lookup;
+using Database.Maintenance;
+using EasyAccPlusServer.Factor;
+using EasyAccPlusServer.Framework;
+using EasyAccPlusServer.Products;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using Xunit;
+
+namespace EasyAccPlusServer.Tests
+{
+    // Banks and products on a new database: the bank list with its add form and delete guard, the product list with
+    // its add form, search and filters, the price change and its history.
+    public class BaseDataTests : IDisposable
+    {
+        private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-base-" + Guid.NewGuid().ToString("N"));
+
+        public BaseDataTests()
+        {
+            Directory.CreateDirectory(_folder);
+            AppState.ProgramSettings.LoadSettings();
+            AppState.ProgramSettings.AppDirectory = _folder;
+            AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
+            Assert.True(DatabaseHelper.InitializeConnection());
+            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
+            Assert.True(DatabaseHelper.CheckAppVersion());
+            AccessDatabaseTasks.RunStartupMigrations();
+            Utils.InitValues();
+            User.CurrentUser = new User(1, "admin");
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                form.Dispose();
+            DatabaseHelper.MainConnection.Close();
+            User.CurrentUser = new User();
+            Directory.Delete(_folder, true);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Call(object form, string name, params object[] args)
+        {
+            form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        private static void Execute(string sql)
+        {
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteNonQuery2(sql);
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        private static object Scalar(string sql)
+        {
+            Utils.OpenConnection();
+            object value = DatabaseHelper.ExecuteScalar2(sql);
+            DatabaseHelper.MainConnection.Close();
+            return value;
+        }
+
+        // Answers the next message box with the button of the given result, and tells its text.
+        private static Func<string> Answer(DialogResult result)
+        {
+            string text = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (box == null) return;
+                timer.Stop();
+                text = string.Join("|", box.Controls[0].Controls.Cast<Control>().Select(c => c.Text));
+                ((Button)(result == DialogResult.No ? box.CancelButton : box.AcceptButton)).PerformClick();
+            };
+            timer.Start();
+            return () => text;
+        }
+
+        private static string[] Row(ListViewItem item)
+        {
+            return item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+        }
+
+        private static void AddBank(string name, string branch)
+        {
+            BankAddForm add = new BankAddForm(-1);
+            add.Show();
+            Field<TextBox>(add, "nameTextBox").Text = name;
+            Field<TextBox>(add, "branchTextBox").Text = branch;
+            Call(add, "SaveBtn_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, add.DialogResult);
+        }
+
+        [Fact]
+        public void ABankAddedThroughItsFormIsListedWithTheCashBoxAndTheRemaindersAreSummed()
+        {
+            AddBank("ملت", "شعبه مرکزی");
+            Execute("UPDATE Banks SET Unchecked = 2500 WHERE Name = 'ملت'");
+
+            BankListForm list = new BankListForm();
+            list.Show();
+            ListView lstLV = Field<ListView>(list, "lstLV");
+
+            Assert.Equal(new[] { "ملت", "نقد" }, lstLV.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+            Assert.Equal("شعبه مرکزی", lstLV.Items[0].SubItems[6].Text);
+            Assert.Contains("2500", Field<ToolStripStatusLabel>(list, "ts10").Text);
+            Assert.Equal("2", Field<ToolStripStatusLabel>(list, "ts5").Text);
+        }
+
+        [Fact]
+        public void TheDeleteGuardKeepsTheCashBoxAndAnAccountWithARemainderAndDeletesAnEmptyOne()
+        {
+            AddBank("ملت", "");
+            AddBank("صادرات", "");
+            Execute("UPDATE Banks SET Balance = 100 WHERE Name = 'ملت'");
+            BankListForm list = new BankListForm();
+            list.Show();
+            ListView lstLV = Field<ListView>(list, "lstLV");
+
+            foreach (string name in new[] { "نقد", "ملت" })
+            {
+                lstLV.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == name).Selected = true;
+                Func<string> message = Answer(DialogResult.OK);
+                Call(list, "tsbDelete_Click", null, EventArgs.Empty);
+                Assert.Contains(name == "نقد" ? "پیش فرض" : "مانده", message());
+            }
+            lstLV.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "صادرات").Selected = true;
+            Answer(DialogResult.Yes);
+            Call(list, "tsbDelete_Click", null, EventArgs.Empty);
+
+            Assert.Equal(2, (int)Scalar("SELECT COUNT(*) FROM Banks"));
+            Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Banks WHERE Name = 'صادرات'"));
+        }
+
+        private static ProductAddForm OpenProduct(int code, string key)
+        {
+            ProductAddForm add = new ProductAddForm(code, 0, "", "", false, key);
+            add.Show();
+            return add;
+        }
+
+        private static void SaveProduct(ProductAddForm add, string name, string buy, string sale)
+        {
+            Field<TextBox>(add, "codeTextBox").Text = name;
+            Field<TextBox>(add, "costNumericBox").Text = buy;
+            Field<TextBox>(add, "priceNumericBox").Text = sale;
+            Call(add, "SaveBtn_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, add.DialogResult);
+        }
+
+        private static ListView ShowProducts(out ProductListForm list)
+        {
+            list = new ProductListForm();
+            list.Show();
+            Application.DoEvents();
+            return Field<ListView>(list, "Items");
+        }
+
+        private static string Cell(ListView items, ListViewItem item, string caption)
+        {
+            return item.SubItems[items.Columns.Cast<ColumnHeader>().First(c => c.Text.StartsWith(caption)).Index].Text;
+        }
+
+        [Fact]
+        public void AProductAddedThroughItsFormIsListedWithItsStockAndPricesAndFoundBySearch()
+        {
+            SaveProduct(OpenProduct(0, "ProductListAdd.HelpProNew"), "مداد", "1000", "1500");
+            SaveProduct(OpenProduct(0, "ProductListAdd.HelpProNew"), "دفتر", "5000", "7000");
+            Execute("INSERT INTO Stock (ProCode, Qty1, Qty2) VALUES (1, 12, 0), (1, 3, -1)");
+
+            ListView items = ShowProducts(out ProductListForm list);
+
+            Assert.Equal(2, items.Items.Count);
+            ListViewItem pencil = items.Items.Cast<ListViewItem>().Single(i => Cell(items, i, "نام کالا") == "مداد");
+            Assert.Equal("14", Cell(items, pencil, "تعداد موجودی"));
+            Assert.Equal("1000", Cell(items, pencil, "قیمت خرید"));
+            Assert.Equal("1500", Cell(items, pencil, "قیمت فروش"));
+            Assert.Equal("2", Cell(items, pencil, "کد گروه"));
+
+            Field<ToolStripTextBox>(list, "btnFind").Text = "دفتر";
+            Assert.Equal(new[] { "دفتر" }, items.Items.Cast<ListViewItem>().Select(i => Cell(items, i, "نام کالا")).ToArray());
+            Assert.Equal("1", Field<ToolStripStatusLabel>(list, "stbItemCount").Text);
+        }
+
+        [Fact]
+        public void EditingReadsTheSavedProductBackAndACopyIsSavedAsANewProduct()
+        {
+            ProductAddForm add = OpenProduct(0, "ProductListAdd.HelpProNew");
+            Field<TextBox>(add, "nameTextBox2").Text = "SN-7";
+            Field<TextBox>(add, "minStockNumericBox").Text = "4";
+            SaveProduct(add, "مداد", "1000", "1500");
+
+            ProductAddForm edit = OpenProduct(1, "ProductListEdit.HelpProEdit");
+            Assert.Equal("مداد", Field<TextBox>(edit, "codeTextBox").Text);
+            Assert.Equal("SN-7", Field<TextBox>(edit, "nameTextBox2").Text);
+            Assert.Equal("1000", Field<TextBox>(edit, "costNumericBox").Text);
+            Assert.Equal("4", Field<TextBox>(edit, "minStockNumericBox").Text);
+            Assert.Equal("عمومی", Field<ComboBox>(edit, "secondaryCompletionCombo").Text);
+            SaveProduct(edit, "مداد سیاه", "1100", "1600");
+
+            SaveProduct(OpenProduct(1, "ProductListCopy.HelpProCopy"), "مداد قرمز", "1200", "1700");
+
+            Assert.Equal("مداد سیاه", Scalar("SELECT ProductName FROM Products WHERE ProductId = 1"));
+            Assert.Equal(1600.0, Scalar("SELECT SellingPrice FROM Products WHERE ProductId = 1"));
+            Assert.Equal("SN-7", Scalar("SELECT CurrName FROM Products WHERE ProductId = 2"));
+            Assert.Equal("مداد قرمز", Scalar("SELECT ProductName FROM Products WHERE ProductId = 2"));
+        }
+
+        [Fact]
+        public void TheStockFiltersShowOnlyTheProductsWithNoStockOrInDeficit()
+        {
+            foreach (string name in new[] { "مداد", "دفتر", "خودکار" })
+                SaveProduct(OpenProduct(0, "ProductListAdd.HelpProNew"), name, "0", "0");
+            Execute("INSERT INTO Stock (ProCode, Qty1, Qty2) VALUES (1, 5, 0), (3, 2, -4)");
+            ListView items = ShowProducts(out ProductListForm list);
+
+            Field<ToolStripComboBox>(list, "cobFilter").SelectedIndex = 3;
+            Call(list, "FindList");
+            Assert.Equal(new[] { "دفتر" }, items.Items.Cast<ListViewItem>().Select(i => Cell(items, i, "نام کالا")).ToArray());
+
+            Field<ToolStripComboBox>(list, "cobFilter").SelectedIndex = 0;
+            Field<ToolStripComboBox>(list, "cobIncDec").SelectedIndex = 1;
+            Call(list, "FindList");
+            Assert.Equal(new[] { "خودکار" }, items.Items.Cast<ListViewItem>().Select(i => Cell(items, i, "نام کالا")).ToArray());
+        }
+
+        [Fact]
+        public void APriceChangeIsKeptAndShownInThePriceHistory()
+        {
+            SaveProduct(OpenProduct(0, "ProductListAdd.HelpProNew"), "مداد", "1000", "1500");
+            ProductPriceForm price = new ProductPriceForm();
+            price.Show();
+            price.Controls[0].Controls.OfType<TextBox>().Single().Text = "10";
+            Call(price, "SaveBtn_Click", null, EventArgs.Empty);
+
+            Assert.Equal(1100.0, Scalar("SELECT BuyingPrice FROM Products WHERE ProductId = 1"));
+            Assert.Equal(1650.0, Scalar("SELECT SellingPrice FROM Products WHERE ProductId = 1"));
+
+            ShowPriceForm history = new ShowPriceForm(1);
+            history.Show();
+            string[][] rows = Field<ListView>(history, "lvList").Items.Cast<ListViewItem>().Select(Row).ToArray();
+            Assert.Equal(6, rows.Length);
+            Assert.Equal(new[] { "آخرین قیمت خرید", "1000", "1000" }, rows[0]);
+            Assert.StartsWith("آخرین تغییر خرید [", rows[1][0]);
+            Assert.Equal("1500", rows[4][1]);
+        }
+    }
+}
