@@ -141,6 +141,27 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal(0, (int)Scalar("SELECT COUNT(*) FROM Banks WHERE Name = 'صادرات'"));
         }
 
+        [Fact]
+        public void MakingAnAccountPublicAddsANoteToItsRemarksButTheDefaultCashBoxStaysAsItIs()
+        {
+            AddBank("ملت", "");
+            Execute("UPDATE Banks SET Info = 'حساب جاری' WHERE Name = 'ملت'");
+            BankListForm list = new BankListForm();
+            list.Show();
+            ListView lstLV = Field<ListView>(list, "lstLV");
+
+            lstLV.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "نقد").Selected = true;
+            Func<string> message = Answer(DialogResult.OK);
+            Call(list, "tsbInfo_Click", null, EventArgs.Empty);
+            Assert.Contains("پیش فرض", message());
+            lstLV.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "ملت").Selected = true;
+            Call(list, "tsbInfo_Click", null, EventArgs.Empty);
+
+            Assert.Equal("حساب جاری" + Environment.NewLine + "عمومی شد.", Scalar("SELECT Info FROM Banks WHERE Name = 'ملت'"));
+            Assert.Equal("", Scalar("SELECT Info FROM Banks WHERE ID = 0"));
+            Assert.Equal("حساب جاری  - عمومی شد.", lstLV.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "ملت").SubItems[7].Text);
+        }
+
         private static ProductAddForm OpenProduct(int code, string key)
         {
             ProductAddForm add = new ProductAddForm(code, 0, "", "", false, key);

@@ -42,7 +42,7 @@ namespace EasyAccPlusServer.Report
             Dr.Close();
             DatabaseHelper.MainConnection.Close();
             rows.Add(new[] { "", "جمع", "", Utils.ToNumberStringList(quantity, false), "", "" });
-            reportBrowser.DocumentText = ReceiptPrinting.ReceiptBuilder.BuildReport("لیست کالا و خدمات", headers, rows, new string[0], false);
+            reportBrowser.DocumentText = ReceiptPrinting.ReceiptBuilder.BuildReport("لیست کالا و خدمات", headers, rows, null, false);
         }
     }
 }
