@@ -26,7 +26,7 @@ namespace EasyAccPlusServer.Tests
         public void AmountIsWrittenInPersianWords()
         {
             Utils.DisplayData = new DisplayInfo { FormatMoney = 0 };
-            Assert.Equal("یک میلیون و دویست و پنجاه هزار", PersianDateHelper.FormatAmount(1250000));
+            Assert.Equal("یک میلیون و دویست و پنجاه هزار", PersianDateHelper.NumberToWords(1250000));
         }
 
         [Fact]
@@ -67,9 +67,9 @@ namespace EasyAccPlusServer.Tests
         public void AmountInWordsIsRoundedAsMoneyIsShownAndKeepsItsSign()
         {
             Utils.DisplayData = new DisplayInfo { FormatMoney = 3 };
-            Assert.Equal("یک میلیون و دویست و سی و پنج هزار", PersianDateHelper.FormatAmount(1234567));
+            Assert.Equal("یک میلیون و دویست و سی و پنج هزار", PersianDateHelper.NumberToWords(1234567));
             Utils.DisplayData = new DisplayInfo { FormatMoney = 0 };
-            Assert.Equal("منفی دو هزار و پانصد", PersianDateHelper.FormatAmount(-2500));
+            Assert.Equal("منفی دو هزار و پانصد", PersianDateHelper.NumberToWords(-2500));
         }
 
         [Fact]

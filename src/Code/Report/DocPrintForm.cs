@@ -195,7 +195,7 @@ private void frmDocPrint_Load(object sender, EventArgs e)
             dr.Close();
             DatabaseHelper.MainConnection.Close();
 
-            TotalItems[0] = "جمع کل" + " " + PersianDateHelper.FormatAmount(Total) + " " + CurrencyLabel.Currency;
+            TotalItems[0] = "جمع کل" + " " + PersianDateHelper.NumberToWords(Total) + " " + CurrencyLabel.Currency;
 
             TotalItems[1] = TotalItems[2] = Utils.ToNumberString(Total, true);
             wbDocPrint.Refresh();

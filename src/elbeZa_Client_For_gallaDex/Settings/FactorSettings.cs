@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using PersianDateUtilities;
-using DisplayData = ValdaLor.Code.Utils.DisplayData;
+using static ValdaLor.Code.Utils;
 
 namespace ValdaLor.SettingsUC {
     public class FactorSettings : UserControl {

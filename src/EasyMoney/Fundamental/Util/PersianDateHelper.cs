@@ -848,7 +848,7 @@ namespace PersianDateUtilities
             return result;
         }
 
-        public static string FormatAmount(double amount)
+        public static string NumberToWords(double amount)
         {
             amount = (long)Math.Round(amount);
 
