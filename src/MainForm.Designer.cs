@@ -1201,7 +1201,7 @@ namespace EasyAccPlusServer
             // 
             this.clockThemeMenu.Name = "clockThemeMenu";
             this.clockThemeMenu.Size = new System.Drawing.Size(230, 22);
-            this.clockThemeMenu.Tag = "";
+            this.clockThemeMenu.Tag = "ToolsForm";
             this.clockThemeMenu.Text = "ابزارهای جانبی";
             this.clockThemeMenu.Click += new System.EventHandler(this.OpenMainTools);
             // 
@@ -1209,8 +1209,8 @@ namespace EasyAccPlusServer
             // 
             this.clockSizeMenu.Name = "clockSizeMenu";
             this.clockSizeMenu.Size = new System.Drawing.Size(230, 22);
-            this.clockSizeMenu.Tag = "";
-            this.clockSizeMenu.Text = "سرگرمی";
+            this.clockSizeMenu.Tag = "Game";
+            this.clockSizeMenu.Text = "بازی و سرگرمی";
             this.clockSizeMenu.Click += new System.EventHandler(this.OpenGameTools);
             // 
             // databaseMenu
