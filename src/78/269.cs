@@ -35,7 +35,7 @@ namespace EasyAccPlusServer
                         {
                             ToolStripMenuItem btn = (ToolStripMenuItem)tabSheet.DropDownItems[j];
                             if (btn.Tag != null && btn.Tag.ToString() != "" &&
-                                btn.Tag.ToString() == access.FormTag && access.TypesEnable[0])
+                                btn.Tag.ToString() == access.FormTag && !access.TypesEnable[0])
                             {
                                 btn.Visible = false;
                                 btn.Enabled = false;
@@ -45,7 +45,7 @@ namespace EasyAccPlusServer
                     for (int i = 0; i < ToolBar.Items.Count; i++)
                     {
                         ToolStripButton btn = (ToolStripButton)ToolBar.Items[i];
-                        if (btn.Tag.ToString() == access.FormTag && access.TypesEnable[0])
+                        if (btn.Tag.ToString() == access.FormTag && !access.TypesEnable[0])
                         {
                             btn.Visible = false;
                             btn.Enabled = false;
@@ -57,7 +57,7 @@ namespace EasyAccPlusServer
                     for (int j = 0; j < ContextMenu.Items.Count; j++)
                     {
                         ToolStripMenuItem btn = (ToolStripMenuItem)ContextMenu.Items[j];
-                        if (btn.Tag.ToString() == access.FormTag && access.TypesEnable[0])
+                        if (btn.Tag.ToString() == access.FormTag && !access.TypesEnable[0])
                         {
                             btn.Visible = false;
                             btn.Enabled = false;
