@@ -60,3 +60,6 @@ INSERT INTO settings VALUES ('SendVersion', 'FALSE'), ('DemoMode', 'FALSE');
 CREATE TABLE ex_Param (pName TEXT(50) PRIMARY KEY, pValue MEMO);
 CREATE TABLE DataPos (UCode TEXT(50), ACode TEXT(50), HashText MEMO, StatusHP BIT);
 INSERT INTO DataPos VALUES ('', '', '', FALSE);
+-- Receipts (branch receipts): the print fonts as DisplayInfo.Read parses them (A4: header, body, title, foot, date;
+-- then the same for A5 and for the receipt roll), before the logo sizes and the roll width; empty fonts stop every print.
+UPDATE tblDisplay SET Item4 = 'Tahoma;12pt#Tahoma;10pt#Tahoma;10pt#Tahoma;10pt#Tahoma;8pt#Tahoma;11pt#Tahoma;9pt#Tahoma;9pt#Tahoma;9pt#Tahoma;7pt#Tahoma;10pt#Tahoma;8pt#Tahoma;8pt#Tahoma;8pt#Tahoma;7pt#100#100#60#80' WHERE ID = 4;
