@@ -60,3 +60,8 @@ INSERT INTO settings VALUES ('SendVersion', 'FALSE'), ('DemoMode', 'FALSE');
 CREATE TABLE ex_Param (pName TEXT(50) PRIMARY KEY, pValue MEMO);
 CREATE TABLE DataPos (UCode TEXT(50), ACode TEXT(50), HashText MEMO, StatusHP BIT);
 INSERT INTO DataPos VALUES ('', '', '', FALSE);
+
+-- The licence (LicenseManager.CheckLicenseStatus reads these rows in pName order: the 4th holds the customer
+-- number, the 5th the activation code, the 6th the day counter, encrypted; falseParam1 is its install-day
+-- counter). A new database is unregistered: no customer number, no code, both counters at day 0 (2015-01-01).
+INSERT INTO ex_Param VALUES ('falseParam1', 'npQAns90Ysyj/Ot11eRubw=='), ('falseParam2', ''), ('falseParam3', ''), ('falseParam4', ''), ('falseParam5', ''), ('falseParam6', 'npQAns90Ysyj/Ot11eRubw==');

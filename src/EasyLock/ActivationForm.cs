@@ -52,8 +52,6 @@ namespace ValdaLor.EasyLock
             ClientSize = new Size(440, 180);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
-            RightToLeft = RightToLeft.Yes;
-            RightToLeftLayout = true;
             StartPosition = FormStartPosition.CenterScreen;
         }
 
