@@ -63,3 +63,8 @@ INSERT INTO DataPos VALUES ('', '', '', FALSE);
 -- Receipts (branch receipts): the print fonts as DisplayInfo.Read parses them (A4: header, body, title, foot, date;
 -- then the same for A5 and for the receipt roll), before the logo sizes and the roll width; empty fonts stop every print.
 UPDATE tblDisplay SET Item4 = 'Tahoma;12pt#Tahoma;10pt#Tahoma;10pt#Tahoma;10pt#Tahoma;8pt#Tahoma;11pt#Tahoma;9pt#Tahoma;9pt#Tahoma;9pt#Tahoma;7pt#Tahoma;10pt#Tahoma;8pt#Tahoma;8pt#Tahoma;8pt#Tahoma;7pt#100#100#60#80' WHERE ID = 4;
+
+-- The licence (LicenseManager.CheckLicenseStatus reads these rows in pName order: the 4th holds the customer
+-- number, the 5th the activation code, the 6th the day counter, encrypted; falseParam1 is its install-day
+-- counter). A new database is unregistered: no customer number, no code, both counters at day 0 (2015-01-01).
+INSERT INTO ex_Param VALUES ('falseParam1', 'npQAns90Ysyj/Ot11eRubw=='), ('falseParam2', ''), ('falseParam3', ''), ('falseParam4', ''), ('falseParam5', ''), ('falseParam6', 'npQAns90Ysyj/Ot11eRubw==');
