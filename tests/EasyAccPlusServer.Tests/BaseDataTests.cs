@@ -16,7 +16,7 @@ namespace EasyAccPlusServer.Tests
 {
     // Banks and products on a new database: the bank list with its add form and delete guard, the product list with
     // its add form, search and filters, the price change and its history.
-    public class BaseDataTests : IDisposable
+    public partial class BaseDataTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-base-" + Guid.NewGuid().ToString("N"));
 
@@ -178,40 +178,6 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal(DialogResult.OK, add.DialogResult);
         }
 
-        private static ListView ShowProducts(out ProductListForm list)
-        {
-            list = new ProductListForm();
-            list.Show();
-            Application.DoEvents();
-            return Field<ListView>(list, "Items");
-        }
-
-        private static string Cell(ListView items, ListViewItem item, string caption)
-        {
-            return item.SubItems[items.Columns.Cast<ColumnHeader>().First(c => c.Text.StartsWith(caption)).Index].Text;
-        }
-
-        [Fact]
-        public void AProductAddedThroughItsFormIsListedWithItsStockAndPricesAndFoundBySearch()
-        {
-            SaveProduct(OpenProduct(0, "ProductListAdd.HelpProNew"), "مداد", "1000", "1500");
-            SaveProduct(OpenProduct(0, "ProductListAdd.HelpProNew"), "دفتر", "5000", "7000");
-            Execute("INSERT INTO Stock (ProCode, Qty1, Qty2) VALUES (1, 12, 0), (1, 3, -1)");
-
-            ListView items = ShowProducts(out ProductListForm list);
-
-            Assert.Equal(2, items.Items.Count);
-            ListViewItem pencil = items.Items.Cast<ListViewItem>().Single(i => Cell(items, i, "نام کالا") == "مداد");
-            Assert.Equal("14", Cell(items, pencil, "تعداد موجودی"));
-            Assert.Equal("1000", Cell(items, pencil, "قیمت خرید"));
-            Assert.Equal("1500", Cell(items, pencil, "قیمت فروش"));
-            Assert.Equal("2", Cell(items, pencil, "کد گروه"));
-
-            Field<ToolStripTextBox>(list, "btnFind").Text = "دفتر";
-            Assert.Equal(new[] { "دفتر" }, items.Items.Cast<ListViewItem>().Select(i => Cell(items, i, "نام کالا")).ToArray());
-            Assert.Equal("1", Field<ToolStripStatusLabel>(list, "stbItemCount").Text);
-        }
-
         [Fact]
         public void EditingReadsTheSavedProductBackAndACopyIsSavedAsANewProduct()
         {
@@ -234,24 +200,6 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal(1600.0, Scalar("SELECT SellingPrice FROM Products WHERE ProductId = 1"));
             Assert.Equal("SN-7", Scalar("SELECT CurrName FROM Products WHERE ProductId = 2"));
             Assert.Equal("مداد قرمز", Scalar("SELECT ProductName FROM Products WHERE ProductId = 2"));
-        }
-
-        [Fact]
-        public void TheStockFiltersShowOnlyTheProductsWithNoStockOrInDeficit()
-        {
-            foreach (string name in new[] { "مداد", "دفتر", "خودکار" })
-                SaveProduct(OpenProduct(0, "ProductListAdd.HelpProNew"), name, "0", "0");
-            Execute("INSERT INTO Stock (ProCode, Qty1, Qty2) VALUES (1, 5, 0), (3, 2, -4)");
-            ListView items = ShowProducts(out ProductListForm list);
-
-            Field<ToolStripComboBox>(list, "cobFilter").SelectedIndex = 3;
-            Call(list, "FindList");
-            Assert.Equal(new[] { "دفتر" }, items.Items.Cast<ListViewItem>().Select(i => Cell(items, i, "نام کالا")).ToArray());
-
-            Field<ToolStripComboBox>(list, "cobFilter").SelectedIndex = 0;
-            Field<ToolStripComboBox>(list, "cobIncDec").SelectedIndex = 1;
-            Call(list, "FindList");
-            Assert.Equal(new[] { "خودکار" }, items.Items.Cast<ListViewItem>().Select(i => Cell(items, i, "نام کالا")).ToArray());
         }
 
         [Fact]
