@@ -11,8 +11,13 @@ using Xunit;
 namespace EasyAccPlusServer.Tests
 {
     // The program's start (Program.Main) and the main window's access rights.
-    public class StartTests
+    public class StartTests : IDisposable
     {
+        public void Dispose()
+        {
+            User.CurrentUser = new User();
+        }
+
         [Fact]
         public void TheProgramStartsOnAnEmptyFolderAndWaitsAtTheLicenceCheck()
         {
