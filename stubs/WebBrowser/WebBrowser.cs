@@ -10,7 +10,7 @@ namespace System.Windows.Forms
 {
     public class WebBrowser : Control
     {
-        private readonly TextBox view = new TextBox { Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, BackColor = SystemColors.Window };
+        private readonly TextBox view = new TextBox { Multiline = true, ReadOnly = true, WordWrap = false, ScrollBars = ScrollBars.Both, BackColor = SystemColors.Window };
         private readonly PrintDocument document = new PrintDocument();
         private string documentText = "";
         private string[] lines;
@@ -22,6 +22,12 @@ namespace System.Windows.Forms
             view.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
             document.BeginPrint += (s, e) => { lines = view.Lines; nextLine = 0; };
             document.PrintPage += PrintPage;
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            view.Bounds = ClientRectangle;
         }
 
         public string DocumentText
