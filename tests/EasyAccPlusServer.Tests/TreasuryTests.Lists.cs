@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Lookup;
+using Database.Maintenance;
+using PersianDateUtilities;
+using EasyAccPlusServer.Evidence;
+using EasyAccPlusServer.Financial;
+using EasyAccPlusServer.Report;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using Xunit;
+
+namespace EasyAccPlusServer.Tests
+{
+    // The treasury screens: the cheque registers, the financial documents list and the voucher print.
+    public partial class TreasuryTests
+    {
+        private static void AddSellCheck(int id, string number, DateTime date, double price, int status, DateTime registered)
+        {
+            Run("INSERT INTO SellCheck (SellCheckID, SellCheckNumber, PersonName, CheckTo, BankName, CheckDate, CheckPrice, CheckStatus, CheckDate2) VALUES (?, ?, 'علی رضایی', 'فاکتور', 'ملت', ?, ?, ?, ?)",
+                id, number, date, price, status, registered);
+        }
+        [Fact]
+        public void TheReceivedChequeRegisterListsTheChequesDueInTheRangeWithTheirTotal()
+        {
+            AddSellCheck(1, "1001", Today.AddDays(2), 1500000, 1, Today);
+            AddSellCheck(2, "1002", Today.AddMonths(2), 2500000, 2, Today);
+            AddSellCheck(3, "1003", Today.AddYears(1), 7000000, 1, Today);
+
+            using (var form = new SellCheckListForm(0, ""))
+            {
+                form.Show();
+                Call(form, "SellCheckListForm_Activated");
+                ListView list = Field<ListView>(form, "listView");
+                Assert.Equal(new[] { "1001", "1002" }, Column(list, 1));
+                Assert.Equal(new[] { "در صندوق", "در بانک" }, Column(list, 12));
+                Assert.Contains(Utils.ToNumberStringList(4000000, true), Field<ToolStripStatusLabel>(form, "sslblV_Sum").Text);
+
+                // the state filter keeps the cheques at the bank only
+                Field<ToolStripComboBox>(form, "cmbFinancial").SelectedIndex = 2;
+                Call(form, "btnRefresh_Click");
+                Assert.Equal(new[] { "1002" }, Column(list, 1));
+            }
+        }
+        [Fact]
+        public void SendingAReceivedChequeToTheBankAndBackChangesItsState()
+        {
+            AddSellCheck(1, "1001", Today.AddDays(2), 1500000, 1, Today);
+            using (var form = new SellCheckListForm(0, ""))
+            {
+                form.Show();
+                Call(form, "SellCheckListForm_Activated");
+                ListView list = Field<ListView>(form, "listView");
+                list.Items[0].Selected = true;
+                AcceptingDialogs(() => Call(form, "btnSend_Click"));
+                Assert.Equal(2, Scalar("SELECT CheckStatus FROM SellCheck WHERE SellCheckID=1"));
+                list.Items[0].Selected = true;
+                AcceptingDialogs(() => Call(form, "btnSend_Click"));
+                Assert.Equal(1, Scalar("SELECT CheckStatus FROM SellCheck WHERE SellCheckID=1"));
+            }
+        }
+        [Fact]
+        public void TheIssuedChequeRegisterFiltersByStateAndByTheChosenDate()
+        {
+            Run("INSERT INTO BuyCheck (BltID, cn, Name, ChDate, AccDate, Amount, Status) VALUES (1, '501', 'تامین کننده', ?, ?, 300000, 1)", Today.AddDays(3), Today.AddYears(-1));
+            Run("INSERT INTO BuyCheck (BltID, cn, Name, ChDate, AccDate, Amount, Status) VALUES (2, '502', 'تامین کننده', ?, ?, 200000, 2)", Today.AddYears(-1), Today.AddDays(1));
+
+            using (var form = new BuyCheckListForm(0, ""))
+            {
+                form.Show();
+                Call(form, "BuyCheckListForm_Activated");
+                ListView list = Field<ListView>(form, "ListView");
+                Assert.Equal(new[] { "1" }, Column(list, 0));
+                Assert.Equal(new[] { "قابل پاس كردن" }, Column(list, 9));
+                Assert.Contains(Utils.ToNumberStringList(300000, true), Field<ToolStripStatusLabel>(form, "TotalLabel").Text);
+
+                // by the second date the other cheque is in the range
+                Field<ToolStripComboBox>(form, "StateFilterComboBox").SelectedIndex = 1;
+                Call(form, "RefreshButton_Click");
+                Assert.Equal(new[] { "2" }, Column(list, 0));
+
+                list.Items[0].Selected = true;
+                AcceptingDialogs(() => Call(form, "CollectedButton_Click"));
+                Assert.Equal(0, Scalar("SELECT Status FROM BuyCheck WHERE BltID=2"));
+            }
+        }
+        [Fact]
+        public void TheFinancialDocumentsListShowsTheDocumentsOfItsKindInTheRangeWithTheirTotal()
+        {
+            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, ReceiveDesc, AccTitle, AccType) VALUES (1, ?, 120000, 'نقد', 'صندوق', 2)", Today);
+            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, ReceiveDesc, AccTitle, AccType) VALUES (2, ?, 80000, 'کارت', 'بانک', 1)", Today.AddDays(-2));
+            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, AccTitle) VALUES (3, ?, 5000, 'صندوق')", Today.AddDays(-30));
+            Run("INSERT INTO Pay (PayID, PayDate, PayTotal, AccTitle) VALUES (1, ?, 999, 'بانک')", Today);
+
+            using (var form = new FinancialListForm(DocTypes.Received, 0, ""))
+            {
+                form.Show();
+                Call(form, "FinancialListForm_Activated");
+                ListView list = Field<ListView>(form, "documentsListView");
+                Assert.Equal(new[] { "2", "1" }, Column(list, 0));
+                Assert.Equal(new[] { "بدهکار", "بستانکار" }, Column(list, 4));
+                Assert.Contains(Utils.ToNumberStringList(200000, true), Field<ToolStripStatusLabel>(form, "totalLabel").Text);
+
+                list.Items[1].Selected = true;
+                AcceptingDialogs(() => Call(form, "deleteButton_Click"));
+                Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Receive"));
+                Assert.Equal(new[] { "2" }, Column(list, 0));
+            }
+        }
+        [Fact]
+        public void TheVoucherPrintOfADocumentListsItsRowsWithTheGrandTotal()
+        {
+            Run("INSERT INTO AccountingDoc (ID, DocId, DocDate, Amount, Total, CodeKind, CodeNumber, Title, CounterTitle, Regarding) VALUES (1, 4, ?, 250000, 250000, 1, 3, 'صندوق', 'علی رضایی', 'دریافت')", Today);
+            Run("INSERT INTO AccountingDoc (ID, DocId, DocDate, Amount, Total, CodeKind, CodeNumber, Title, CounterTitle, Regarding) VALUES (2, 5, ?, 1, 1, 1, 3, 'صندوق', 'دیگری', '')", Today);
+
+            // the print fonts of the display settings (a new database leaves them unset)
+            Run("UPDATE tblDisplay SET Item4=? WHERE ID=4", string.Concat(System.Linq.Enumerable.Repeat("Tahoma; 9pt#", 15)) + "100#100#60#80");
+            Utils.ReadDisplayInfo();
+            using (var form = new DocPrintForm(4, DocTypes.Received, PrintTypes.A5))
+            {
+                form.Show();
+                Call(form, "frmDocPrint_Activated");
+                Control browser = Field<Control>(form, "wbDocPrint");
+                string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                Assert.Contains("علی رضایی", html);
+                Assert.DoesNotContain("دیگری", html);
+                Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(250000, true)), html);
+            }
+        }
+    }
+}
