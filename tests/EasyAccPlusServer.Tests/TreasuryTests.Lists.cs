@@ -117,9 +117,6 @@ namespace EasyAccPlusServer.Tests
             Run("INSERT INTO AccountingDoc (ID, DocId, DocDate, Amount, Total, CodeKind, CodeNumber, Title, CounterTitle, Regarding) VALUES (1, 4, ?, 250000, 250000, 1, 3, 'صندوق', 'علی رضایی', 'دریافت')", Today);
             Run("INSERT INTO AccountingDoc (ID, DocId, DocDate, Amount, Total, CodeKind, CodeNumber, Title, CounterTitle, Regarding) VALUES (2, 5, ?, 1, 1, 1, 3, 'صندوق', 'دیگری', '')", Today);
 
-            // the print fonts of the display settings (a new database leaves them unset)
-            Run("UPDATE tblDisplay SET Item4=? WHERE ID=4", string.Concat(System.Linq.Enumerable.Repeat("Tahoma; 9pt#", 15)) + "100#100#60#80");
-            Utils.ReadDisplayInfo();
             using (var form = new DocPrintForm(4, DocTypes.Received, PrintTypes.A5))
             {
                 form.Show();
