@@ -95,7 +95,7 @@ namespace ValdaLor.Classes
 		public static void FinanceAdd(string factorType, int factorID, List<Finance> financeList, int personID, string personName)
 		{
 			if (Finance.GetFinanceFactor(factorType) == "OrderFinance") {
-				OleDbCommand MyCommand = new OleDbCommand("SELECT ISNULL(MAX(OrderFinanceID),0) FROM OrderFinance", DatabaseHelper.MainConnection);
+				OleDbCommand MyCommand = new OleDbCommand("SELECT MAX(OrderFinanceID) FROM OrderFinance", DatabaseHelper.MainConnection);
 				int ID = 0;
 				try {
 					ID = (int)MyCommand.ExecuteScalar();
@@ -124,7 +124,7 @@ namespace ValdaLor.Classes
 					}
 				}
 			} else {
-				OleDbCommand MyCommand = new OleDbCommand("SELECT ISNULL(MAX(BuyFinanceID),0) FROM BuyFinance", DatabaseHelper.MainConnection);
+				OleDbCommand MyCommand = new OleDbCommand("SELECT MAX(BuyFinanceID) FROM BuyFinance", DatabaseHelper.MainConnection);
 				int ID = 0;
 				try {
 					ID = (int)MyCommand.ExecuteScalar();
