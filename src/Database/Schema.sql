@@ -147,6 +147,20 @@ CREATE TABLE Debtor (DebtorID INT PRIMARY KEY, DebtorDate DATETIME, DebtorTotal 
 CREATE TABLE Wage (WageID INT PRIMARY KEY, WageDate DATETIME, WageTotal DOUBLE, WageDesc TEXT(255), AccTitle TEXT(100),
   AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
   dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+-- The receipt and payment documents under the names the financial print (FinancialPrintForm, another version's
+-- Persian schema) reads: its SELECT d.* names the detail columns "table.column" as Access does, so those are named so here.
+CREATE TABLE واحد_پول (شماره INT PRIMARY KEY, نام TEXT(50));
+CREATE VIEW صندوق AS SELECT ID AS شماره_صندوق, Name AS نام_صندوق FROM Banks;
+CREATE VIEW دريافت_ها AS SELECT ReceiveID AS شماره_دريافت, ReceiveDate AS تاريخ_دريافت, ReceiveTotal AS هزینه, ReceiveDesc AS توضيحات,
+  (SELECT Name FROM tbl_Users WHERE tbl_Users.ID = Receive.UserID) AS کاربر FROM Receive;
+CREATE VIEW جزئيات_دريافت_ها AS SELECT ReceiveID AS شماره_دريافت, 0 AS شماره_صندوق, 0 AS واحد_پول, PersonName AS نام, '' AS نام_خانوادگي,
+  '' AS آدرس, '' AS تلفن, ReceiveID AS [نام_نرم_افزار.شماره], AccType AS [جزئيات_دريافت_ها.نوع_شخص], ReceiveTotal AS [جزئيات_دريافت_ها.هزینه],
+  ReceiveDate AS [جزئيات_دريافت_ها.تاريخ], ReceiveDesc AS [جزئيات_دريافت_ها.توضيحات], cheq_id AS [جزئيات_دريافت_ها.شماره_فاکتور], ReceiveDate AS تاريخ_ثبت FROM Receive;
+CREATE VIEW پرداخت_ها AS SELECT PayID AS شماره_پرداخت, PayDate AS تاريخ_پرداخت, PayTotal AS هزینه, PayDesc AS توضيحات,
+  (SELECT Name FROM tbl_Users WHERE tbl_Users.ID = Pay.UserID) AS کاربر FROM Pay;
+CREATE VIEW جزئيات_پرداخت_ها AS SELECT PayID AS شماره_پرداخت, 0 AS شماره_صندوق, 0 AS واحد_پول, PersonName AS نام, '' AS نام_خانوادگي,
+  '' AS آدرس, '' AS تلفن, PayID AS [نام_نرم_افزار.شماره], AccType AS [جزئيات_پرداخت_ها.نوع_شخص], PayTotal AS [جزئيات_پرداخت_ها.هزینه],
+  PayDate AS [جزئيات_پرداخت_ها.تاريخ], PayDesc AS [جزئيات_پرداخت_ها.توضيحات], cheq_id AS [جزئيات_پرداخت_ها.شماره_فاکتور], PayDate AS تاريخ_ثبت FROM Pay;
 CREATE TABLE AccountingDoc (CounterTitle TEXT(100), CounterAddress TEXT(255), DocDate DATETIME, Amount DOUBLE,
   FactorNumber TEXT(50), CodeKind INT, CodeNumber INT, Title TEXT(100), Address TEXT(255), Regarding TEXT(255), Total DOUBLE,
   ID INT PRIMARY KEY, PreFactorId INT, DocId INT, SubjectTypeId INT, SubjectId INT, DocTypeId INT, CheckId INT, FundId INT,

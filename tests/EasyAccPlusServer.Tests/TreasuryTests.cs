@@ -122,5 +122,21 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM BuyCheck"));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM SellCheck"));
         }
+
+        [Fact]
+        public void TheFinancialPrintOfAReceiptShowsItsPartyAmountAndNumber()
+        {
+            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, ReceiveDesc, PersonName, AccType, UserID) VALUES (4, ?, 250000, 'بابت فاکتور 12', 'علی رضایی', 1, 1)", Today);
+
+            using (var form = new FinancialPrintForm(4, PrintTypes.A5, FinanceTypes.Received))
+            {
+                form.Show();
+                Control browser = Field<Control>(form, "WebBr_Print");
+                string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                Assert.Contains("علی رضایی", html);
+                Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay("بابت فاکتور 12"), html);
+                Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(250000, true)), html);
+            }
+        }
     }
 }
