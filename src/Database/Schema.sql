@@ -68,3 +68,27 @@ UPDATE tblDisplay SET Item4 = 'Tahoma;12pt#Tahoma;10pt#Tahoma;10pt#Tahoma;10pt#T
 -- number, the 5th the activation code, the 6th the day counter, encrypted; falseParam1 is its install-day
 -- counter). A new database is unregistered: no customer number, no code, both counters at day 0 (2015-01-01).
 INSERT INTO ex_Param VALUES ('falseParam1', 'npQAns90Ysyj/Ot11eRubw=='), ('falseParam2', ''), ('falseParam3', ''), ('falseParam4', ''), ('falseParam5', ''), ('falseParam6', 'npQAns90Ysyj/Ot11eRubw==');
+
+-- Reports (branch reports): the lists the invoice and warehouse report filters read (person groups, cash boxes), the
+-- tables of the journal and subsidiary ledger reports, and the branch cash list of FullEXReportForm. The invoice and
+-- warehouse tables, Persons, Products and ProCategory are those of the invoices and base blocks; Persons also needs
+-- the three columns AllFactorReportForm reads: ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1; ALTER TABLE Persons
+-- ADD PERSON_CODE INT DEFAULT 0; ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0 (after the invoices block).
+CREATE TABLE PERSONGROUPS (ID INT PRIMARY KEY, NAME TEXT(100));
+CREATE TABLE CASHES (ID INT PRIMARY KEY, NAME TEXT(100), ISPERSON INT);
+CREATE TABLE Moein (MoeenID INT PRIMARY KEY, MoeenName TEXT(100), OtherPrice INT, Tel TEXT(50), Moein TEXT(20));
+CREATE TABLE Haml (VoucherID INT PRIMARY KEY, VoucherNo INT, VoucherType INT, VDate DATETIME, Sharh MEMO);
+CREATE TABLE Detail (ID INT PRIMARY KEY, VoucherID INT, MoeenCode INT, PersonID INT, Remark TEXT(255), Mablagh DOUBLE,
+  Kind INT);
+CREATE TABLE DFCODETAIL (ID INT PRIMARY KEY, TITLE TEXT(100), DETAILTITLE TEXT(100), MOINTITLE TEXT(100),
+  [TYPE] INT DEFAULT 0);
+CREATE TABLE DFCOMAINDETAIL (ID INT PRIMARY KEY, CODETAILID INT, DOCDATE DATETIME, HESABID INT, DETAILNO INT, MOIN INT,
+  descr MEMO, SANADLabel TEXT(50), CHECKLabel TEXT(50), MASHKEKHARID TEXT(50), BEDEHKAR DOUBLE DEFAULT 0,
+  BSTANKAR DOUBLE DEFAULT 0, OPT INT DEFAULT 0, ACTIVE INT DEFAULT 3, USR TEXT(50), bscheck BIT DEFAULT TRUE,
+  ACCKIND TEXT(50), TAFSILITYPE INT);
+CREATE TABLE Cash_View (id INT PRIMARY KEY, empName TEXT(100), Date_ DATETIME, Time_ TEXT(10), TypeTxt TEXT(50),
+  discription MEMO, refCode TEXT(50), attach TEXT(50), attachTxt TEXT(100), E_efficiencyDateTime DATETIME,
+  E_exchangeDateTime DATETIME, avgCash DOUBLE DEFAULT 0, fitType INT DEFAULT 0, fitTypeTxt TEXT(50), branchTxt TEXT(50),
+  branchName TEXT(100), AmountLetter TEXT(255), [date] TEXT(20), PcName TEXT(50), Server TEXT(50),
+  endExpertName TEXT(100), estFValueTxt TEXT(50), MinusCharge DOUBLE DEFAULT 0, PluseCharge DOUBLE DEFAULT 0,
+  [dateTime] DATETIME, Amount DOUBLE DEFAULT 0);

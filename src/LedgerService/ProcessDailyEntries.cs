@@ -77,7 +77,7 @@ namespace App.Ledger
 					oleDbCommand2.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(357530169 ^ 357393167), StringTable2.StringTable.Lookup2(324725232 ^ -1191572174 ^ -1415381618));
 					oleDbCommand2.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(-700508925 << 3 ^ -1308970638), list[i].Sequence);
 					oleDbCommand2.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(~1660557078 ^ -1660656203), list[i].BranchId);
-					((DbCommand)oleDbCommand2).ExecuteNonQuery();
+					oleDbCommand2.ExecuteNonQuery();
 				}
 				else
 				{
@@ -90,7 +90,7 @@ namespace App.Ledger
 					oleDbCommand3.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(~1736524703 ^ -1736661022), StringTable2.StringTable.Lookup2(~-426912845 ^ 426784000));
 					oleDbCommand3.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(867187413 ^ 867311947), list[i].Sequence);
 					oleDbCommand3.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(1418345285 + -1906453591 ^ -488012878), list[i].BranchId);
-					((DbCommand)oleDbCommand3).ExecuteNonQuery();
+					oleDbCommand3.ExecuteNonQuery();
 				}
 			}
 		}

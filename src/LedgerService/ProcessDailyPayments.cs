@@ -65,7 +65,7 @@ namespace App.Ledger
 					oleDbCommand2.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(~-426912845 ^ 426777876), date.AddDays(1.0));
 					oleDbCommand2.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(~1937898827 ^ -1938017342), list[i].Amount);
 					oleDbCommand2.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(1999451688 ^ -1784735234 ^ -491774400), StringTable2.StringTable.Lookup2(347806221 + -1436245487 ^ -1088576174));
-					((DbCommand)oleDbCommand2).ExecuteNonQuery();
+					oleDbCommand2.ExecuteNonQuery();
 				}
 				else
 				{
@@ -77,7 +77,7 @@ namespace App.Ledger
 					oleDbCommand3.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(-575178223 ^ -575321855), date.AddDays(1.0));
 					oleDbCommand3.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(-1125710762 ^ -1125828740), list[i].Amount * -1.0);
 					oleDbCommand3.Parameters.AddWithValue(StringTable2.StringTable.Lookup2(324725232 ^ -1191572174 ^ -1415391356), StringTable2.StringTable.Lookup2(unchecked(-884483533 + -407305430) ^ -1291664367));
-					((DbCommand)oleDbCommand3).ExecuteNonQuery();
+					oleDbCommand3.ExecuteNonQuery();
 				}
 			}
 		}

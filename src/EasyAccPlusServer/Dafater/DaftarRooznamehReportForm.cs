@@ -146,7 +146,7 @@ namespace EasyAccPlusServer.Dafater
 				isVertical = false;
 			}
 			ValdaLor.Code.Utils.OpenConnection();
-			OleDbDataReader reader = ValdaLor.Code.Utils.GetDateCmd(GetCondition(), "DOCDATE", fromDate, toDate).ExecuteReader();
+			OleDbDataReader reader = ValdaLor.Code.Utils.GetDateCmd("SELECT HESABID, DETAILNO, MOIN, descr, SANADLabel, CHECKLabel, DOCDATE, MASHKEKHARID, BEDEHKAR, BSTANKAR, TITLE, DETAILTITLE, MOINTITLE FROM DFCOMAINDETAIL INNER JOIN DFCODETAIL ON DFCODETAIL.ID=DFCOMAINDETAIL.CODETAILID WHERE $CONST$" + GetCondition() + " ORDER BY DOCDATE, SANADLabel", "DOCDATE", fromDate, toDate).ExecuteReader();
 			double total = 0.0;
 			this.headers.Add("ردیف");
 			this.headers.Add("تاریخ");
@@ -288,11 +288,11 @@ namespace EasyAccPlusServer.Dafater
 		{
 			string condition = string.Concat(new object[]
 			{
-				" and DFCOMAINDETAIL.OPT <> 400 AND ACTIVE=3 and USR between ",
+				" and DFCOMAINDETAIL.OPT <> 400 AND ACTIVE=3 and USR between '",
 				ValdaLor.Code.Utils.DisplayData.CompanyType,
-				" and ",
+				"' and '",
 				ValdaLor.Code.Utils.DisplayData.CompanyType,
-				""
+				"'"
 			});
 			if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Finance || AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Accounting || AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AccountingPlus || AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
 			{

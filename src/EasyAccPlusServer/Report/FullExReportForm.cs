@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using ValdaLor.Forms;
 using ValdaLor.MdiTabStrip;
-using ValdaLor.EasyExcel;
 using ValdaLor;
 using EasyAccPlusServer;
-using SSP1126.PcPos.Net2;
-using EasyDateTime;
 
 namespace EasyAccPlusServer.Report
 {

@@ -223,13 +223,13 @@ namespace EasyAccPlusServer.Report
                 {
                     strArray2 = null;
                 }
-                string text11 = "select * from Cash_View where Date_ is not null " + text + str5 + str7 + str15 + str16 + " order by Date_,[dateTime]," + this.GetOrderByColumns();
+                string text11 = "select * from Cash_View where Date_ is not null and $CONST$ " + text + str5 + str7 + str15 + str16 + " order by Date_,[dateTime]," + this.GetOrderByColumns();
                 if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Inventory)
                 {
                     text11 = text11.Replace(StringTable2.StringTable.Lookup2(864470), "");
                     text11 = text11.Replace(StringTable2.StringTable.Lookup2(864502), "");
                 }
-                OleDbCommand _tcmd2 = ValdaLor.Code.Utils.GetDateCmd(text11, "Cash_View", nullable12, nullable13);
+                OleDbCommand _tcmd2 = ValdaLor.Code.Utils.GetDateCmd(text11, "Date_", nullable12, nullable13);
                 OleDbDataReader _tdrd2 = _tcmd2.ExecuteReader();
                 bool flag5 = true;
                 bool flag6 = true;

@@ -256,7 +256,7 @@ namespace EasyAccPlusServer.Report
             while (dr.Read())
             {
                 FactorItem vo = new FactorItem();
-                vo.Index = (int)dr["ISPERSON"];
+                vo.Index = (int)dr["ID"];
                 vo.Title = dr["NAME"].ToString();
                 FirstFilterBox.Items.Add(vo);
             }
@@ -288,7 +288,7 @@ namespace EasyAccPlusServer.Report
             while (dr.Read())
             {
                 FactorItem vo = new FactorItem();
-                vo.Index = (int)dr["ISPERSON"];
+                vo.Index = (int)dr["ID"];
                 vo.Title = dr["NAME"].ToString();
                 itemList.Add(vo);
                 TertiaryFilterCombo.Items.Add(vo);

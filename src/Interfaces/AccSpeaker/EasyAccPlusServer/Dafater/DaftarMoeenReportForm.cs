@@ -211,8 +211,8 @@ namespace EasyAccPlusServer.Dafater {
 				wCmd += ", 13, 14, 15, 16";
 			if (ProgramSettings.SelectedSoftware == Constants.Softwares.AS)
 				wCmd += ", 17, 18, 19, 20";
-			wCmd = wCmd + ")" + wStep2 + wStep + " ORDER BY Haml2.VDate, Haml2.VoucherNo";
-			var reader = Utils.GetDateCmd(wCmd, "Haml2.VDate", dtFr, dtTo).ExecuteReader();
+			wCmd = wCmd + ") AND $CONST$" + wStep2 + wStep + " ORDER BY Haml2.VDate, Haml2.VoucherNo";
+			var reader = Utils.GetDateCmd(wCmd, "VDate", dtFr, dtTo).ExecuteReader();
 
 			double total = 0;
 			double totalBed = 0;

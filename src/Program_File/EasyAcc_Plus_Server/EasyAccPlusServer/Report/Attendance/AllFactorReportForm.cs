@@ -2,24 +2,8 @@
 
 using System;
 using System.Windows.Forms;
-using EasyExcel.Component;
-using EasyExcel.Library;
-using EasyExcel.Library.EasyExcelStyle.Table;
-using EasyExcel.Library.ExportExcel;
-using EasyExcel.Library.FormatStyle;
-using EasyExcel.Library.HtmlComponent;
-using EasyExcel.Library.PrintComponent;
-using EasyExcel.Object;
-using ValdaLor.DateTimeConvertor;
-using ValdaLor.DateTimeConvertor.Classes;
 using ValdaLor.Forms;
-using ValdaLor.MaskedTextBox;
 using ValdaLor.MdiTabStrip;
-using EasyAccSOAP.Config;
-using EasyAccSOAP.Functions;
-using EasyAccSOAP.Helpers;
-using EasyAccSOAP.SQL;
-using EasyAccSOAP.Reader;
 using EasyAccPlusServer;
 
 #endregion
@@ -56,7 +40,7 @@ namespace EasyAccPlusServer.Report
         private struct FactorReportRow
         {
             public DateTime StartDate;
-            public DateTime EndDate;
+            public DateTime EntryDate;
             public string Department;
             public string Category;
             public string FactorName;
