@@ -180,7 +180,7 @@ namespace EasyAccPlusServer.Report
 
 		private string GetOrderString()
 		{
-			return " ORDER BY Date,FactorID,DocNo";
+			return " ORDER BY Date,DocumentNumber,DocNo";
 		}
 
 		private string GetDocumentOrder()

@@ -133,7 +133,7 @@ namespace EasyAccPlusServer.Report {
 
             double num = 0.0;
             string text = "";
-            text = StringTable.Lookup2(-1334629016 ^ -1334149216) + GetDocumentFilter() + StringTable.Lookup2(991211718 >> 6 ^ 15007791) + areaid + companyid + brand + typeid + customername + StringTable.Lookup2(unchecked(1418345285 + -1906453591) ^ -488546836) + GetOrderString();
+            text = "SELECT * FROM (" + GetDocumentFilter() + ") WHERE " + areaid + companyid + brand + typeid + customername + "1=1" + GetOrderString();
             if (ProgramSettings.SelectedSoftware == Constants.Softwares.Inventory) {
                 text = text.Replace(StringTable.Lookup2(-2070451564 ^ -2070259134), "");
                 text = text.Replace(StringTable.Lookup2(-812114351 << 6 ^ -435510090), "");

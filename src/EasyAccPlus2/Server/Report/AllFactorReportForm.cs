@@ -184,12 +184,12 @@ namespace EasyAccPlusServer.Report
              
             Utils.OpenConnection();
 
-            string sQuery = StringTable2.StringTable.Lookup2(611016) + ChooseCode() + StringTable2.StringTable.Lookup2(611052) + sAgoom + sAgoom1 + sAgoom2 + StringTable2.StringTable.Lookup2(611074)
+            string sQuery = "SELECT * FROM (" + ChooseCode() + ") WHERE " + sAgoom + sAgoom1 + sAgoom2 + "1=1"
 																																			  + BuildSortDescription();
 
             if (Constants.Softwares.Factor == AppState.ProgramSettings.SelectedSoftware || AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Asset || AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Taxpayer)
             {
-                sQuery = StringTable2.StringTable.Lookup2(611016) + hdrAccountingCommand() + StringTable2.StringTable.Lookup2(611052) + sAgoom + sAgoom1 + sAgoom2 + StringTable2.StringTable.Lookup2(611074)
+                sQuery = "SELECT * FROM (" + hdrAccountingCommand() + ") WHERE " + sAgoom + sAgoom1 + sAgoom2 + "1=1"
 																																			  + BuildSortDescription();
             }
 

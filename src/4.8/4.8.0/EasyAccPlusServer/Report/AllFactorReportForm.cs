@@ -200,7 +200,7 @@ namespace EasyAccPlusServer.Report
                     this.FepuU09eFL4.Add(column.ToString());
                 }
                 Utils.OpenConnection();
-                OleDbDataReader reader = Utils.GetDateCmd(string.Concat(new string[] { StringTable.Lookup2(unchecked(1992409283 + 810777029) ^ -1491309090), this.BuildSelectColumns(), StringTable.Lookup2(1642814435 ^ 1642202647), firstFilter, secondFilter, subjectFilter, itemFilter, thirdFilter, StringTable.Lookup2(-464329321 + 1110244882 ^ 645312683), this.BuildHeaderText() }), StringTable.Lookup2(-1902196576 >> 5 ^ -58874551), fromDate, toDate).ExecuteReader();
+                OleDbDataReader reader = Utils.GetDateCmd(string.Concat(new string[] { StringTable.Lookup2(unchecked(1992409283 + 810777029) ^ -1491309090), this.BuildSelectColumns(), StringTable.Lookup2(1642814435 ^ 1642202647), firstFilter, secondFilter, subjectFilter, itemFilter, thirdFilter, "1=1", this.BuildHeaderText() }), StringTable.Lookup2(-1902196576 >> 5 ^ -58874551), fromDate, toDate).ExecuteReader();
                 while (reader.Read())
                 {
                     FactorReportRow item = new FactorReportRow();
