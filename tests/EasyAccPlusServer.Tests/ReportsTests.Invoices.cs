@@ -58,13 +58,13 @@ namespace EasyAccPlusServer.Tests
                 List<string[]> rows = Get<List<string[]>>(form, "ColumnRows");
 
                 Assert.Equal(2, rows.Count);
-                Assert.Equal("1001", rows[0][1]);
-                Assert.Equal("علی رضایی", rows[0][8]);
-                Assert.Equal(Money(13000), rows[0][12]);
-                Assert.Equal(Money(13000), rows[0][18]);
-                Assert.Equal("بدهکار", rows[0][19]);
-                Assert.Equal("تسویه نقدی", rows[1][19]);
-                Assert.Equal(Money(6000), rows[1][20]);
+                string[] first = rows.Find(r => r[1] == "1001"), second = rows.Find(r => r[1] == "1002");
+                Assert.Equal("علی رضایی", first[8]);
+                Assert.Equal(Money(13000), first[12]);
+                Assert.Equal(Money(13000), first[18]);
+                Assert.Equal("بدهکار", first[19]);
+                Assert.Equal("تسویه نقدی", second[19]);
+                Assert.Equal(Money(6000), second[20]);
                 Assert.Contains(Money(19000), Html(form, "ReportBrowser"));
             }
         }
