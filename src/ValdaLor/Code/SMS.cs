@@ -11,8 +11,8 @@ namespace ValdaLor.Code
         // The ID of the SMSSection of each kind of document.
         public enum SMSSections
         {
-            Receive = 1,
-            Pay = 2,
+            Receive = 2,
+            Pay = 1,
             Income = 3,
             Wage = 3,
             FactorBuy = 37,
