@@ -60,6 +60,135 @@ INSERT INTO settings VALUES ('SendVersion', 'FALSE'), ('DemoMode', 'FALSE');
 CREATE TABLE ex_Param (pName TEXT(50) PRIMARY KEY, pValue MEMO);
 CREATE TABLE DataPos (UCode TEXT(50), ACode TEXT(50), HashText MEMO, StatusHP BIT);
 INSERT INTO DataPos VALUES ('', '', '', FALSE);
+-- Receipts (branch receipts): the print fonts as DisplayInfo.Read parses them (A4: header, body, title, foot, date;
+-- then the same for A5 and for the receipt roll), before the logo sizes and the roll width; empty fonts stop every print.
+UPDATE tblDisplay SET Item4 = 'Tahoma;12pt#Tahoma;10pt#Tahoma;10pt#Tahoma;10pt#Tahoma;8pt#Tahoma;11pt#Tahoma;9pt#Tahoma;9pt#Tahoma;9pt#Tahoma;7pt#Tahoma;10pt#Tahoma;8pt#Tahoma;8pt#Tahoma;8pt#Tahoma;7pt#100#100#60#80' WHERE ID = 4;
+
+-- The licence (LicenseManager.CheckLicenseStatus reads these rows in pName order: the 4th holds the customer
+-- number, the 5th the activation code, the 6th the day counter, encrypted; falseParam1 is its install-day
+-- counter). A new database is unregistered: no customer number, no code, both counters at day 0 (2015-01-01).
+INSERT INTO ex_Param VALUES ('falseParam1', 'npQAns90Ysyj/Ot11eRubw=='), ('falseParam2', ''), ('falseParam3', ''), ('falseParam4', ''), ('falseParam5', ''), ('falseParam6', 'npQAns90Ysyj/Ot11eRubw==');
+
+-- Base data (branch base): banks and cash boxes, products, their groups, stock and price history.
+-- Banks: Balance/Unchecked are the account's balance and remainder the list shows; ID 0 is the default cash box.
+CREATE TABLE Banks (ID INT PRIMARY KEY, Name TEXT(100), BankKind INT DEFAULT 1, UserID INT DEFAULT 0, Star BIT DEFAULT FALSE,
+  Info MEMO DEFAULT '', Balance DOUBLE DEFAULT 0, Unchecked DOUBLE DEFAULT 0, OPTLongName TEXT(255) DEFAULT '',
+  ShortName TEXT(50) DEFAULT '', Branch TEXT(100) DEFAULT '', Show BIT DEFAULT TRUE);
+INSERT INTO Banks (ID, Name, BankKind, Star) VALUES (0, 'نقد', 1, TRUE);
+-- Groups (CatType 'B') and their sub-groups (ParentCode: the group).
+CREATE TABLE ProCategory (CatCode INT PRIMARY KEY, CatName TEXT(100), CatType TEXT(1) DEFAULT 'S', ParentCode INT DEFAULT 0);
+INSERT INTO ProCategory VALUES (1, 'کالا', 'B', 0), (2, 'عمومی', 'S', 1);
+-- Products as ProductAddForm writes them; the product list names the number ProCode and the price history ID.
+CREATE TABLE Products (ProductId INT PRIMARY KEY, ProCode INT GENERATED ALWAYS AS (ProductId), ID INT GENERATED ALWAYS AS (ProductId),
+  ProductName TEXT(255), CurrName TEXT(100) DEFAULT '', CurrPath TEXT(255) DEFAULT '', BarcodeNumber TEXT(50) DEFAULT '',
+  BuyingPrice DOUBLE DEFAULT 0, SellingPrice DOUBLE DEFAULT 0, Note TEXT(255) DEFAULT '', ManagerId INT DEFAULT 0,
+  CategoryId INT DEFAULT 0, AlertQuantity TEXT(50) DEFAULT '', MinQty DOUBLE DEFAULT 0, MaxQty DOUBLE DEFAULT 0,
+  CompPer INT DEFAULT 0, CompVal DOUBLE DEFAULT 0, UserId INT DEFAULT 0, ItemDesc TEXT(255) DEFAULT '', ItemModel TEXT(100) DEFAULT '',
+  [Password] TEXT(50) DEFAULT '', Rank DOUBLE DEFAULT 0, IsActive BIT DEFAULT TRUE, Barcode TEXT(50) DEFAULT '',
+  Unit TEXT(50) DEFAULT '', PackDivide BIT DEFAULT FALSE, SaleCost2 DOUBLE DEFAULT 0, LastCost DOUBLE DEFAULT 0,
+  MemberName TEXT(100) DEFAULT '', IncreaseCost DOUBLE DEFAULT 0, VatPcnt DOUBLE DEFAULT 0,
+  P_Buy_Now DOUBLE GENERATED ALWAYS AS (BuyingPrice), P_Buy_Last DOUBLE DEFAULT 0, P_Buy_Change DOUBLE DEFAULT 0,
+  P_Sale_Now DOUBLE GENERATED ALWAYS AS (SellingPrice), P_Sale_Last DOUBLE DEFAULT 0, P_Sale_Change DOUBLE DEFAULT 0);
+-- Stock of a product in a store: Qty1 the count, Qty2 the surplus (+) or deficit (-) found at stock-taking.
+CREATE TABLE Stock (ProCode INT, StoreID INT DEFAULT 0, Qty1 DOUBLE DEFAULT 0, Qty2 DOUBLE DEFAULT 0);
+-- The product list of the accounting program (a saved query of Access): products with their stock, under the list's names.
+CREATE VIEW P_Products AS SELECT P.*, P.ProductName AS ProName, P.CurrName AS SerialCode, P.CategoryId AS CatCode,
+  P.BuyingPrice AS PurchCost, P.SellingPrice AS SaleCost, IFNULL(S.Qty1, 0) AS Qty1, IFNULL(S.Qty2, 0) AS Qty2,
+  IFNULL(S.Qty1, 0) + IFNULL(S.Qty2, 0) AS Quantity, IFNULL(S.Qty2, 0) AS PurchPcnt
+  FROM Products P LEFT JOIN (SELECT ProCode, SUM(Qty1) AS Qty1, SUM(Qty2) AS Qty2 FROM Stock GROUP BY ProCode) S ON P.ProductId = S.ProCode;
+-- One row a price change (ProductPriceForm): the prices before and after, and when.
+CREATE TABLE PRICEHISTORY (ID INT PRIMARY KEY, ProductId INT, P_Buy_Before DOUBLE DEFAULT 0, P_Buy_Now DOUBLE DEFAULT 0,
+  P_Buy_Change DOUBLE DEFAULT 0, P_Buy_Change_DateTime DATETIME, P_Sale_Before DOUBLE DEFAULT 0, P_Sale_Now DOUBLE DEFAULT 0,
+  P_Sale_Change DOUBLE DEFAULT 0, P_Sale_Change_DateTime DATETIME);
+-- Reports (branch reports): the lists the invoice and warehouse report filters read (person groups, cash boxes), the
+-- tables of the journal and subsidiary ledger reports, and the branch cash list of FullEXReportForm. The invoice and
+-- warehouse tables, Persons, Products and ProCategory are those of the invoices and base blocks; Persons also needs
+-- the three columns AllFactorReportForm reads: ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1; ALTER TABLE Persons
+-- ADD PERSON_CODE INT DEFAULT 0; ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0 (after the invoices block).
+CREATE TABLE PERSONGROUPS (ID INT PRIMARY KEY, NAME TEXT(100));
+CREATE TABLE CASHES (ID INT PRIMARY KEY, NAME TEXT(100), ISPERSON INT);
+CREATE TABLE Moein (MoeenID INT PRIMARY KEY, MoeenName TEXT(100), OtherPrice INT, Tel TEXT(50), Moein TEXT(20));
+CREATE TABLE Haml (VoucherID INT PRIMARY KEY, VoucherNo INT, VoucherType INT, VDate DATETIME, Sharh MEMO);
+CREATE TABLE Detail (ID INT PRIMARY KEY, VoucherID INT, MoeenCode INT, PersonID INT, Remark TEXT(255), Mablagh DOUBLE,
+  Kind INT);
+CREATE TABLE DFCODETAIL (ID INT PRIMARY KEY, TITLE TEXT(100), DETAILTITLE TEXT(100), MOINTITLE TEXT(100),
+  [TYPE] INT DEFAULT 0);
+CREATE TABLE DFCOMAINDETAIL (ID INT PRIMARY KEY, CODETAILID INT, DOCDATE DATETIME, HESABID INT, DETAILNO INT, MOIN INT,
+  descr MEMO, SANADLabel TEXT(50), CHECKLabel TEXT(50), MASHKEKHARID TEXT(50), BEDEHKAR DOUBLE DEFAULT 0,
+  BSTANKAR DOUBLE DEFAULT 0, OPT INT DEFAULT 0, ACTIVE INT DEFAULT 3, USR TEXT(50), bscheck BIT DEFAULT TRUE,
+  ACCKIND TEXT(50), TAFSILITYPE INT);
+CREATE TABLE Cash_View (id INT PRIMARY KEY, empName TEXT(100), Date_ DATETIME, Time_ TEXT(10), TypeTxt TEXT(50),
+  discription MEMO, refCode TEXT(50), attach TEXT(50), attachTxt TEXT(100), E_efficiencyDateTime DATETIME,
+  E_exchangeDateTime DATETIME, avgCash DOUBLE DEFAULT 0, fitType INT DEFAULT 0, fitTypeTxt TEXT(50), branchTxt TEXT(50),
+  branchName TEXT(100), AmountLetter TEXT(255), [date] TEXT(20), PcName TEXT(50), Server TEXT(50),
+  endExpertName TEXT(100), estFValueTxt TEXT(50), MinusCharge DOUBLE DEFAULT 0, PluseCharge DOUBLE DEFAULT 0,
+  [dateTime] DATETIME, Amount DOUBLE DEFAULT 0);
+
+
+-- Treasury: issued (BuyCheck) and received (SellCheck) cheques, the sheets of cheque books, the cheque reminders, the
+-- financial documents (one table a kind, named by FinancialListForm's form tag, columns <tag>ID, <tag>Date, ...) and the
+-- accounting vouchers DocPrintForm prints. AccRefType/AccRefNo: the kind (Check.GetFinanceType) and number of the
+-- document a cheque came with.
+CREATE TABLE BuyCheck (BltID INT PRIMARY KEY, cn TEXT(50), BankTitle TEXT(100), XbxNo TEXT(50), ChDate DATETIME,
+  Name TEXT(100), AccDate DATETIME, Amount DOUBLE, Status INT DEFAULT 0, drclaccead INT DEFAULT 0, drclacc INT DEFAULT 0,
+  AccRefType INT DEFAULT -1, AccRefNo INT DEFAULT 0, MojodyBefore TEXT(50), BlnDetails TEXT(255), CheckTo TEXT(100),
+  CheckType TEXT(50) DEFAULT '', CheckSayyad TEXT(50), UserID INT, CheckbookID INT DEFAULT 0, ChecksheetID INT DEFAULT 0);
+CREATE TABLE BuyCheckImages (BltID INT, Image MEMO);
+CREATE TABLE SellCheck (SellCheckID INT PRIMARY KEY, SellCheckNumber TEXT(50), PersonID INT DEFAULT 0,
+  PersonName TEXT(100), BankID INT DEFAULT 0, BankName TEXT(100), CheckTo TEXT(100), CheckDate DATETIME,
+  CheckPrice DOUBLE, CheckBank TEXT(100), CheckBranch TEXT(100), CheckStatus INT DEFAULT 1, CheckDesc TEXT(255),
+  [Local] TEXT(50), CheckDate2 DATETIME, CheckType TEXT(50) DEFAULT '', AccRefType INT DEFAULT 0, AccRefNo INT DEFAULT 0,
+  SellCheckSayyad TEXT(50), UserID INT);
+CREATE TABLE Checksheet (ChecksheetID INT PRIMARY KEY, CheckbookID INT, ChecksheetNo TEXT(50), ChecksheetUsed BIT DEFAULT FALSE);
+ALTER TABLE Reminder ADD COLUMN ReminderNumber INT DEFAULT 0;
+ALTER TABLE Reminder ADD COLUMN BltID INT DEFAULT 0;
+CREATE TABLE Crd (ID INT PRIMARY KEY, Code TEXT(50), FullName TEXT(100), MobileNo TEXT(50), Tell1 TEXT(50));
+CREATE TABLE Account (Code INT PRIMARY KEY, Name TEXT(100), Type INT);
+CREATE TABLE Receive (ReceiveID INT PRIMARY KEY, ReceiveDate DATETIME, ReceiveTotal DOUBLE, ReceiveDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Pay (PayID INT PRIMARY KEY, PayDate DATETIME, PayTotal DOUBLE, PayDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Fund (FundID INT PRIMARY KEY, FundDate DATETIME, FundTotal DOUBLE, FundDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Harvest (HarvestID INT PRIMARY KEY, HarvestDate DATETIME, HarvestTotal DOUBLE, HarvestDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Income (IncomeID INT PRIMARY KEY, IncomeDate DATETIME, IncomeTotal DOUBLE, IncomeDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT, IncomeTypeID INT DEFAULT 0);
+CREATE TABLE Cost (CostID INT PRIMARY KEY, CostDate DATETIME, CostTotal DOUBLE, CostDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT, CostTypeID INT DEFAULT 0);
+CREATE TABLE Creditor (CreditorID INT PRIMARY KEY, CreditorDate DATETIME, CreditorTotal DOUBLE, CreditorDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Debtor (DebtorID INT PRIMARY KEY, DebtorDate DATETIME, DebtorTotal DOUBLE, DebtorDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+CREATE TABLE Wage (WageID INT PRIMARY KEY, WageDate DATETIME, WageTotal DOUBLE, WageDesc TEXT(255), AccTitle TEXT(100),
+  AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
+  dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
+-- The receipt and payment documents under the names the financial print (FinancialPrintForm, another version's
+-- Persian schema) reads: its SELECT d.* names the detail columns "table.column" as Access does, so those are named so here.
+CREATE TABLE واحد_پول (شماره INT PRIMARY KEY, نام TEXT(50));
+CREATE VIEW صندوق AS SELECT ID AS شماره_صندوق, Name AS نام_صندوق FROM Banks;
+CREATE VIEW دريافت_ها AS SELECT ReceiveID AS شماره_دريافت, ReceiveDate AS تاريخ_دريافت, ReceiveTotal AS هزینه, ReceiveDesc AS توضيحات,
+  (SELECT Name FROM tbl_Users WHERE tbl_Users.ID = Receive.UserID) AS کاربر FROM Receive;
+CREATE VIEW جزئيات_دريافت_ها AS SELECT ReceiveID AS شماره_دريافت, 0 AS شماره_صندوق, 0 AS واحد_پول, PersonName AS نام, '' AS نام_خانوادگي,
+  '' AS آدرس, '' AS تلفن, ReceiveID AS [نام_نرم_افزار.شماره], AccType AS [جزئيات_دريافت_ها.نوع_شخص], ReceiveTotal AS [جزئيات_دريافت_ها.هزینه],
+  ReceiveDate AS [جزئيات_دريافت_ها.تاريخ], ReceiveDesc AS [جزئيات_دريافت_ها.توضيحات], cheq_id AS [جزئيات_دريافت_ها.شماره_فاکتور], ReceiveDate AS تاريخ_ثبت FROM Receive;
+CREATE VIEW پرداخت_ها AS SELECT PayID AS شماره_پرداخت, PayDate AS تاريخ_پرداخت, PayTotal AS هزینه, PayDesc AS توضيحات,
+  (SELECT Name FROM tbl_Users WHERE tbl_Users.ID = Pay.UserID) AS کاربر FROM Pay;
+CREATE VIEW جزئيات_پرداخت_ها AS SELECT PayID AS شماره_پرداخت, 0 AS شماره_صندوق, 0 AS واحد_پول, PersonName AS نام, '' AS نام_خانوادگي,
+  '' AS آدرس, '' AS تلفن, PayID AS [نام_نرم_افزار.شماره], AccType AS [جزئيات_پرداخت_ها.نوع_شخص], PayTotal AS [جزئيات_پرداخت_ها.هزینه],
+  PayDate AS [جزئيات_پرداخت_ها.تاريخ], PayDesc AS [جزئيات_پرداخت_ها.توضيحات], cheq_id AS [جزئيات_پرداخت_ها.شماره_فاکتور], PayDate AS تاريخ_ثبت FROM Pay;
+CREATE TABLE AccountingDoc (CounterTitle TEXT(100), CounterAddress TEXT(255), DocDate DATETIME, Amount DOUBLE,
+  FactorNumber TEXT(50), CodeKind INT, CodeNumber INT, Title TEXT(100), Address TEXT(255), Regarding TEXT(255), Total DOUBLE,
+  ID INT PRIMARY KEY, PreFactorId INT, DocId INT, SubjectTypeId INT, SubjectId INT, DocTypeId INT, CheckId INT, FundId INT,
+  BargahId INT, ReturnFactorId INT);
 
 -- Invoices (branch invoices). One table a kind of invoice, named as FactorListForm's DocumentNo (Buy, Sell, Return =
 -- back from a sale, Back = back to a supplier) with the columns the invoice print reads as <table><name>; Sell also
@@ -130,3 +259,7 @@ INSERT INTO ts_DefineSort (ID, Name, FormName, Level1Name, Level1Asc, Level2Name
   (3, 'فاکتورهای برگشت از فروش', 'فاکتورهای برگشت از فروش', 'شماره', FALSE, 'تاریخ', FALSE, TRUE, #2017-01-01#, 1),
   (4, 'فاکتورهای برگشت از خرید', 'فاکتورهای برگشت از خرید', 'شماره', FALSE, 'تاریخ', FALSE, TRUE, #2017-01-01#, 1),
   (5, 'پیش فاکتورها', 'پیش فاکتورها', 'شماره', FALSE, 'تاریخ', FALSE, TRUE, #2017-01-01#, 1);
+-- The three Persons columns AllFactorReportForm reads (see the reports block).
+ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1;
+ALTER TABLE Persons ADD PERSON_CODE INT DEFAULT 0;
+ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0;

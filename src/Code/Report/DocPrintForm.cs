@@ -121,7 +121,7 @@ private void frmDocPrint_Load(object sender, EventArgs e)
 
             string[] TotalItems = new string[] { "جمع کل", "", "" };
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand(GetSQLStr(), DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("SELECT * FROM AccountingDoc WHERE " + GetSQLStr(), DatabaseHelper.MainConnection).ExecuteReader();
             double Total = 0;
             Columns.Add("شماره سند");
             Columns.Add("تاریخ");
@@ -195,7 +195,7 @@ private void frmDocPrint_Load(object sender, EventArgs e)
             dr.Close();
             DatabaseHelper.MainConnection.Close();
 
-            TotalItems[0] = "جمع کل" + " " + PersianDateHelper.FormatAmount(Total) + " " + CurrencyLabel.Currency;
+            TotalItems[0] = "جمع کل" + " " + PersianDateHelper.NumberToWords(Total) + " " + CurrencyLabel.Currency;
 
             TotalItems[1] = TotalItems[2] = Utils.ToNumberString(Total, true);
             wbDocPrint.Refresh();
