@@ -340,7 +340,7 @@ namespace EasyAccPlusServer.Factor
                     additionNote = StringTable.Lookup2(unchecked(-728225929 + -839235714) ^ -1567466605) + Utils.ToNumberString(additionPercent, false) + StringTable.Lookup2(unchecked(-1952415950 + -415371723) ^ 1927174153);
                 }
             }
-            string amountInWords = PersianDateHelper.FormatAmount(double.Parse(reader[this.tablePrefix + StringTable.Lookup2(~1660557078 ^ -1660707275)].ToString()));
+            string amountInWords = PersianDateHelper.NumberToWords(double.Parse(reader[this.tablePrefix + StringTable.Lookup2(~1660557078 ^ -1660707275)].ToString()));
             this.values.Add(reader[this.tablePrefix + StringTable.Lookup2(-575178223 ^ -574735971)].ToString());
             this.values.Add(PersianDateHelper.FormatDateForDisplay(DateTime.Parse(reader[this.tablePrefix + StringTable.Lookup2(unchecked(-(1149881379)) ^ -1150283203)].ToString())));
             if (this.layoutType == 3)
@@ -393,7 +393,7 @@ namespace EasyAccPlusServer.Factor
                     }
                     if (Utils.DisplayData.FactorDebtorLetter == 2)
                     {
-                        string balanceInWords = PersianDateHelper.FormatAmount(balance * -1.0);
+                        string balanceInWords = PersianDateHelper.NumberToWords(balance * -1.0);
                         if (this.layoutType == 2)
                         {
                             this.labels.Add("");
@@ -414,7 +414,7 @@ namespace EasyAccPlusServer.Factor
                     }
                     if (Utils.DisplayData.FactorDebtorLetter == 2)
                     {
-                        string balanceInWords = PersianDateHelper.FormatAmount(balance);
+                        string balanceInWords = PersianDateHelper.NumberToWords(balance);
                         if (this.layoutType == 2)
                         {
                             this.labels.Add("");

@@ -33,9 +33,6 @@ namespace EasyAccPlusServer.Tests
             Assert.True(DatabaseHelper.ValidateDatabaseAccess());
             AccessDatabaseTasks.RunStartupMigrations();
             Utils.InitValues();
-            // a new database has no print fonts yet (its font settings are empty): the screens' Tahoma
-            for (int i = 0; i < Utils.DisplayData.Fonts.Length; i++)
-                Utils.DisplayData.Fonts[i] = new System.Drawing.Font("Tahoma", 9f);
             Utils.OpenConnection();
             Run("INSERT INTO Persons (ID, Name, Title, Mobile, Tel, Address) VALUES (1, 'علی رضایی', 'آقای', '09120000000', '021-1234', 'تهران')");
             Run("INSERT INTO Persons (ID, Name) VALUES (2, 'شرکت نمونه')");

@@ -274,7 +274,7 @@ namespace ValdaLor.SettingsUC {
                     sPercent2 = StringTable2.StringTable.Lookup2(-1432625342 ^ -1432622556) + Utils.ToNumberString(D136, false) + StringTable2.StringTable.Lookup2(unchecked(534317242 + 240422650) ^ 774742746);
                 }
             }
-            string Final = PersianDateHelper.FormatAmount(D139);
+            string Final = PersianDateHelper.NumberToWords(D139);
 
             //Totals
             Vals.Add(StringTable2.StringTable.Lookup2(297763347 ^ 297776337));
@@ -313,7 +313,7 @@ namespace ValdaLor.SettingsUC {
                         Vals.Add(Utils.ToNumberString((double)Payment, true));
                     }
                     if (DisplayData.FactorDebtorLetter == 2) {
-                        string FinalPay2 = PersianDateHelper.FormatAmount(Payment);
+                        string FinalPay2 = PersianDateHelper.NumberToWords(Payment);
                         Lefts.Add(StringTable2.StringTable.Lookup2(-581114260 << 3 ^ -353958718));
                         Vals.Add(FinalPay2 + StringTable2.StringTable.Lookup2(-1710557888 ^ -1710564070) + CurrencyLabel.Currency);
                     }
@@ -324,7 +324,7 @@ namespace ValdaLor.SettingsUC {
                         Vals.Add(Utils.ToNumberString((double)Payment, true));
                     }
                     if (DisplayData.FactorDebtorLetter == 2) {
-                        string FinalPay2 = PersianDateHelper.FormatAmount(Payment);
+                        string FinalPay2 = PersianDateHelper.NumberToWords(Payment);
                         Lefts.Add(StringTable2.StringTable.Lookup2(1073497069 ^ 1073511407));
                         Vals.Add(FinalPay2 + StringTable2.StringTable.Lookup2(~83055647 ^ -83065926) + CurrencyLabel.Currency);
                     }
