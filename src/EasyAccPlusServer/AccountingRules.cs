@@ -147,7 +147,7 @@ namespace AccountingRules
                 filterB = StringTable.Lookup2(-(634888021) ^ -634793153) + filterId.ToString();
                 filterC = StringTable.Lookup2(-2028777786 >> 6 ^ -31588729) + filterId.ToString();
             }
-            ValdaLor.Code.Utils.OpenConnection();
+            bool opened = DatabaseHelper.EnsureConnectionOpen();
             string sql = string.Concat(new string[]
             {
                 StringTable.Lookup2(-464329321 + 1110244882 ^ 645812301), filterA,
@@ -169,7 +169,7 @@ namespace AccountingRules
                 PreviousBalance = double.Parse(reader[StringTable.Lookup2(unchecked(-884483533 + -407305430) ^ -1291773699)].ToString());
             }
             reader.Close();
-            DatabaseHelper.MainConnection.Close();
+            DatabaseHelper.CloseConnectionIfOpened(opened);
             return CurrentBalance - PreviousBalance < amount;
         }
 

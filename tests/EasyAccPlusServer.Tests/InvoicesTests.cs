@@ -148,5 +148,20 @@ namespace EasyAccPlusServer.Tests
             Assert.Contains("شرکت نمونه", html);
             Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(9900, true)), html);
         }
+            [Fact]
+        public void ThePrintOfASellInvoiceShowsWhatTheBuyerStillOwesAfterHisPayments()
+        {
+            Utils.OpenConnection();
+            Run("INSERT INTO OrderFinance (OrderFinanceID, OrderFinanceDate, PersonID, PersonName, OrderFinancePrice, OrderFinanceType, BankID, FactorType, FactorID) VALUES (1, "
+                + Date(DateTime.Today) + ", 1, 'علی رضایی', 20000, 'BuyFin1', -1, 1, 1)");
+            DatabaseHelper.MainConnection.Close();
+
+            string html = new FactorPrintForm(1, 1, DocTypes.SellFactor).PrintMethod();
+
+            // sells of 120000 and 50000 (the pre-sell not counted), 20000 paid
+            Assert.Contains("مانده بدهی", html);
+            Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(150000, true)), html);
+            Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(20000, true)), html);
+        }
     }
 }
