@@ -55,6 +55,24 @@ namespace EasyAccPlusServer.Tests
             }
         }
 
+        [Fact]
+        public void TheFontsTheStartWritesLayOutAWindowInEachSize()
+        {
+            // Mono's GDI+ measures no font made from a private collection's family object (every window failed to open)
+            string folder = Path.Combine(Path.GetTempPath(), "eap-fonts-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            AppState.ProgramSettings.LoadSettings();
+            AppState.ProgramSettings.ConfigDirectory = folder;
+            ValdaLor.Code.Utils.InitSoftwareFonts();
+            for (int i = 0; i < 6; i++)
+                using (ListView list = new ListView { View = View.Details, Font = ValdaLor.Code.Utils.GetSoftwareFont(i) })
+                {
+                    list.Columns.Add("فاکتور فروش");
+                    Assert.True(list.Font.Height > 0);
+                    Assert.NotEqual("Tahoma", list.Font.Name);
+                }
+        }
+
         private static MainForm FormOf(params string[] deniedTags)
         {
             User.CurrentUser = new User(2, "فروشنده");

@@ -956,22 +956,22 @@ namespace ValdaLor.Code
                 switch (index)
                 {
                     case 0:
-                        f = new Font(PfcYekan.Families[0], 9.5f, FontStyle.Regular);
+                        f = new Font(PfcYekan.Families[0].Name, 9.5f, FontStyle.Regular);
                         break;
                     case 1:
-                        f = new Font(PfcYekan.Families[0], 11.5f, FontStyle.Regular);
+                        f = new Font(PfcYekan.Families[0].Name, 11.5f, FontStyle.Regular);
                         break;
                     case 2:
-                        f = new Font(PfcYekanEn.Families[0], 11, FontStyle.Regular);
+                        f = new Font(PfcYekanEn.Families[0].Name, 11, FontStyle.Regular);
                         break;
                     case 3:
-                        f = new Font(PfcYekanEn.Families[0], 13, FontStyle.Regular);
+                        f = new Font(PfcYekanEn.Families[0].Name, 13, FontStyle.Regular);
                         break;
                     case 4:
-                        f = new Font(PfcKoodak.Families[0], 10, FontStyle.Bold);
+                        f = new Font(PfcKoodak.Families[0].Name, 10, FontStyle.Bold);
                         break;
                     case 5:
-                        f = new Font(PfcKoodak.Families[0], 12, FontStyle.Bold);
+                        f = new Font(PfcKoodak.Families[0].Name, 12, FontStyle.Bold);
                         break;
                     case 6:
                         f = new Font("Tahoma", 9, FontStyle.Regular);
