@@ -28,9 +28,6 @@ SELECT i, '', '', '', '###############100#100#60#80', 'False#7#', '0#0', 'ریا
   'False|*#0|*#0|*#0|*#0|*#0', 'False|*#7|*#0|*#|*#|*#|*#|*#25|*#False|*#|*#|*#|*#', '0|*#0|*#False|*#0|*#0', '', 'False', ''
 FROM n;
 UPDATE tblDisplay SET Item8 = '20' WHERE ID = 14;
--- The software font (row 13, DisplayInfo.SoftwareFontIndex): Tahoma (6). Mono's libgdiplus draws no text in the
--- fonts of a PrivateFontCollection (indexes 0-5, the program's own fonts), so a new database starts on Tahoma.
-UPDATE tblDisplay SET Item15 = '6' WHERE ID = 13;
 UPDATE tblDisplay SET Item11 = '' WHERE ID = 18;
 
 CREATE TABLE TblNetwork (pValue MEMO, Local BIT);
