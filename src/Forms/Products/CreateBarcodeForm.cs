@@ -12,24 +12,32 @@ using Database.Maintenance;
 namespace EasyAccPlusServer.Products
 {
     // Gives the products that have no barcode one (ProductListForm's barcode button): numbers counted up from
-    // the first, in the order of the products' codes.
+    // the first, in the order of the products' codes. CreateSerialForm does the same for the serial numbers.
     public class CreateBarcodeForm : LocalForm
     {
-        private readonly TextBox startTextBox = new TextBox { Text = "1000000", Dock = DockStyle.Top };
+        private readonly TextBox startTextBox = new TextBox { Dock = DockStyle.Top };
+        private readonly string column;
 
         public CreateBarcodeForm()
+            : this("Barcode", "1000000", "اولین بارکد کالاهای بدون بارکد :", "ایجاد بارکد")
         {
+        }
+
+        protected CreateBarcodeForm(string column, string start, string caption, string title)
+        {
+            this.column = column;
+            startTextBox.Text = start;
             Button saveButton = new Button { Text = "ایجاد", Dock = DockStyle.Bottom };
             saveButton.Click += SaveBtn_Click;
             Controls.Add(startTextBox);
-            Controls.Add(new Label { Text = "اولین بارکد کالاهای بدون بارکد :", Dock = DockStyle.Top, Height = 30 });
+            Controls.Add(new Label { Text = caption, Dock = DockStyle.Top, Height = 30 });
             Controls.Add(saveButton);
             AcceptButton = saveButton;
             ClientSize = new Size(320, 100);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
-            Text = "ایجاد بارکد";
+            Text = title;
             ControlTools.SetFormFont(this);
         }
 
@@ -43,12 +51,12 @@ namespace EasyAccPlusServer.Products
             }
             Utils.OpenConnection();
             List<int> ids = new List<int>();
-            OleDbDataReader Dr = new OleDbCommand("SELECT ProductId FROM Products WHERE Barcode='' ORDER BY ProductId", DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader Dr = new OleDbCommand("SELECT ProductId FROM Products WHERE " + column + "='' ORDER BY ProductId", DatabaseHelper.MainConnection).ExecuteReader();
             while (Dr.Read())
                 ids.Add((int)Dr[0]);
             Dr.Close();
             foreach (int id in ids)
-                DatabaseHelper.ExecuteNonQuery2("UPDATE Products SET Barcode='" + number++ + "' WHERE ProductId=" + id);
+                DatabaseHelper.ExecuteNonQuery2("UPDATE Products SET " + column + "='" + number++ + "' WHERE ProductId=" + id);
             DatabaseHelper.MainConnection.Close();
             DialogResult = DialogResult.OK;
             Close();
