@@ -16,16 +16,10 @@ namespace EasyAccPlusServer.Tests
 {
     // Banks and products on a new database: the bank list with its add form and delete guard, the product list with
     // its add form, search and filters, the price change and its history.
-    public partial class BaseDataTests : IDisposable
+    public partial class BaseDataTests : FreshFolder
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-base-" + Guid.NewGuid().ToString("N"));
-
         public BaseDataTests()
         {
-            Directory.CreateDirectory(_folder);
-            AppState.ProgramSettings.LoadSettings();
-            AppState.ProgramSettings.AppDirectory = _folder;
-            AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
             Assert.True(DatabaseHelper.InitializeConnection());
             Assert.True(DatabaseHelper.ValidateDatabaseAccess());
             Assert.True(DatabaseHelper.CheckAppVersion());
@@ -34,13 +28,12 @@ namespace EasyAccPlusServer.Tests
             User.CurrentUser = new User(1, "admin");
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
-            DatabaseHelper.MainConnection.Close();
             User.CurrentUser = new User();
-            Directory.Delete(_folder, true);
+            base.Dispose();
         }
 
         private static T Field<T>(object form, string name)

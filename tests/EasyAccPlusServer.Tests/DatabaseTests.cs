@@ -9,24 +9,8 @@ using Xunit;
 namespace EasyAccPlusServer.Tests
 {
     // The start path on the database: a new database made in an empty folder, opened again, read back.
-    public class DatabaseTests : IDisposable
+    public class DatabaseTests : FreshFolder
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-db-" + Guid.NewGuid().ToString("N"));
-
-        public DatabaseTests()
-        {
-            Directory.CreateDirectory(_folder);
-            AppState.ProgramSettings.LoadSettings();
-            AppState.ProgramSettings.AppDirectory = _folder;
-            AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(_folder, true);
-        }
-
         private static void Start()
         {
             Assert.True(DatabaseHelper.InitializeConnection());

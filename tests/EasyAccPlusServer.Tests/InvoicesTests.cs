@@ -12,17 +12,11 @@ using Xunit;
 namespace EasyAccPlusServer.Tests
 {
     // The invoice lists (buy, sell, return, pre-sell) on a new database with a few invoices, and the print of one.
-    public class InvoicesTests : IDisposable
+    public class InvoicesTests : FreshFolder
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-inv-" + Guid.NewGuid().ToString("N"));
-
         public InvoicesTests()
         {
-            Directory.CreateDirectory(_folder);
-            string licenceKey = AppState.ProgramSettings.LoadSettings();
-            AppState.ProgramSettings.AppDirectory = _folder;
-            AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
-            global::AppContext.LicenseInfo.LicenseState = new App.Licensing.LicenseManager(licenceKey);
+            global::AppContext.LicenseInfo.LicenseState = new App.Licensing.LicenseManager(LicenceKey);
             Start();
         }
 
@@ -44,12 +38,6 @@ namespace EasyAccPlusServer.Tests
             Run("INSERT INTO Buy (BuyID, BuyNumber, BuyDate, PersonID, PersonName, BuyDiscount, BuyTax, BuyTotal, BuyDesc) VALUES (1, '501', " + Date(DateTime.Today) + ", 2, 'شرکت نمونه', 1000, 900, 9900, 'خرید ماه')");
             Run("INSERT INTO Buygoods (ID, BuyID, ProductID, ProductName, Unit, Quantity, Price, Discount, Tax) VALUES (1, 1, 7, 'پیچ', 'عدد', 2, 5000, 0, 900)");
             DatabaseHelper.MainConnection.Close();
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(_folder, true);
         }
 
         private static void Run(string sql)

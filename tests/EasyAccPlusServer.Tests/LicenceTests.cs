@@ -13,24 +13,9 @@ namespace EasyAccPlusServer.Tests
 {
     // The licence check at the start. No test makes a code that passes on this computer: the codes below are
     // made up, or built with a key of the test's own for another computer's id.
-    public class LicenceTests : IDisposable
+    public class LicenceTests : FreshFolder
     {
         private const string TestKey = "a key of the test, not the program's";
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-lic-" + Guid.NewGuid().ToString("N"));
-
-        public LicenceTests()
-        {
-            Directory.CreateDirectory(_folder);
-            AppState.ProgramSettings.LoadSettings();
-            AppState.ProgramSettings.AppDirectory = _folder;
-            AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(_folder, true);
-        }
 
         [Fact]
         public void AFreshDatabaseIsNotRegisteredAndTheStartRefusesAMadeUpCode()

@@ -12,16 +12,10 @@ namespace EasyAccPlusServer.Tests
 {
     // The HTML of invoices, receipts and reports as the print and report forms build it, on a fresh database's
     // display settings, read back the way the forms show it: through the WebBrowser stand-in.
-    public class ReceiptsTests : IDisposable
+    public class ReceiptsTests : FreshFolder
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-rc-" + Guid.NewGuid().ToString("N"));
-
         public ReceiptsTests()
         {
-            Directory.CreateDirectory(_folder);
-            AppState.ProgramSettings.LoadSettings();
-            AppState.ProgramSettings.AppDirectory = _folder;
-            AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
             Start();
         }
 
@@ -43,12 +37,6 @@ namespace EasyAccPlusServer.Tests
             Utils.ReadDisplayInfo();
             Utils.DisplayData.NumberLanguage = 1;
             AppContext.LicenseInfo.LicenseState = new App.Licensing.LicenseManager("");
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(_folder, true);
         }
 
         private static string Shown(string html)

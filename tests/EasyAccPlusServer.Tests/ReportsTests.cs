@@ -12,17 +12,12 @@ using Xunit;
 namespace EasyAccPlusServer.Tests
 {
     // The report forms on a new database with a few documents: the rows and totals each one lists for a date range.
-    public partial class ReportsTests : IDisposable
+    public partial class ReportsTests : FreshFolder
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-rep-" + Guid.NewGuid().ToString("N"));
         private static readonly DateTime Today = DateTime.Today;
 
         public ReportsTests()
         {
-            Directory.CreateDirectory(_folder);
-            AppState.ProgramSettings.LoadSettings();
-            AppState.ProgramSettings.AppDirectory = _folder;
-            AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
             Start();
         }
 
@@ -35,12 +30,6 @@ namespace EasyAccPlusServer.Tests
             AccessDatabaseTasks.RunStartupMigrations();
             Utils.InitValues();
             AppContext.LicenseInfo.LicenseState = new App.Licensing.LicenseManager("");
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(_folder, true);
         }
 
         // Each ? takes the next value: dates as Access #date# literals, the rest as invariant text.

@@ -17,17 +17,12 @@ using Xunit;
 namespace EasyAccPlusServer.Tests
 {
     // The cheque registers, the financial documents list and the voucher print, each on a new database with a few rows.
-    public partial class TreasuryTests : IDisposable
+    public partial class TreasuryTests : FreshFolder
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "eap-tr-" + Guid.NewGuid().ToString("N"));
         private static readonly DateTime Today = DateTime.Today;
 
         public TreasuryTests()
         {
-            Directory.CreateDirectory(_folder);
-            AppState.ProgramSettings.LoadSettings();
-            AppState.ProgramSettings.AppDirectory = _folder;
-            AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
             Assert.True(DatabaseHelper.InitializeConnection());
             Assert.True(DatabaseHelper.ValidateDatabaseAccess());
             Assert.True(DatabaseHelper.CheckAppVersion());
@@ -37,12 +32,6 @@ namespace EasyAccPlusServer.Tests
             AppContext.LicenseInfo.LicenseState = new App.Licensing.LicenseManager("");
             // the people that the documents' SMS and lookups join (their table comes with the invoices' schema)
             Run("CREATE TABLE IF NOT EXISTS Persons (ID INT PRIMARY KEY, Code TEXT(50), Title TEXT(50), Name TEXT(100), Mobile TEXT(50), Tel TEXT(50))");
-        }
-
-        public void Dispose()
-        {
-            DatabaseHelper.MainConnection.Close();
-            Directory.Delete(_folder, true);
         }
 
         // One statement, its ? taking the values in order (dates as the database keeps them).
