@@ -1,16 +1,13 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class KardeksInvReportForm : Form
+// A product's kardex: its movements by the invoices, with the stock after each.
+public class KardeksInvReportForm : ReportForm
 {
-    public KardeksInvReportForm()
+    public KardeksInvReportForm() : base("گزارش کامل کالا",
+        "SELECT D, K, N, P, PName, QIn, QOut, PID FROM (" + Movements + ") AS M WHERE D < {1} AND (PID = {2} OR {2} = -1) ORDER BY PID, D",
+        3, "تاریخ", "نوع سند", "شماره", "طرف حساب", "کالا", "وارده", "صادره", "موجودی")
     {
-        Text = "کاردکس کالا";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        Running = true;
+        FillFilter("همه کالاها", "SELECT ProductId, ProductName FROM Products ORDER BY ProductName");
     }
 }

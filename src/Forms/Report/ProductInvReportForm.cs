@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class ProductInvReportForm : Form
+// The stock of each product that the invoices moved in the range: what came in, what went out, and what is left.
+public class ProductInvReportForm : ReportForm
 {
-    public ProductInvReportForm()
+    public ProductInvReportForm() : base("گزارش موجودی کالاها",
+        "SELECT PID, PName, SUM(QIn), SUM(QOut), SUM(QIn - QOut) FROM (" + Movements + ") AS M WHERE D >= {0} AND D < {1} GROUP BY PID, PName ORDER BY PID",
+        3, "کد", "نام کالا", "وارده", "صادره", "موجودی")
     {
-        Text = "گزارش موجودی کالا";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,12 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class ProductPriceInvReportForm : Form
+// The value of the stock: each product's count (as the product list shows it) at its buy and sell prices.
+public class ProductPriceInvReportForm : ReportForm
 {
-    public ProductPriceInvReportForm()
+    public ProductPriceInvReportForm() : base("گزارش قیمت کالاها",
+        "SELECT ProCode, ProName, Unit, PurchCost, SaleCost, Quantity, Quantity * PurchCost, Quantity * SaleCost FROM P_Products ORDER BY ProCode",
+        3, "کد", "نام کالا", "واحد", "قیمت خرید", "قیمت فروش", "موجودی", "ارزش خرید", "ارزش فروش")
     {
-        Text = "گزارش ارزش موجودی کالا";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        HideDates();
     }
 }

@@ -1,16 +1,14 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class ProductStoreReportForm : Form
+// The stock of each store: what the warehouse documents brought in and took out of it.
+public class ProductStoreReportForm : ReportForm
 {
-    public ProductStoreReportForm()
+    public ProductStoreReportForm() : base("گزارش موجودی انبارها",
+        "SELECT StoreName, ProductName, SUM(QIn), SUM(QOut), SUM(QIn - QOut) FROM (" + Union("SELECT T.{0}Date AS D, G.StoreID, G.StoreName, G.ProductID, G.ProductName, {1} AS QIn, {2} AS QOut FROM [{0}] AS T INNER JOIN {0}goods AS G ON T.{0}ID = G.{0}ID",
+            new[] { "Enter", "G.Quantity", "0.0" }, new[] { "InBack", "G.Quantity", "0.0" }, new[] { "Exit", "0.0", "G.Quantity" }, new[] { "OutBack", "0.0", "G.Quantity" })
+        + ") AS W WHERE D >= {0} AND D < {1} AND (StoreID = {2} OR {2} = -1) GROUP BY StoreID, StoreName, ProductID, ProductName ORDER BY StoreName, ProductName",
+        3, "انبار", "کالا", "وارده", "صادره", "موجودی")
     {
-        Text = "گزارش موجودی انبارها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        FillFilter("همه انبارها", "SELECT ID, Name FROM Stores ORDER BY Name");
     }
 }

@@ -1,16 +1,14 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class ProfitFactorReportForm : Form
+// The profit of the sell invoices' lines (of every product, or of the one given): the sell amount less the buy price.
+public class ProfitFactorReportForm : ReportForm
 {
-    public ProfitFactorReportForm(int productId)
+    public ProfitFactorReportForm(int productId) : base("گزارش سود فاکتورها",
+        "SELECT T.SellDate, T.SellNumber, T.PersonName, G.ProductName, G.Quantity, G.Quantity * G.Price - G.Discount, G.Quantity * P.BuyingPrice, G.Quantity * G.Price - G.Discount - G.Quantity * P.BuyingPrice"
+        + " FROM ([Sell] AS T INNER JOIN Sellgoods AS G ON T.SellID = G.SellID) INNER JOIN Products AS P ON G.ProductID = P.ProductId"
+        + " WHERE T.SellPre = FALSE AND T.SellDate >= {0} AND T.SellDate < {1} AND (G.ProductID = {2} OR {2} = -1) ORDER BY T.SellDate, T.SellID",
+        4, "تاریخ", "شماره فاکتور", "خریدار", "کالا", "تعداد", "مبلغ فروش", "قیمت خرید", "سود")
     {
-        Text = "گزارش سود فاکتورها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        FillFilter("همه کالاها", "SELECT ProductId, ProductName FROM Products ORDER BY ProductName", productId > 0 ? productId : -1);
     }
 }

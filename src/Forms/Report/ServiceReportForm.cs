@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class ServiceReportForm : Form
+// What the sell invoices sold of each item (goods and services stand in one list) in the range: count and amount.
+public class ServiceReportForm : ReportForm
 {
-    public ServiceReportForm()
+    public ServiceReportForm() : base("گزارش خدمات",
+        "SELECT PID, PName, SUM(QOut), SUM(Amount) FROM (" + Movements + ") AS M WHERE K = 'فاکتور فروش' AND D >= {0} AND D < {1} GROUP BY PID, PName ORDER BY PName",
+        2, "کد", "شرح", "تعداد", "مبلغ")
     {
-        Text = "گزارش خدمات";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }
