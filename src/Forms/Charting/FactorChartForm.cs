@@ -1,16 +1,10 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Charting;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class FactorChartForm : Form
+// The invoices' sums by month, of the kind picked.
+public class FactorChartForm : ChartForm
 {
-    public FactorChartForm()
+    public FactorChartForm() : base("نمودار فاکتورها", new[] { "فاکتورهای فروش", "فاکتورهای خرید", "برگشت از فروش", "برگشت از خرید" },
+        "Sell|1|SellPre = FALSE", "Buy|2|BuyPre = FALSE", "Return|3|ReturnPre = FALSE", "Back|4|BackPre = FALSE")
     {
-        Text = "نمودار فاکتورها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,10 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Charting;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class FinanceChartForm : Form
+// The financial documents' sums by month, of the kind picked.
+public class FinanceChartForm : ChartForm
 {
-    public FinanceChartForm()
+    public FinanceChartForm() : base("نمودار مالی", new[] { "دریافت ها", "پرداخت ها", "درآمدها", "هزینه ها" },
+        "Receive|1|1 = 1", "Pay|2|1 = 1", "Income|3|1 = 1", "Cost|4|1 = 1")
     {
-        Text = "نمودار مالی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

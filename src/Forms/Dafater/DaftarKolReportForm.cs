@@ -1,16 +1,16 @@
-using System.Drawing;
-using System.Windows.Forms;
+using EasyAccPlusServer.Report;
 
 namespace EasyAccPlusServer.Dafater;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class DaftarKolReportForm : Form
+// The general ledger: the debit, credit and balance of each general account in the range (the parties together, the
+// bank accounts and cash boxes together, the other accounts each by itself).
+public class DaftarKolReportForm : ReportForm
 {
-    public DaftarKolReportForm()
+    private const string General = "iif(G = 'P', 'حساب های اشخاص', iif(G = 'B', 'صندوق و بانک', A))";
+
+    public DaftarKolReportForm() : base("دفتر کل",
+        "SELECT " + General + ", SUM(Dr), SUM(Cr), SUM(Dr - Cr) FROM (" + Entries + ") AS E WHERE D >= {0} AND D < {1} GROUP BY " + General + " ORDER BY " + General,
+        3, "حساب کل", "بدهکار", "بستانکار", "مانده")
     {
-        Text = "دفتر کل";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

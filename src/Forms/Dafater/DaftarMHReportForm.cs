@@ -1,16 +1,15 @@
-using System.Drawing;
-using System.Windows.Forms;
+using EasyAccPlusServer.Report;
 
 namespace EasyAccPlusServer.Dafater;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class DaftarMHReportForm : Form
+// The ledger of a bank account or cash box (the one given; -1: picked from the list): its entries with the balance after each.
+public class DaftarMHReportForm : ReportForm
 {
-    public DaftarMHReportForm(int id)
+    public DaftarMHReportForm(int bankId) : base("دفتر بانک و صندوق",
+        "SELECT D, A, K, N, S, Dr, Cr, A FROM (" + Entries + ") AS E WHERE G = 'B' AND D < {1} AND (A = (SELECT Name FROM Banks WHERE ID = {2}) OR {2} = -1) ORDER BY A, D",
+        3, "تاریخ", "حساب", "نوع سند", "شماره", "شرح", "بدهکار", "بستانکار", "مانده")
     {
-        Text = "دفتر معین حساب";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        Running = true;
+        FillFilter("همه حساب ها", "SELECT ID, Name FROM Banks ORDER BY Name", bankId);
     }
 }

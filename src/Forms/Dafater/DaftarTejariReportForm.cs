@@ -1,16 +1,13 @@
-using System.Drawing;
-using System.Windows.Forms;
+using EasyAccPlusServer.Report;
 
 namespace EasyAccPlusServer.Dafater;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class DaftarTejariReportForm : Form
+// The commercial ledger: every entry of the range in date order, debit and credit.
+public class DaftarTejariReportForm : ReportForm
 {
-    public DaftarTejariReportForm()
+    public DaftarTejariReportForm() : base("دفتر تجاری",
+        "SELECT D, K, N, A, S, Dr, Cr FROM (" + Entries + ") AS E WHERE D >= {0} AND D < {1} ORDER BY D, K, N, Cr",
+        2, "تاریخ", "نوع سند", "شماره", "حساب", "شرح", "بدهکار", "بستانکار")
     {
-        Text = "دفتر تجاری";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

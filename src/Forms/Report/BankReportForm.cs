@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class BankReportForm : Form
+// What came into and went out of each bank account and cash box in the range (the ledger's entries), and the balance.
+public class BankReportForm : ReportForm
 {
-    public BankReportForm()
+    public BankReportForm() : base("گزارش حساب های بانکی",
+        "SELECT A, SUM(Dr), SUM(Cr), SUM(Dr - Cr) FROM (" + Entries + ") AS E WHERE G = 'B' AND D >= {0} AND D < {1} GROUP BY A ORDER BY A",
+        3, "حساب", "واریز", "برداشت", "مانده")
     {
-        Text = "گزارش بانک‌ها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

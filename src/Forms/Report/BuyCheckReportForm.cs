@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class BuyCheckReportForm : Form
+// The cheques issued (paid) that fall due in the range.
+public class BuyCheckReportForm : ReportForm
 {
-    public BuyCheckReportForm()
+    public BuyCheckReportForm() : base("گزارش چک های پرداختی",
+        "SELECT cn, ChDate, BankTitle, Name, BlnDetails, Amount FROM BuyCheck WHERE ChDate >= {0} AND ChDate < {1} ORDER BY ChDate",
+        1, "شماره چک", "تاریخ سررسید", "بانک", "در وجه", "شرح", "مبلغ")
     {
-        Text = "گزارش چک‌های پرداختی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

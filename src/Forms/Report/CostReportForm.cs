@@ -1,16 +1,10 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Code;
 
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class CostReportForm : Form
+public class CostReportForm : AllFinanceReportForm
 {
-    public CostReportForm()
+    public CostReportForm() : base(DocTypes.Cost)
     {
-        Text = "گزارش هزینه‌ها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

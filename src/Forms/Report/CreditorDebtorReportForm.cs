@@ -1,16 +1,12 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class CreditorDebtorReportForm : Form
+// Each party's debit and credit in the range (invoices, their payments, financial documents) and what it owes or is owed.
+public class CreditorDebtorReportForm : ReportForm
 {
-    public CreditorDebtorReportForm()
+    public CreditorDebtorReportForm() : base("گزارش بدهکاران و بستانکاران",
+        "SELECT A, iif(SUM(Dr) > SUM(Cr), 'بدهکار', iif(SUM(Dr) < SUM(Cr), 'بستانکار', '-')), SUM(Dr), SUM(Cr), SUM(Dr - Cr) FROM (" + Entries
+        + ") AS E WHERE G = 'P' AND D >= {0} AND D < {1} GROUP BY A ORDER BY A",
+        3, "طرف حساب", "وضعیت", "بدهکار", "بستانکار", "مانده")
     {
-        Text = "گزارش بدهکاران و بستانکاران";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class FullReportForm : Form
+// The whole of the range in one page: the count and the sum of each kind of invoice and of the ledger's documents.
+public class FullReportForm : ReportForm
 {
-    public FullReportForm()
+    public FullReportForm() : base("گزارش کامل",
+        "SELECT K, COUNT(*), SUM(Dr) FROM (" + Entries + ") AS E WHERE Dr > 0 AND D >= {0} AND D < {1} GROUP BY K ORDER BY K",
+        0, "نوع سند", "تعداد", "مبلغ")
     {
-        Text = "گزارش جامع";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

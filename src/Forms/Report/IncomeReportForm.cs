@@ -1,16 +1,10 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Code;
 
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class IncomeReportForm : Form
+public class IncomeReportForm : AllFinanceReportForm
 {
-    public IncomeReportForm()
+    public IncomeReportForm() : base(DocTypes.Income)
     {
-        Text = "گزارش درآمدها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

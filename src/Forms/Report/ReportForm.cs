@@ -223,10 +223,10 @@ namespace EasyAccPlusServer.Report
                 double sum = 0;
                 foreach (object[] row in rows)
                     sum += Number(row[Headers.Count - Summed + c]);
-                totals[c + 1] = Utils.ToNumberString(sum, true);
+                totals[c + 1] = Money(sum);
             }
             if (Running)
-                totals[Summed] = Utils.ToNumberString(balances.Values.Sum(), true);
+                totals[Summed] = Money(balances.Values.Sum());
             return totals;
         }
 
@@ -236,11 +236,17 @@ namespace EasyAccPlusServer.Report
             return double.TryParse(value.ToString(), out number) ? number : 0;
         }
 
+        // An amount as the program writes it, with its sign.
+        protected static string Money(double value)
+        {
+            return (value < 0 ? "-" : "") + Utils.ToNumberString(value, true);
+        }
+
         private static string Cell(object value)
         {
             DateTime date;
             if (value is double || value is float || value is decimal)
-                return Utils.ToNumberString(Convert.ToDouble(value), true);
+                return Money(Convert.ToDouble(value));
             if (value is DateTime)
                 return PersianDateHelper.FormatDateForDisplay((DateTime)value);
             if (value is string && ((string)value).Length == 19 && DateTime.TryParseExact((string)value, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))

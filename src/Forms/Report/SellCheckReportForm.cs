@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class SellCheckReportForm : Form
+// The cheques received that fall due in the range.
+public class SellCheckReportForm : ReportForm
 {
-    public SellCheckReportForm()
+    public SellCheckReportForm() : base("گزارش چک های دریافتی",
+        "SELECT SellCheckNumber, CheckDate, CheckBank, PersonName, CheckDesc, CheckPrice FROM SellCheck WHERE CheckDate >= {0} AND CheckDate < {1} ORDER BY CheckDate",
+        1, "شماره چک", "تاریخ سررسید", "بانک", "صادر کننده", "شرح", "مبلغ")
     {
-        Text = "گزارش چک‌های دریافتی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }
