@@ -1,0 +1,122 @@
+using System;
+using System.Linq;
+using EasyAccPlusServer.Charting;
+using EasyAccPlusServer.Dafater;
+using EasyAccPlusServer.Report;
+using PersianDateUtilities;
+using ValdaLor.Code;
+using Xunit;
+
+namespace EasyAccPlusServer.Tests
+{
+    // The report windows over ReportForm (goods, money, ledgers, charts) on a few invoices and documents.
+    public partial class ReportsTests
+    {
+        // A product bought (10 at 1000) ten days ago and sold (4 at 1500) two days ago, the sale paid 5000 in cash.
+        private static void BuyAndSell()
+        {
+            Insert("INSERT INTO Products (ProductId, ProductName, BuyingPrice, SellingPrice) VALUES (1, 'قند', 1000, 1500)");
+            Insert("INSERT INTO Buy (BuyID, BuyNumber, BuyDate, PersonID, PersonName, BuyTotal) VALUES (1, '7', ?, 1, 'علی', 10000)", Today.AddDays(-10));
+            Insert("INSERT INTO Buygoods (ID, BuyID, ProductID, ProductName, Quantity, Price) VALUES (1, 1, 1, 'قند', 10, 1000)");
+            Insert("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal) VALUES (1, '8', ?, 2, 'رضا', 6000)", Today.AddDays(-2));
+            Insert("INSERT INTO Sellgoods (ID, SellID, ProductID, ProductName, Quantity, Price) VALUES (1, 1, 1, 'قند', 4, 1500)");
+            Insert("INSERT INTO OrderFinance (OrderFinanceID, OrderFinanceDate, PersonID, PersonName, OrderFinancePrice, FactorType, FactorID) VALUES (1, ?, 2, 'رضا', 5000, 1, 1)", Today.AddDays(-2));
+        }
+
+        private static string[] Lines(ReportForm form)
+        {
+            form.ShowReport();
+            return form.ReportBrowser.Controls[0].Text.Split(new[] { "\r\n" }, StringSplitOptions.None);
+        }
+
+        private static string Row(params object[] cells)
+        {
+            return PersianDateHelper.LocalizeDigitsForDisplay(string.Join("\t", cells.Select(c => c is double d ? Money(d) : c is DateTime t ? PersianDateHelper.FormatDateForDisplay(t) : c.ToString())));
+        }
+
+        [Fact]
+        public void KardexRunsTheStockThroughTheInvoicesAndOpensTheRangeWithTheStockBeforeIt()
+        {
+            BuyAndSell();
+            using (KardeksInvReportForm form = new KardeksInvReportForm())
+            {
+                string[] lines = Lines(form);
+                Assert.Contains(Row(Today.AddDays(-10), "فاکتور خرید", 7, "علی", "قند", 10.0, 0.0, 10.0), lines);
+                Assert.Contains(Row(Today.AddDays(-2), "فاکتور فروش", 8, "رضا", "قند", 0.0, 4.0, 6.0), lines);
+                Assert.Contains(Row("جمع", 10.0, 4.0, 6.0), lines);
+
+                form.FromDate.Value = Today.AddDays(-5);
+                lines = Lines(form);
+                Assert.DoesNotContain(lines, l => l.Contains("فاکتور خرید"));
+                Assert.Contains(Row("جمع", 0.0, 4.0, 6.0), lines);
+            }
+        }
+
+        [Fact]
+        public void InvoiceProfitIsTheSellAmountLessTheBuyPrice()
+        {
+            BuyAndSell();
+            using (ProfitFactorReportForm form = new ProfitFactorReportForm(1))
+                Assert.Contains(Row(Today.AddDays(-2), 8, "رضا", "قند", 4.0, 6000.0, 4000.0, 2000.0), Lines(form));
+        }
+
+        [Fact]
+        public void DebtorsReportOwesThePartyItsInvoiceLessWhatItPaid()
+        {
+            BuyAndSell();
+            using (CreditorDebtorReportForm form = new CreditorDebtorReportForm())
+            {
+                string[] lines = Lines(form);
+                Assert.Contains(Row("رضا", "بدهکار", 6000.0, 5000.0, 1000.0), lines);
+                Assert.Contains(Row("علی", "بستانکار", 0.0, 10000.0, "-" + Money(10000)), lines);
+            }
+        }
+
+        [Fact]
+        public void TrialBalanceAndBalanceSheetOfTheDocumentsBalance()
+        {
+            BuyAndSell();
+            Insert("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, AccTitle, PersonID, PersonName) VALUES (1, ?, 1000, 'ملت', 2, 'رضا')", Today.AddDays(-1));
+            Insert("INSERT INTO Cost (CostID, CostDate, CostTotal, AccTitle) VALUES (1, ?, 300, 'نقد')", Today.AddDays(-1));
+            using (TarazAzmayeshiReportForm form = new TarazAzmayeshiReportForm())
+            {
+                string[] lines = Lines(form);
+                Assert.Contains(Row("رضا", 6000.0, 6000.0, 0.0, 0.0), lines);
+                Assert.Contains(Row("جمع", 22300.0, 22300.0, 16000.0, 16000.0), lines);
+            }
+            using (TaraznamehReportForm form = new TaraznamehReportForm())
+                Assert.Contains(Row("جمع دارایی ها", 5700.0, "جمع بدهی ها و سرمایه", 5700.0), Lines(form));
+        }
+
+        [Fact]
+        public void InvoiceChartSumsTheInvoicesOfEachMonth()
+        {
+            DateTime month = new DateTime(2024, 4, 1), other = new DateTime(2024, 6, 1);
+            string sell = "INSERT INTO Sell (SellID, SellDate, SellTotal) VALUES (?, ?, ?)";
+            Insert(sell, 1, month, 4000);
+            Insert(sell, 2, month.AddDays(2), 3000);
+            Insert(sell, 3, other, 2500);
+            using (FactorChartForm form = new FactorChartForm())
+            {
+                form.ShowReport();
+                Assert.Contains("',7000],", form.ReportBrowser.DocumentText);
+                Assert.Contains("',2500]]", form.ReportBrowser.DocumentText);
+            }
+        }
+
+        [Fact]
+        public void ARangeWithNothingInItShowsEmptyReports()
+        {
+            BuyAndSell();
+            ReportForm[] forms = { new KardeksInvReportForm(), new AllFinanceReportForm(DocTypes.Received), new DaftarMHReportForm(-1), new TarazAzmayeshiReportForm(), new FactorChartForm() };
+            foreach (ReportForm form in forms)
+                using (form)
+                {
+                    form.FromDate.Value = Today.AddDays(1);
+                    string[] lines = Lines(form);
+                    Assert.DoesNotContain(lines, l => l.Contains("قند") || l.Contains("رضا"));
+                    Assert.Contains(lines, l => l.StartsWith("جمع"));
+                }
+        }
+    }
+}
