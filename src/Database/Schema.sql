@@ -263,3 +263,8 @@ INSERT INTO ts_DefineSort (ID, Name, FormName, Level1Name, Level1Asc, Level2Name
 ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1;
 ALTER TABLE Persons ADD PERSON_CODE INT DEFAULT 0;
 ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0;
+-- Card terminals (ValdaLor.Classes.Pos): each terminal's device, connection (IP[:port] or serial port), bank and
+-- terminal id; [Default] marks the one that PosSend uses; VPOS is what GetDefault reads.
+CREATE TABLE POSParameters (ID INT PRIMARY KEY, Name TEXT(100), MethodID INT DEFAULT 1, PSPID INT DEFAULT 0, DeviceID INT,
+  ConType INT, Com TEXT(20), IP TEXT(50), BankID INT DEFAULT 0, Terminal TEXT(50), [Default] INT DEFAULT 0, Status BIT DEFAULT TRUE);
+CREATE VIEW VPOS AS SELECT * FROM POSParameters;

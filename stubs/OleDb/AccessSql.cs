@@ -1,7 +1,7 @@
 // Part of the OleDb stand-in: the one place where the Access SQL that the program sends is made readable
 // for SQLite, and where values are put in the form the SQLite file keeps. Only what the program's SQL uses:
-// "SELECT TOP n", #date# literals, Now(), parameter markers (?, @name, #name#) bound by position, and + beside a
-// 'text' literal, which joins text in Access (|| in SQLite).
+// "SELECT TOP n", #date# literals, Now(), parameter markers (?, @name, #name#) bound by position, + beside a
+// 'text' literal, which joins text in Access (|| in SQLite), and a column named Default in a column list.
 using System.Globalization;
 using System.Text.RegularExpressions;
 
@@ -14,7 +14,7 @@ namespace System.Data.OleDb
 
         private static readonly Regex Top = new Regex(@"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
         // 'quoted text' and -- comments are matched first, to be left as they are.
-        private static readonly Regex Marker = new Regex(@"'(?:[^']|'')*'|--[^\n]*|#([^#\r\n]*)#|@\w+|\?|\bNow\(\)|(?<='\s*)\+|\+(?=\s*')", RegexOptions.IgnoreCase);
+        private static readonly Regex Marker = new Regex(@"'(?:[^']|'')*'|--[^\n]*|#([^#\r\n]*)#|@\w+|\?|\bNow\(\)|(?<='\s*)\+|\+(?=\s*')|(?<=[(,]\s*)Default(?=\s*[,)])", RegexOptions.IgnoreCase);
 
         internal static string Translate(string sql)
         {
@@ -48,6 +48,8 @@ namespace System.Data.OleDb
                 return "datetime('now', 'localtime')";
             if (text == "+")
                 return "||";
+            if (text.Equals("Default", StringComparison.OrdinalIgnoreCase))
+                return "[Default]";
             return "?";
         }
 

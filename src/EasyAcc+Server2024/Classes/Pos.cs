@@ -776,17 +776,18 @@ namespace ValdaLor.Classes
             if (this.ConType == 1)
             {
                 string[] ipAndPort = GetIPAndPort(this.IP);
-                terminal.SetLinkType(PaymentTerminal.LinkType.EthernetTCP);
+                terminal.SetLinkType(PaymentTerminal.LinkType.Network);
                 terminal.SetHost(ipAndPort[0]);
                 terminal.SetPort(ipAndPort.Length > 1 ? int.Parse(ipAndPort[1]) : 1362);
             }
             else if (this.ConType == 2)
             {
-                terminal.SetLinkType(PaymentTerminal.LinkType.COMPort);
+                terminal.SetLinkType(PaymentTerminal.LinkType.Serial);
                 terminal.SetPortName(Com);
             }
 
             terminal.Amount = a.ToString();
+            terminal.SetTerminalId(Terminal);
             terminal.AddResponseHandler(PaymentTerminal_Response);
 
             Thread t = new Thread(delegate ()
@@ -955,7 +956,7 @@ namespace ValdaLor.Classes
 
         public static int Insert(Pos item)
         {
-            return DatabaseHelper.InsertRecord(GetDbQueryFields(item, false), "POSParametersSequence");
+            return DatabaseHelper.InsertWithNextId(GetDbQueryFields(item, false), "POSParameters");
         }
 
         public static int Update(Pos item)

@@ -33,19 +33,19 @@ internal class PaymentTerminal
 
 	private int port;
 
-	private string terminalId;
+	private string terminalId = "";
 
-	private string stan;
+	private string stan = "";
 
-	private string rnn;
+	private string rnn = "";
 
 	private int responseType;
 
-	private string pan;
+	private string pan = "";
 
-	private string time;
+	private string time = "";
 
-	private string message;
+	private string message = "";
 
 	private int version = 1;
 
