@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using ValdaLor.Classes.Constants;
+using static ValdaLor.Classes.Constants;
 using Database.Maintenance;
 namespace Ledger.Posting
 {
