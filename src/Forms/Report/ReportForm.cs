@@ -28,6 +28,7 @@ namespace EasyAccPlusServer.Report
         public readonly ToolStripComboBox Filter = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Visible = false, Width = 160 };
         protected readonly List<int> FilterIds = new List<int>();
         protected readonly ToolStrip Tools = new ToolStrip();
+        private readonly ToolStripButton showButton = new ToolStripButton("نمایش"), printButton = new ToolStripButton("چاپ"), previewButton = new ToolStripButton("پیش نمایش");
         protected string Title;
         protected string Query;
         protected int Summed;
@@ -48,9 +49,10 @@ namespace EasyAccPlusServer.Report
             Tools.Items.Add(new ToolStripLabel("تا تاریخ"));
             Tools.Items.Add(ToDate);
             Tools.Items.Add(Filter);
-            Tools.Items.Add("نمایش", null, (s, e) => ShowReport());
-            Tools.Items.Add("چاپ", null, (s, e) => ReportBrowser.ShowPrintDialog());
-            Tools.Items.Add("پیش نمایش", null, (s, e) => ReportBrowser.ShowPrintPreviewDialog());
+            Tools.Items.AddRange(new ToolStripItem[] { showButton, printButton, previewButton });
+            showButton.Click += (s, e) => ShowReport();
+            printButton.Click += (s, e) => ReportBrowser.ShowPrintDialog();
+            previewButton.Click += (s, e) => ReportBrowser.ShowPrintPreviewDialog();
             Controls.Add(ReportBrowser);
             Controls.Add(Tools);
             ClientSize = new Size(900, 550);
