@@ -1,10 +1,10 @@
 namespace EasyAccPlusServer.Report;
 
-// The stock of each product that the invoices moved in the range: what came in, what went out, and what is left.
+// The stock of each product by the invoices: what came in and went out in the range, and what is left at its end.
 public class ProductInvReportForm : ReportForm
 {
     public ProductInvReportForm() : base("گزارش موجودی کالاها",
-        "SELECT PID, PName, SUM(QIn), SUM(QOut), SUM(QIn - QOut) FROM (" + Movements + ") AS M WHERE D >= {0} AND D < {1} GROUP BY PID, PName ORDER BY PID",
+        "SELECT PID, PName, SUM(iif(D >= {0}, QIn, 0.0)), SUM(iif(D >= {0}, QOut, 0.0)), SUM(QIn - QOut) FROM (" + Movements + ") AS M WHERE D < {1} GROUP BY PID, PName ORDER BY PID",
         3, "کد", "نام کالا", "وارده", "صادره", "موجودی")
     {
     }
