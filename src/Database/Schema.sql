@@ -263,3 +263,16 @@ INSERT INTO ts_DefineSort (ID, Name, FormName, Level1Name, Level1Asc, Level2Name
 ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1;
 ALTER TABLE Persons ADD PERSON_CODE INT DEFAULT 0;
 ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0;
+-- Warehouse (issue 9). Units: the product units (UnitListForm). Transit: one row a product's Quantity moved from
+-- FromStoreID to ToStoreID (TransitListForm). Request: one row a product's Quantity asked for by PersonID
+-- (RequestListForm). Formula: one row a part (PartID, Quantity for one ProductID) of a made product (FormulaListForm).
+-- Manufacture: one row a production of Quantity of ProductID in StoreID, its formula's parts taken out of the store
+-- (ManufactureListForm). Dates are the day the row is entered. Stock moves as the warehouse documents move it.
+CREATE TABLE Units (ID INT PRIMARY KEY, Name TEXT(50));
+CREATE TABLE Transit (ID INT PRIMARY KEY, TransitDate DATETIME DEFAULT (Now()), ProductID INT, FromStoreID INT, ToStoreID INT,
+  Quantity DOUBLE DEFAULT 0, Description TEXT(255));
+CREATE TABLE Request (ID INT PRIMARY KEY, RequestDate DATETIME DEFAULT (Now()), PersonID INT, ProductID INT, Quantity DOUBLE DEFAULT 0,
+  Description TEXT(255));
+CREATE TABLE Formula (ID INT PRIMARY KEY, ProductID INT, PartID INT, Quantity DOUBLE DEFAULT 0);
+CREATE TABLE Manufacture (ID INT PRIMARY KEY, ManufactureDate DATETIME DEFAULT (Now()), ProductID INT, StoreID INT,
+  Quantity DOUBLE DEFAULT 0, Description TEXT(255));

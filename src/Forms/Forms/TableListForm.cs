@@ -38,7 +38,7 @@ namespace ValdaLor.Forms
         protected readonly TableField[] Fields;
         protected readonly Dictionary<string, object> Fixed = new Dictionary<string, object>();
         protected readonly List<string[]> UsedIn = new List<string[]>();
-        protected readonly UserAccess ua;
+        protected UserAccess ua;
         protected readonly ListView lstLV = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false };
         protected readonly ToolStrip ts = new ToolStrip();
         protected readonly ToolStripButton tsbAdd = new ToolStripButton("جدید"), tsbEdit = new ToolStripButton("ویرایش"), tsbDelete = new ToolStripButton("حذف");
@@ -110,6 +110,7 @@ namespace ValdaLor.Forms
                 {
                     arr[i] = Dr[Fields[i].Column].ToString();
                     if (choices[i] != null && choices[i].TryGetValue(arr[i], out string name)) arr[i] = name;
+                    else if (Dr[Fields[i].Column] is DateTime date) arr[i] = PersianDateHelper.FormatDateForDisplay(date);
                     else if (Fields[i].Number && arr[i] != "") arr[i] = Utils.ToNumberStringList(double.Parse(arr[i]), true);
                 }
                 allLst.Add(new ListViewItem(arr) { Tag = Convert.ToInt32(Dr[Key]) });

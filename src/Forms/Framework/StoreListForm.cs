@@ -1,16 +1,15 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Framework;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class StoreListForm : Form
+// The stores (Stores); one that a warehouse document line or a transit names stays.
+public class StoreListForm : TableListForm
 {
-    public StoreListForm()
+    public StoreListForm() : base("فهرست انبارها", "Stores", "ID", new TableField("نام انبار", "Name", true))
     {
-        Text = "فهرست انبارها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        foreach (string t in new[] { "Enter", "Exit", "InBack", "OutBack" })
+            UsedIn.Add(new[] { t + "goods", "StoreID" });
+        UsedIn.Add(new[] { "Transit", "FromStoreID" });
+        UsedIn.Add(new[] { "Transit", "ToStoreID" });
     }
 }

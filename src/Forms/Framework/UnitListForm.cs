@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Framework;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class UnitListForm : Form
+// The units of the products (Units).
+public class UnitListForm : TableListForm
 {
-    public UnitListForm()
+    public UnitListForm() : base("واحدهای کالا", "Units", "ID", new TableField("نام واحد", "Name", true))
     {
-        Text = "واحدهای کالا";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

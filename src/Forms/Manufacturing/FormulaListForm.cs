@@ -1,16 +1,14 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Manufacturing;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class FormulaListForm : Form
+// The formulas of made products (Formula): one row a part and its quantity in one of the product.
+public class FormulaListForm : TableListForm
 {
-    public FormulaListForm()
+    private const string Products = "SELECT ProductId, ProductName FROM Products ORDER BY ProductName";
+
+    public FormulaListForm() : base("فرمول‌های تولید", "Formula", "ID", new TableField("کالای تولیدی", "ProductID", false, false, Products),
+        new TableField("جزء", "PartID", false, false, Products), new TableField("مقدار", "Quantity", true, true))
     {
-        Text = "فرمول‌های تولید";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

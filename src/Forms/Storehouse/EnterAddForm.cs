@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Storehouse;
 
-// An empty window for now: FactorListForm opens it; a later issue makes it work.
-public class EnterAddForm : Form
+// A document of Enter (WarehouseListForm; FactorListForm for an invoice: id -1, the invoice's id).
+public class EnterAddForm : WarehouseAddForm
 {
-    public EnterAddForm(int id, int factorId, string table)
+    public EnterAddForm(int id, int factorId, string table) : base("Enter", "ورود کالا", id, factorId)
     {
-        Text = "ورود کالا";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Storehouse;
 
-// An empty window for now: FactorListForm opens it; a later issue makes it work.
-public class ExitAddForm : Form
+// A document of Exit (WarehouseListForm; FactorListForm for an invoice: id -1, the invoice's id).
+public class ExitAddForm : WarehouseAddForm
 {
-    public ExitAddForm(int id, int factorId, string table)
+    public ExitAddForm(int id, int factorId, string table) : base("Exit", "خروج کالا", id, factorId)
     {
-        Text = "خروج کالا";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

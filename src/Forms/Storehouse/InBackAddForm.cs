@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Storehouse;
 
-// An empty window for now: FactorListForm opens it; a later issue makes it work.
-public class InBackAddForm : Form
+// A document of InBack (WarehouseListForm; FactorListForm for an invoice: id -1, the invoice's id).
+public class InBackAddForm : WarehouseAddForm
 {
-    public InBackAddForm(int id, int factorId, string table)
+    public InBackAddForm(int id, int factorId, string table) : base("InBack", "ورود برگشتی", id, factorId)
     {
-        Text = "ورود برگشتی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Storehouse;
 
-// An empty window for now: FactorListForm opens it; a later issue makes it work.
-public class OutBackAddForm : Form
+// A document of OutBack (WarehouseListForm; FactorListForm for an invoice: id -1, the invoice's id).
+public class OutBackAddForm : WarehouseAddForm
 {
-    public OutBackAddForm(int id, int factorId, string table)
+    public OutBackAddForm(int id, int factorId, string table) : base("OutBack", "خروج برگشتی", id, factorId)
     {
-        Text = "خروج برگشتی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,14 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Storehouse;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class RequestListForm : Form
+// Requests for goods (Request): who asks for how much of a product.
+public class RequestListForm : TableListForm
 {
-    public RequestListForm()
+    public RequestListForm() : base("درخواست‌های کالا", "Request", "ID",
+        new TableField("طرف حساب", "PersonID", false, false, "SELECT ID, Name FROM Persons ORDER BY Name"),
+        new TableField("کالا", "ProductID", false, false, "SELECT ProductId, ProductName FROM Products ORDER BY ProductName"),
+        new TableField("تعداد", "Quantity", true, true), new TableField("توضیحات", "Description"))
     {
-        Text = "درخواست‌های کالا";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

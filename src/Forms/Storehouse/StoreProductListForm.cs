@@ -1,16 +1,21 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Storehouse;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class StoreProductListForm : Form
+// Each store's products and their stock (Stock), as the warehouse documents, transits and productions leave it.
+public class StoreProductListForm : TableListForm
 {
-    public StoreProductListForm()
+    public StoreProductListForm() : base("موجودی کالا در انبارها",
+        "(SELECT S.*, T.Name AS StoreName, P.ProductName FROM (Stock S INNER JOIN Stores T ON T.ID = S.StoreID) INNER JOIN Products P ON P.ProductId = S.ProCode) AS S",
+        "StoreID", new TableField("انبار", "StoreName"), new TableField("کالا", "ProductName"), new TableField("موجودی", "Qty1", false, true))
     {
-        Text = "کالاهای انبار";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        ts.Items.Remove(tsbAdd);
+        ts.Items.Remove(tsbEdit);
+        ts.Items.Remove(tsbDelete);
+    }
+
+    protected override bool OpenAddForm(int id)
+    {
+        return false;
     }
 }
