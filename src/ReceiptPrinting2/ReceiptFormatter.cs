@@ -125,39 +125,39 @@ namespace ReceiptPrinting2
             html.Append("<TABLE border=1 BORDERCOLOR=black cellSpacing=0 cellPadding=0 width=100%>");
             foreach (string column in columns)
             {
-                if (column == "F1")
+                if (column == "ردیف")
                 {
                     if (display.FactorRow == 2)
                     {
                         html.Append(@"<td width=""200"" colSpan=" + firstSpan + @" align=""center"">" + WrapWithFont(fonts[3], PersianDateHelper.LocalizeDigitsForDisplay(column)) + "</td>");
                     }
                 }
-                else if (column == "F2")
+                else if (column == "کد کالا")
                 {
                     if (display.FactorProductCode == 2)
                     {
                         html.Append(@"<td width=""200"" colSpan=" + secondSpan + @" align=""center"">" + WrapWithFont(fonts[3], PersianDateHelper.LocalizeDigitsForDisplay(column)) + "</td>");
                     }
                 }
-                else if (column == "F3")
+                else if (column == "نام کالا")
                 {
                     html.Append(@"<td width=""200"" colSpan=" + nameSpan + @" align=""center"">" + WrapWithFont(fonts[3], PersianDateHelper.LocalizeDigitsForDisplay(column)) + "</td>");
                 }
-                else if (column == "F4")
+                else if (column == "مشخصات")
                 {
                     if (display.FactorTableName == 2)
                     {
                         html.Append(@"<td width=""200"" align=""center"">" + WrapWithFont(fonts[3], PersianDateHelper.LocalizeDigitsForDisplay(column)) + "</td>");
                     }
                 }
-                else if (column == "F5")
+                else if (column == "واحد")
                 {
                     if (display.FactorUnit == 2)
                     {
                         html.Append(@"<td width=""200"" align=""center"">" + WrapWithFont(fonts[3], PersianDateHelper.LocalizeDigitsForDisplay(column)) + "</td>");
                     }
                 }
-                else if (column == "F6")
+                else if (column == "تعداد")
                 {
                     html.Append(@"<td width=""200"" align=""center"">" + WrapWithFont(fonts[3], PersianDateHelper.LocalizeDigitsForDisplay(column)) + "</td>");
                 }
@@ -169,39 +169,39 @@ namespace ReceiptPrinting2
                 html.Append("<tr>");
                 for (int colIndex = 0; colIndex < rows[0].Length; colIndex++)
                 {
-                    if (columns[colIndex] == "J11")
+                    if (columns[colIndex] == "ردیف")
                     {
                         if (display.FactorRow == 2)
                         {
                             html.Append(@"<td width=""200"" colSpan=" + firstSpan + @" align=""center"">" + WrapWithFont(fonts[4], PersianDateHelper.LocalizeDigitsForDisplay(rows[rowIndex][colIndex])) + "</td>");
                         }
                     }
-                    else if (columns[colIndex] == "J12")
+                    else if (columns[colIndex] == "کد کالا")
                     {
                         if (display.FactorProductCode == 2)
                         {
                             html.Append(@"<td width=""200"" colSpan=" + secondSpan + @" align=""center"">" + WrapWithFont(fonts[4], PersianDateHelper.LocalizeDigitsForDisplay(rows[rowIndex][colIndex])) + "</td>");
                         }
                     }
-                    else if (columns[colIndex] == "J13")
+                    else if (columns[colIndex] == "نام کالا")
                     {
                         html.Append(@"<td width=""200"" colSpan=" + nameSpan + @" align=""center"">" + WrapWithFont(fonts[4], PersianDateHelper.LocalizeDigitsForDisplay(rows[rowIndex][colIndex])) + "</td>");
                     }
-                    else if (columns[colIndex] == "J14")
+                    else if (columns[colIndex] == "مشخصات")
                     {
                         if (display.FactorTableName == 2)
                         {
                             html.Append(@"<td width=""200"" align=""center"">" + WrapWithFont(fonts[4], PersianDateHelper.LocalizeDigitsForDisplay(rows[rowIndex][colIndex])) + "</td>");
                         }
                     }
-                    else if (columns[colIndex] == "J15")
+                    else if (columns[colIndex] == "واحد")
                     {
                         if (display.FactorUnit == 2)
                         {
                             html.Append(@"<td width=""200"" align=""center"">" + WrapWithFont(fonts[4], PersianDateHelper.LocalizeDigitsForDisplay(rows[rowIndex][colIndex])) + "</td>");
                         }
                     }
-                    else if (columns[colIndex] == "J16")
+                    else if (columns[colIndex] == "تعداد")
                     {
                         html.Append(@"<td width=""200"" align=""center"">" + WrapWithFont(fonts[4], PersianDateHelper.LocalizeDigitsForDisplay(rows[rowIndex][colIndex])) + "</td>");
                     }

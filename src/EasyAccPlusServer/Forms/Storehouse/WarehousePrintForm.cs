@@ -57,24 +57,24 @@ namespace EasyAccPlusServer.Storehouse
             switch (mType)
             {
                 case DocTypes.Enter:
-                    this.Text = "入库单预览";
-                    tableRK = "t_RK";
-                    ID_Name = "RKID";
+                    this.Text = "چاپ رسید ورود به انبار";
+                    tableRK = "Enter";
+                    ID_Name = "رسید ورود به انبار";
                     break;
                 case DocTypes.Exit:
-                    this.Text = "出库单预览";
-                    tableRK = "t_CK";
-                    ID_Name = "CKID";
+                    this.Text = "چاپ حواله خروج از انبار";
+                    tableRK = "Exit";
+                    ID_Name = "حواله خروج از انبار";
                     break;
                 case DocTypes.InBack:
-                    this.Text = "退库单预览";
-                    tableRK = "t_TK";
-                    ID_Name = "TKID";
+                    this.Text = "چاپ برگشت به انبار";
+                    tableRK = "InBack";
+                    ID_Name = "برگشت به انبار";
                     break;
                 case DocTypes.OutBack:
-                    this.Text = "退货单预览";
-                    tableRK = "t_TH";
-                    ID_Name = "THID";
+                    this.Text = "چاپ برگشت از انبار";
+                    tableRK = "OutBack";
+                    ID_Name = "برگشت از انبار";
                     break;
                 default:
                     return;
@@ -128,7 +128,7 @@ namespace EasyAccPlusServer.Storehouse
             List<ReportRow> DocumentList = new List<ReportRow>();
 
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand("select A." + tableRK + "CPDM as CPDM,A." + tableRK + "SL as SL,B.GGXH,B.JLDW,B.CPMC,B.TSDJ,A.CKMC,B.HL,B.BJ from [" + tableRK + "] AS A inner join T_Goods AS B on A." + tableRK + "CPID=B.CPID where A." + tableRK + "ZBID=" + mainId + " order by A." + tableRK + "ID", DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("SELECT A.ProductID AS CPDM, A.Quantity AS SL, B.ItemModel AS GGXH, B.Unit AS JLDW, A.ProductName AS CPMC, '' AS TSDJ, '' AS CKMC, '' AS HL, '' AS BJ FROM " + tableRK + "goods AS A LEFT JOIN Products AS B ON A.ProductID = B.ProductId WHERE A." + tableRK + "ID=" + mainId + " ORDER BY A.ID", DatabaseHelper.MainConnection).ExecuteReader();
             while (dr.Read())
             {
                 ReportRow d = new ReportRow();
@@ -146,7 +146,7 @@ namespace EasyAccPlusServer.Storehouse
             }
             dr.Close();
 
-            dr = new OleDbCommand("select JE,CKMC,CKMCALL,SJBH,FBRQ,ZDR," + tableRK + "BH," + tableRK + "RQ," + tableRK + "KHMC from [" + tableRK + "] where ID=" + mainId, DatabaseHelper.MainConnection).ExecuteReader();
+            dr = new OleDbCommand("SELECT A.PersonName AS JE, '' AS CKMCALL, B.Tel AS SJBH, B.Mobile AS FBRQ, B.Address AS ZDR, A." + tableRK + "Number AS " + tableRK + "BH, A." + tableRK + "Date AS " + tableRK + "RQ, A.PersonName AS " + tableRK + "KHMC FROM [" + tableRK + "] AS A LEFT JOIN Persons AS B ON A.PersonID = B.ID WHERE A." + tableRK + "ID=" + mainId, DatabaseHelper.MainConnection).ExecuteReader();
             dr.Read();
             string titleName = dr["JE"].ToString();
             if (dr["CKMCALL"].ToString() != "")
@@ -238,26 +238,26 @@ namespace EasyAccPlusServer.Storehouse
 
             if (OpenType == 1)
             {
-                ColumnName.Add("序号_6_1_5");
-                ColumnName.Add("商品编码_12_1_5");
-                ColumnName.Add("品名_20_0_5");
-                ColumnName.Add("规格型号_14_0_5");
-                ColumnName.Add("单位_4_1_5");
-                ColumnName.Add("数量_8_3_5");
+                ColumnName.Add("ردیف");
+                ColumnName.Add("کد کالا");
+                ColumnName.Add("نام کالا");
+                ColumnName.Add("مشخصات");
+                ColumnName.Add("واحد");
+                ColumnName.Add("تعداد");
 
-                Pallet.Add("88");
-                Pallet.Add("105");
+                Pallet.Add("شماره");
+                Pallet.Add("تاریخ");
 
                 if (mType == DocTypes.Enter || mType == DocTypes.OutBack)
                 {
-                    Pallet.Add("进货方");
+                    Pallet.Add("تامین کننده");
                 }
                 else
                 {
-                    Pallet.Add("客户名称");
+                    Pallet.Add("مشتری");
                 }
-                Pallet.Add("165");
-                Pallet.Add("180");
+                Pallet.Add("طرف حساب");
+                Pallet.Add("جمع تعداد");
             }
             else if (OpenType == 2)
             {
@@ -344,7 +344,7 @@ namespace EasyAccPlusServer.Storehouse
             this.tools_iPrint.ImageTransparentColor = Color.Magenta;
             this.tools_iPrint.Name = "tools_iPrint";
             this.tools_iPrint.Size = new Size(87, 22);
-            this.tools_iPrint.Text = "打印预览";
+            this.tools_iPrint.Text = "پیش نمایش";
             this.tools_iPrint.ToolTipText = "打印预览(Ctrl+Q)";
             this.tools_iPrint.Click += new EventHandler(this.tools_iPrint_Click);
             // 
@@ -354,7 +354,7 @@ namespace EasyAccPlusServer.Storehouse
             this.tools_print.ImageTransparentColor = Color.Magenta;
             this.tools_print.Name = "tools_print";
             this.tools_print.Size = new Size(49, 22);
-            this.tools_print.Text = "打印";
+            this.tools_print.Text = "چاپ";
             this.tools_print.ToolTipText = "打印(Ctrl+P)";
             this.tools_print.Click += new EventHandler(this.tools_print_Click);
             // 
@@ -364,7 +364,7 @@ namespace EasyAccPlusServer.Storehouse
             this.tools_printset.ImageTransparentColor = Color.Magenta;
             this.tools_printset.Name = "tools_printset";
             this.tools_printset.Size = new Size(101, 22);
-            this.tools_printset.Text = "打印设置";
+            this.tools_printset.Text = "تنظیمات صفحه";
             this.tools_printset.Click += new EventHandler(this.tools_printset_Click);
             // 
             // toolStrip1
@@ -406,7 +406,7 @@ namespace EasyAccPlusServer.Storehouse
             this.tools_pdf.ImageTransparentColor = Color.Magenta;
             this.tools_pdf.Name = "tools_pdf";
             this.tools_pdf.Size = new Size(92, 22);
-            this.tools_pdf.Text = "生成PDF";
+            this.tools_pdf.Text = "خروجی PDF";
             this.tools_pdf.ToolTipText = "生成PDF(Ctrl+T)";
             this.tools_pdf.Click += new EventHandler(this.tools_pdf_Click);
             // 
