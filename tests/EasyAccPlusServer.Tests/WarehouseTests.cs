@@ -147,9 +147,13 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal(3, Stock(1, 1));
             Assert.Equal(4, Stock(1, 2));
 
-            Utils.OpenConnection();
-            WarehouseAddForm.Delete("Exit", 1);
-            DatabaseHelper.MainConnection.Close();
+            using (var list = new WarehouseListForm(DocTypes.Exit))
+            {
+                list.Show();
+                Field<ListView>(list, "lstLV").Items[0].Selected = true;
+                WithDialogs(() => Field<ToolStripButton>(list, "tsbDelete").PerformClick(), dialog => dialog.AcceptButton.PerformClick());
+            }
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Exitgoods"));
             Assert.Equal(6, Stock(1, 1));
         }
 
