@@ -276,3 +276,8 @@ CREATE TABLE Request (ID INT PRIMARY KEY, RequestDate DATETIME DEFAULT (Now()), 
 CREATE TABLE Formula (ID INT PRIMARY KEY, ProductID INT, PartID INT, Quantity DOUBLE DEFAULT 0);
 CREATE TABLE Manufacture (ID INT PRIMARY KEY, ManufactureDate DATETIME DEFAULT (Now()), ProductID INT, StoreID INT,
   Quantity DOUBLE DEFAULT 0, Description TEXT(255));
+-- Card terminals (ValdaLor.Classes.Pos): each terminal's device, connection (IP[:port] or serial port), bank and
+-- terminal id; [Default] marks the one that PosSend uses; VPOS is what GetDefault reads.
+CREATE TABLE POSParameters (ID INT PRIMARY KEY, Name TEXT(100), MethodID INT DEFAULT 1, PSPID INT DEFAULT 0, DeviceID INT,
+  ConType INT, Com TEXT(20), IP TEXT(50), BankID INT DEFAULT 0, Terminal TEXT(50), [Default] INT DEFAULT 0, Status BIT DEFAULT TRUE);
+CREATE VIEW VPOS AS SELECT * FROM POSParameters;
