@@ -1,16 +1,13 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class RequestReportForm : Form
+// The goods asked for (the request list's rows) in the range.
+public class RequestReportForm : ReportForm
 {
-    public RequestReportForm()
+    public RequestReportForm() : base("گزارش درخواست کالا",
+        "SELECT R.RequestDate, N.Name, P.ProductName, R.Description, R.Quantity FROM (Request AS R LEFT JOIN Persons AS N ON R.PersonID = N.ID)"
+        + " LEFT JOIN Products AS P ON R.ProductID = P.ProductId WHERE R.RequestDate >= {0} AND R.RequestDate < {1} AND (R.PersonID = {2} OR {2} = -1) ORDER BY R.RequestDate, R.ID",
+        1, "تاریخ", "درخواست کننده", "کالا", "شرح", "تعداد")
     {
-        Text = "گزارش درخواست‌ها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        FillFilter("همه اشخاص", "SELECT ID, Name FROM Persons ORDER BY Name");
     }
 }
