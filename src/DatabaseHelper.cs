@@ -145,6 +145,7 @@ internal partial class DatabaseHelper
 		{
 			text = text + StringTable2.StringTable.Lookup2(437456) + idColumn + StringTable2.StringTable.Lookup2(437370) + excludeId;
 		}
+		else text += ")";
 		if (!isConnectionOpen)
 		{
 			Utils.OpenConnection();

@@ -263,3 +263,24 @@ INSERT INTO ts_DefineSort (ID, Name, FormName, Level1Name, Level1Asc, Level2Name
 ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1;
 ALTER TABLE Persons ADD PERSON_CODE INT DEFAULT 0;
 ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0;
+-- Persons and base lists (issue 11). PersonAddForm (first commit) names a person's key PersonID and code PersonCode:
+-- they are the ID and PERSON_CODE that the invoices and reports read. Name stays the full name that the invoices
+-- show; PersonName and PersonLastName are its two parts as the form keeps them. ISPERSON: 1 customer, 3 supplier,
+-- 2 employee (Salary and InsuranceNo on the form's two extra pages). RegDate: the member card numbers' date column.
+ALTER TABLE Persons ADD PersonID INT GENERATED ALWAYS AS (ID) VIRTUAL;
+ALTER TABLE Persons ADD PersonCode INT GENERATED ALWAYS AS (PERSON_CODE) VIRTUAL;
+ALTER TABLE Persons ADD PersonName TEXT(255) DEFAULT '';
+ALTER TABLE Persons ADD PersonLastName TEXT(255) DEFAULT '';
+ALTER TABLE Persons ADD Salary INT DEFAULT 0;
+ALTER TABLE Persons ADD InsuranceNo TEXT(50) DEFAULT '';
+ALTER TABLE Persons ADD RegDate DATETIME;
+-- The kinds of cost and income that the cost and income documents take (Cost.CostTypeID, Income.IncomeTypeID).
+CREATE TABLE CostTypes (ID INT PRIMARY KEY, Name TEXT(100));
+CREATE TABLE IncomeTypes (ID INT PRIMARY KEY, Name TEXT(100));
+-- The business's property (AssetListForm); the banks of the country, whose names accounts and cheques take.
+CREATE TABLE Assets (ID INT PRIMARY KEY, Name TEXT(100), Code TEXT(50), Price DOUBLE DEFAULT 0, Description TEXT(255));
+CREATE TABLE AllBanks (ID INT PRIMARY KEY, Name TEXT(100));
+INSERT INTO AllBanks VALUES (1, 'ملی'), (2, 'ملت'), (3, 'صادرات'), (4, 'تجارت'), (5, 'سپه'), (6, 'کشاورزی'), (7, 'مسکن'),
+  (8, 'رفاه کارگران'), (9, 'پست بانک'), (10, 'پاسارگاد'), (11, 'سامان'), (12, 'پارسیان'), (13, 'اقتصاد نوین'), (14, 'شهر');
+-- Services: products that keep no stock (ServiceListForm).
+ALTER TABLE Products ADD IsService INT DEFAULT 0;

@@ -61,11 +61,15 @@ namespace EasyAccPlusServer.Tests
             return value;
         }
 
-        // Answers the next message box with the button of the given result, and tells its text.
+        private static Timer answering;
+
+        // Answers the next message box with the button of the given result, and tells its text (a box that no
+        // earlier call's box came to is left to this one).
         private static Func<string> Answer(DialogResult result)
         {
             string text = null;
-            Timer timer = new Timer { Interval = 100 };
+            answering?.Stop();
+            Timer timer = answering = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);

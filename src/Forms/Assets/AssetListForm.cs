@@ -1,16 +1,13 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Assets;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class AssetListForm : Form
+// The property and assets of the business (Assets).
+public class AssetListForm : TableListForm
 {
     public AssetListForm()
+        : base("اموال و دارایی ها", "Assets", "ID", new TableField("نام", "Name", true), new TableField("کد اموال", "Code"),
+            new TableField("ارزش", "Price", false, true), new TableField("توضیحات", "Description"))
     {
-        Text = "فهرست دارایی‌ها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -108,7 +108,7 @@ namespace ValdaLor.Forms
                 string[] arr = new string[Fields.Length];
                 for (int i = 0; i < Fields.Length; i++)
                 {
-                    arr[i] = Dr[Fields[i].Column].ToString();
+                    arr[i] = Fields[i].Column == null ? CellText(i, Convert.ToInt32(Dr[Key])) : Dr[Fields[i].Column].ToString();
                     if (choices[i] != null && choices[i].TryGetValue(arr[i], out string name)) arr[i] = name;
                     else if (Fields[i].Number && arr[i] != "") arr[i] = Utils.ToNumberStringList(double.Parse(arr[i]), true);
                 }
@@ -133,6 +133,12 @@ namespace ValdaLor.Forms
                     }
             }
             countLabel.Text = lstLV.Items.Count.ToString();
+        }
+
+        // The text of a column that the table does not hold (a field with no column), for the row with this key.
+        protected virtual string CellText(int field, int id)
+        {
+            return "";
         }
 
         protected virtual bool OpenAddForm(int id)

@@ -1,16 +1,12 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Framework;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class CostTypeListForm : Form
+// The kinds of cost (CostTypes, a cost document's CostTypeID).
+public class CostTypeListForm : TableListForm
 {
-    public CostTypeListForm()
+    public CostTypeListForm() : base("انواع هزینه ها", "CostTypes", "ID", new TableField("نوع هزینه", "Name", true))
     {
-        Text = "انواع هزینه";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        UsedIn.Add(new[] { "Cost", "CostTypeID" });
     }
 }

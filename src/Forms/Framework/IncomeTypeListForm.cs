@@ -1,16 +1,12 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Framework;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class IncomeTypeListForm : Form
+// The kinds of income (IncomeTypes, an income document's IncomeTypeID).
+public class IncomeTypeListForm : TableListForm
 {
-    public IncomeTypeListForm()
+    public IncomeTypeListForm() : base("انواع درآمدها", "IncomeTypes", "ID", new TableField("نوع درآمد", "Name", true))
     {
-        Text = "انواع درآمد";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        UsedIn.Add(new[] { "Income", "IncomeTypeID" });
     }
 }

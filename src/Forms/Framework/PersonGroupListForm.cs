@@ -1,16 +1,12 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Framework;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class PersonGroupListForm : Form
+// The groups of persons (PERSONGROUPS, a person's GROUP_ID).
+public class PersonGroupListForm : TableListForm
 {
-    public PersonGroupListForm()
+    public PersonGroupListForm() : base("گروه بندی اشخاص", "PERSONGROUPS", "ID", new TableField("نام گروه", "NAME", true))
     {
-        Text = "گروه‌های اشخاص";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        UsedIn.Add(new[] { "Persons", "GROUP_ID" });
     }
 }

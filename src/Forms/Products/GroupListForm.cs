@@ -1,16 +1,15 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Products;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class GroupListForm : Form
+// The product groups (ProCategory rows of CatType 'B'), the top level of the product list's tree; a group that has
+// sub-groups is not deleted.
+public class GroupListForm : TableListForm
 {
-    public GroupListForm()
+    public GroupListForm() : base("گروه های کالا", "ProCategory", "CatCode", new TableField("نام گروه", "CatName", true))
     {
-        Text = "گروه‌های کالا";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        Fixed["CatType"] = "B";
+        Fixed["ParentCode"] = 0;
+        UsedIn.Add(new[] { "ProCategory", "ParentCode" });
     }
 }

@@ -1,16 +1,17 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Products;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class ServiceListForm : Form
+// The services: Products rows that keep no stock (IsService), with their price; one that an invoice line names is
+// not deleted.
+public class ServiceListForm : TableListForm
 {
     public ServiceListForm()
+        : base("خدمات", "Products", "ProductId", new TableField("نام خدمت", "ProductName", true),
+            new TableField("مبلغ", "SellingPrice", false, true), new TableField("توضیحات", "Note"))
     {
-        Text = "فهرست خدمات";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        Fixed["IsService"] = 1;
+        foreach (string table in new[] { "Buygoods", "Sellgoods", "Returngoods", "Backgoods" })
+            UsedIn.Add(new[] { table, "ProductID" });
     }
 }

@@ -1,16 +1,15 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Products;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class SubListForm : Form
+// The product sub-groups (ProCategory rows of CatType 'S' under a group), which a product's CategoryId names.
+public class SubListForm : TableListForm
 {
     public SubListForm()
+        : base("زیر گروه های کالا", "ProCategory", "CatCode", new TableField("نام زیر گروه", "CatName", true),
+            new TableField("گروه", "ParentCode", false, false, "SELECT CatCode, CatName FROM ProCategory WHERE CatType='B'"))
     {
-        Text = "زیرگروه‌های کالا";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        Fixed["CatType"] = "S";
+        UsedIn.Add(new[] { "Products", "CategoryId" });
     }
 }

@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Tools;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class AllBankListForm : Form
+// The banks of the country (AllBanks), whose names the bank accounts and cheques take.
+public class AllBankListForm : TableListForm
 {
-    public AllBankListForm()
+    public AllBankListForm() : base("بانک های کشور", "AllBanks", "ID", new TableField("نام بانک", "Name", true))
     {
-        Text = "فهرست همه بانک‌ها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

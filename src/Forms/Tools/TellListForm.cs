@@ -1,16 +1,13 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Tools;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class TellListForm : Form
+// The phone book: the persons' phone numbers and addresses, searchable; the person list's add, edit and delete.
+public class TellListForm : Framework.PersonListForm
 {
     public TellListForm()
+        : base("دفترچه تلفن", new TableField("نام", "Name"), new TableField("تلفن", "Tel"), new TableField("موبایل", "Mobile"),
+            new TableField("فکس", "Fax"), new TableField("آدرس", "Address"))
     {
-        Text = "دفترچه تلفن";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }
