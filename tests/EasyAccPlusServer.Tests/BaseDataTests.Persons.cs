@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
 using System.Linq;
 using System.Windows.Forms;
 using EasyAccPlusServer.Framework;
@@ -88,6 +91,28 @@ namespace EasyAccPlusServer.Tests
             Assert.Null(SavePerson(1, "علی", "احمدی", nationalCode: "0012345678"));
             Assert.Equal("علی احمدی", Scalar("SELECT Name FROM Persons WHERE ID = 1"));
             Assert.Equal(15000000, Convert.ToInt32(Scalar("SELECT Salary FROM Persons WHERE ID = 2")));
+        }
+
+        [Fact]
+        public void APhotoPickedIsKeptWithThePersonAndDeletedOnRequest()
+        {
+            string picked = Path.Combine(AppState.ProgramSettings.AppDirectory, "PersonTemp.jpg");
+            new Bitmap(20, 20).Save(picked);
+            PersonAddForm add = new PersonAddForm(-1);
+            add.Show();
+            Field<TextBox>(add, "FTGhcImPZPa").Text = "علی";
+            Field<TextBox>(add, "kmThxzb6HPW").Text = "7";
+            add.GetType().GetField("K4ZhcTu7egt", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(add, picked);
+            Call(add, "SaveBtn_Click", null, EventArgs.Empty);
+            string kept = Path.Combine(AppState.ProgramSettings.AppDirectory, "Person1.jpg");
+            Assert.True(File.Exists(kept));
+
+            PersonAddForm edit = new PersonAddForm(1);
+            edit.Show();
+            Assert.Equal(kept, Path.GetFullPath(Field<PictureBox>(edit, "wOUhx3iIh3K").ImageLocation));
+            Answer(DialogResult.Yes);
+            Call(edit, "btnDeletePic_Click", null, EventArgs.Empty);
+            Assert.False(File.Exists(kept));
         }
 
         [Fact]
