@@ -284,3 +284,8 @@ INSERT INTO AllBanks VALUES (1, 'ملی'), (2, 'ملت'), (3, 'صادرات'), (
   (8, 'رفاه کارگران'), (9, 'پست بانک'), (10, 'پاسارگاد'), (11, 'سامان'), (12, 'پارسیان'), (13, 'اقتصاد نوین'), (14, 'شهر');
 -- Services: products that keep no stock (ServiceListForm).
 ALTER TABLE Products ADD IsService INT DEFAULT 0;
+-- Card terminals (ValdaLor.Classes.Pos): each terminal's device, connection (IP[:port] or serial port), bank and
+-- terminal id; [Default] marks the one that PosSend uses; VPOS is what GetDefault reads.
+CREATE TABLE POSParameters (ID INT PRIMARY KEY, Name TEXT(100), MethodID INT DEFAULT 1, PSPID INT DEFAULT 0, DeviceID INT,
+  ConType INT, Com TEXT(20), IP TEXT(50), BankID INT DEFAULT 0, Terminal TEXT(50), [Default] INT DEFAULT 0, Status BIT DEFAULT TRUE);
+CREATE VIEW VPOS AS SELECT * FROM POSParameters;
