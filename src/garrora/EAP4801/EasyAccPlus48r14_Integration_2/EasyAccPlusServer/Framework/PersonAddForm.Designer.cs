@@ -35,7 +35,7 @@ namespace EasyAccPlusServer.Framework
             new PersonEntry { QgvMaQyFmJM = 2, Name = "کارمند" }
         };
         private readonly List<PersonEntry> zDWhc1QlOcr = new List<PersonEntry>();
-        private readonly TabControl RDchxxDDq2H = new TabControl { Dock = DockStyle.Top, Height = 300 };
+        private readonly TabControl RDchxxDDq2H = new TabControl { Dock = DockStyle.Top, Height = 345 };
         private readonly TabPage mainPage = new TabPage("مشخصات"), contactPage = new TabPage("تماس و عکس"),
             WAGhxOr8WUo = new TabPage("حقوق"), evvhbQmmFYj = new TabPage("بیمه");
         private readonly ComboBox NTLhbEYbsAp = new ComboBox(), an1hxBAOsQ0 = new ComboBox(), Ov0hxfHm1eO = new ComboBox(), groupComboBox = new ComboBox();
@@ -45,7 +45,7 @@ namespace EasyAccPlusServer.Framework
             addressTextBox = new TextBox(), h9uhxTnCWUc = new TextBox(), mn7hbnZmK5X = new TextBox();
         private readonly Label LyUhcXcGqeq = new Label(), oB3hxnwpiC4 = new Label { Text = "نام خانوادگی :" }, RSVhxAw9tm3 = new Label();
         private readonly Button X7UhbvHNY1h = new Button { Text = "شماره کارت", Size = new Size(80, 24) };
-        private readonly PictureBox wOUhx3iIh3K = new PictureBox { Location = new Point(20, 12), Size = new Size(120, 140), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+        private readonly PictureBox wOUhx3iIh3K = new PictureBox { Location = new Point(20, 190), Size = new Size(120, 120), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
         private readonly OpenFileDialog nGuhxooOjd5 = new OpenFileDialog { Filter = "Images|*.jpg;*.jpeg;*.png;*.bmp" };
         private readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Size = new Size(80, 28) };
 
@@ -82,7 +82,6 @@ namespace EasyAccPlusServer.Framework
             h9uhxTnCWUc.Name = StringTable.Lookup2(1162992);
             Tt8hbioHhVd.Name = StringTable.Lookup2(1163018);
             d7bhbAvEIpg.Name = StringTable.Lookup2(1163148);
-            telTextBox.Name = "Tel";
             addressTextBox.Multiline = true;
             addressTextBox.Height = 50;
 
@@ -104,15 +103,12 @@ namespace EasyAccPlusServer.Framework
             Place(contactPage, 2, new Label(), "کد پستی :", postalTextBox);
             Place(contactPage, 3, new Label(), "کد اقتصادی :", economicTextBox);
             Place(contactPage, 4, new Label(), "آدرس :", addressTextBox);
-            Button selectPic = new Button { Text = "انتخاب عکس", Location = new Point(150, 190), Size = new Size(90, 26) };
-            Button deletePic = new Button { Text = "حذف عکس", Location = new Point(150, 220), Size = new Size(90, 26) };
-            wOUhx3iIh3K.Location = new Point(20, 170);
+            Button selectPic = new Button { Text = "انتخاب عکس", Location = new Point(150, 200), Size = new Size(90, 26) };
+            Button deletePic = new Button { Text = "حذف عکس", Location = new Point(150, 230), Size = new Size(90, 26) };
             wOUhx3iIh3K.Image = Properties.Resources.Emp;
             contactPage.Controls.AddRange(new Control[] { selectPic, deletePic, wOUhx3iIh3K });
             Place(WAGhxOr8WUo, 0, new Label(), "حقوق ماهانه :", h9uhxTnCWUc);
             Place(evvhbQmmFYj, 0, new Label(), "شماره بیمه :", mn7hbnZmK5X);
-            mainPage.AutoScroll = true;
-            RDchxxDDq2H.Height = 345;
             RDchxxDDq2H.TabPages.AddRange(new[] { mainPage, contactPage, WAGhxOr8WUo, evvhbQmmFYj });
 
             Button cancelButton = new Button { Text = "انصراف", Size = new Size(80, 28), Location = new Point(100, 355), DialogResult = DialogResult.Cancel };
