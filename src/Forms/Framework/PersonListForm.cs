@@ -10,7 +10,7 @@ namespace EasyAccPlusServer.Framework;
 // commit's PersonAddForm. A person that an invoice, a financial document or a cheque names is not deleted.
 public class PersonListForm : TableListForm
 {
-    private static readonly string[] documents = { "Buy", "Sell", "Return", "Back", "Receive", "Pay", "Fund", "Harvest", "Income", "Cost", "Creditor", "Debtor", "SellCheck" };
+    private static readonly string[] documents = { "Buy", "Sell", "Return", "Back", "Receive", "Pay", "Fund", "Harvest", "Income", "Cost", "Creditor", "Debtor", "Wage", "SellCheck" };
 
     public PersonListForm()
         : this("اشخاص", new TableField("کد", "PERSON_CODE"), new TableField("نام", "Name"),
