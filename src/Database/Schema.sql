@@ -284,6 +284,19 @@ INSERT INTO AllBanks VALUES (1, 'ملی'), (2, 'ملت'), (3, 'صادرات'), (
   (8, 'رفاه کارگران'), (9, 'پست بانک'), (10, 'پاسارگاد'), (11, 'سامان'), (12, 'پارسیان'), (13, 'اقتصاد نوین'), (14, 'شهر');
 -- Services: products that keep no stock (ServiceListForm).
 ALTER TABLE Products ADD IsService INT DEFAULT 0;
+-- Warehouse (issue 9). Units: the product units (UnitListForm). Transit: one row a product's Quantity moved from
+-- FromStoreID to ToStoreID (TransitListForm). Request: one row a product's Quantity asked for by PersonID
+-- (RequestListForm). Formula: one row a part (PartID, Quantity for one ProductID) of a made product (FormulaListForm).
+-- Manufacture: one row a production of Quantity of ProductID in StoreID, its formula's parts taken out of the store
+-- (ManufactureListForm). Dates are the day the row is entered. Stock moves as the warehouse documents move it.
+CREATE TABLE Units (ID INT PRIMARY KEY, Name TEXT(50));
+CREATE TABLE Transit (ID INT PRIMARY KEY, TransitDate DATETIME DEFAULT (Now()), ProductID INT, FromStoreID INT, ToStoreID INT,
+  Quantity DOUBLE DEFAULT 0, Description TEXT(255));
+CREATE TABLE Request (ID INT PRIMARY KEY, RequestDate DATETIME DEFAULT (Now()), PersonID INT, ProductID INT, Quantity DOUBLE DEFAULT 0,
+  Description TEXT(255));
+CREATE TABLE Formula (ID INT PRIMARY KEY, ProductID INT, PartID INT, Quantity DOUBLE DEFAULT 0);
+CREATE TABLE Manufacture (ID INT PRIMARY KEY, ManufactureDate DATETIME DEFAULT (Now()), ProductID INT, StoreID INT,
+  Quantity DOUBLE DEFAULT 0, Description TEXT(255));
 -- Card terminals (ValdaLor.Classes.Pos): each terminal's device, connection (IP[:port] or serial port), bank and
 -- terminal id; [Default] marks the one that PosSend uses; VPOS is what GetDefault reads.
 CREATE TABLE POSParameters (ID INT PRIMARY KEY, Name TEXT(100), MethodID INT DEFAULT 1, PSPID INT DEFAULT 0, DeviceID INT,
