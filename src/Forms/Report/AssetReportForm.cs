@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class AssetReportForm : Form
+// The business's property (the asset list) and its worth.
+public class AssetReportForm : ReportForm
 {
-    public AssetReportForm()
+    public AssetReportForm() : base("گزارش اموال و دارایی ها", "SELECT Code, Name, Description, Price FROM Assets ORDER BY Code",
+        1, "کد", "نام", "شرح", "ارزش")
     {
-        Text = "گزارش دارایی‌ها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        HideDates();
     }
 }
