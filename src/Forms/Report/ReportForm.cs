@@ -142,7 +142,13 @@ namespace EasyAccPlusServer.Report
 
         private const string Person = "iif(PersonName IS NULL OR PersonName = '', CounterTitle, PersonName)";
         private const string Cash = "iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle)";
-        private const string Bank = "iif(BankName IS NULL OR BankName = '', 'نقد', BankName)";
+        private static readonly string OrderBank = Bank("OrderFinance"), BuyBank = Bank("BuyFinance");
+
+        // An invoice payment's account: its bank, cash when none, the cheques (BuyFin3) by themselves.
+        private static string Bank(string table)
+        {
+            return "iif(" + table + "Type = 'BuyFin3', 'چک ها', iif(BankName IS NULL OR BankName = '', 'نقد', BankName))";
+        }
 
         // The ledger: two entries (debit and credit) a document of the invoices, their payments and the financial documents.
         // D date, K kind, N number, S description, G the account's kind (P person, B bank or cash box, S the others), A the
@@ -152,10 +158,10 @@ namespace EasyAccPlusServer.Report
             new[] { "Buy", "Buy", "BuyNumber", "فاکتور خرید", "S", "'خرید'", "P", "PersonName", "Total", "BuyPre = FALSE" },
             new[] { "Return", "Return", "ReturnNumber", "برگشت از فروش", "S", "'برگشت از فروش'", "P", "PersonName", "Total", "ReturnPre = FALSE" },
             new[] { "Back", "Back", "BackNumber", "برگشت از خرید", "P", "PersonName", "S", "'برگشت از خرید'", "Total", "BackPre = FALSE" },
-            new[] { "OrderFinance", "OrderFinance", "FactorID", "دریافت وجه فاکتور فروش", "B", Bank, "P", "PersonName", "Price", "FactorType = 1" },
-            new[] { "OrderFinance", "OrderFinance", "FactorID", "پرداخت وجه برگشت از فروش", "P", "PersonName", "B", Bank, "Price", "FactorType = 3" },
-            new[] { "BuyFinance", "BuyFinance", "FactorID", "پرداخت وجه فاکتور خرید", "P", "PersonName", "B", Bank, "Price", "FactorType = 2" },
-            new[] { "BuyFinance", "BuyFinance", "FactorID", "دریافت وجه برگشت از خرید", "B", Bank, "P", "PersonName", "Price", "FactorType = 4" },
+            new[] { "OrderFinance", "OrderFinance", "FactorID", "دریافت وجه فاکتور فروش", "B", OrderBank, "P", "PersonName", "Price", "FactorType = 1" },
+            new[] { "OrderFinance", "OrderFinance", "FactorID", "پرداخت وجه برگشت از فروش", "P", "PersonName", "B", OrderBank, "Price", "FactorType = 3" },
+            new[] { "BuyFinance", "BuyFinance", "FactorID", "پرداخت وجه فاکتور خرید", "P", "PersonName", "B", BuyBank, "Price", "FactorType = 2" },
+            new[] { "BuyFinance", "BuyFinance", "FactorID", "دریافت وجه برگشت از خرید", "B", BuyBank, "P", "PersonName", "Price", "FactorType = 4" },
             new[] { "Receive", "Receive", "ReceiveID", "دریافت", "B", Cash, "P", Person, "Total", "1 = 1" },
             new[] { "Pay", "Pay", "PayID", "پرداخت", "P", Person, "B", Cash, "Total", "1 = 1" },
             new[] { "Income", "Income", "IncomeID", "درآمد", "B", Cash, "S", "'درآمد'", "Total", "1 = 1" },
