@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Lookup;
+using Database.Maintenance;
+using EasyAccPlusServer.Backup;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using Xunit;
+
+namespace EasyAccPlusServer.Tests
+{
+    // The backup menu's windows on a new database: backup and restore, reset and the new financial year.
+    public class BackupTests : FreshFolder
+    {
+        public BackupTests()
+        {
+            Assert.True(DatabaseHelper.InitializeConnection());
+            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
+            Assert.True(DatabaseHelper.CheckAppVersion());
+            AccessDatabaseTasks.RunStartupMigrations();
+            Utils.InitValues();
+            User.CurrentUser.ID = 1;
+        }
+
+        private static object Scalar(string sql)
+        {
+            Utils.OpenConnection();
+            object value = DatabaseHelper.ExecuteScalar2(sql);
+            DatabaseHelper.MainConnection.Close();
+            return value;
+        }
+
+        private static void Run(string sql) => Scalar(sql);
+
+        private static object Call(object form, string name, params object[] args) =>
+            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+
+        private static TextBox Box(Form form, string name) =>
+            (TextBox)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        // Runs the action, accepting each message it shows; returns the messages' texts.
+        private static List<string> Answering(Action action)
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open.AcceptButton != null && open.Modal)
+                    {
+                        texts.Add(string.Join(" ", open.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).Select(c => c.Text)));
+                        open.AcceptButton.PerformClick();
+                    }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return texts;
+        }
+
+        [Fact]
+        public void ARestoredBackupTakesBackTheDatabaseOfItsTime()
+        {
+            string folder = Path.Combine(_folder, "backups");
+            var backup = new BackupForm();
+            Box(backup, "pathTextBox").Text = folder;
+            Answering(() => Call(backup, "OnBackupClick", null, EventArgs.Empty));
+            string file = Assert.Single(Directory.GetFiles(folder, "*.agdb", SearchOption.AllDirectories));
+            Assert.Equal(folder, Scalar("SELECT Item19 FROM tblDisplay WHERE ID=19"));
+
+            Run("INSERT INTO Banks (ID, Name) VALUES (7, 'ملت')");
+            Assert.True((bool)Call(new RestoreForm(), "Restore", file));
+
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Banks WHERE ID=7"));
+            Assert.Single(Directory.GetDirectories(Path.Combine(_folder, "Backup"), "* R"));
+        }
+
+        [Fact]
+        public void NoBackupIsMadeWithoutAFolderAndNoOtherFileIsRestored()
+        {
+            var backup = new BackupForm();
+            Box(backup, "pathTextBox").Text = "";
+            Assert.Contains("پوشه پشتیبان را انتخاب کنید.", Answering(() => Call(backup, "OnBackupClick", null, EventArgs.Empty)).Single());
+
+            string junk = Path.Combine(_folder, "junk.agdb");
+            File.WriteAllText(junk, "not a database");
+            Run("INSERT INTO Banks (ID, Name) VALUES (7, 'ملت')");
+            List<string> messages = Answering(() => Assert.False((bool)Call(new RestoreForm(), "Restore", junk)));
+            Assert.Contains("فایل انتخاب شده پشتیبان اطلاعات برنامه نیست.", messages.Single());
+            Answering(() => Assert.False((bool)Call(new RestoreForm(), "Restore", Path.Combine(_folder, "none.agdb"))));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Banks WHERE ID=7"));
+            Assert.False(Directory.Exists(Path.Combine(_folder, "Backup")) && Directory.GetDirectories(Path.Combine(_folder, "Backup"), "* R").Any());
+        }
+    }
+}
