@@ -39,8 +39,10 @@ namespace EasyAccPlusServer.Tests
         private static object Call(object form, string name, params object[] args) =>
             form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
 
-        private static TextBox Box(Form form, string name) =>
-            (TextBox)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        private static T Field<T>(Form form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        private static TextBox Box(Form form, string name) => Field<TextBox>(form, name);
 
         // Runs the action, accepting each message it shows; returns the messages' texts.
         private static List<string> Answering(Action action)
@@ -94,6 +96,25 @@ namespace EasyAccPlusServer.Tests
             Answering(() => Assert.False((bool)Call(new RestoreForm(), "Restore", Path.Combine(_folder, "none.agdb"))));
             Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Banks WHERE ID=7"));
             Assert.False(Directory.Exists(Path.Combine(_folder, "Backup")) && Directory.GetDirectories(Path.Combine(_folder, "Backup"), "* R").Any());
+        }
+    
+        [Fact]
+        public void TheAutomaticBackupsSettingsAreReadAtTheNextStartAndFollowedOnLeaving()
+        {
+            string folder = Path.Combine(_folder, "auto");
+            var form = new AutoBackupForm();
+            Field<CheckBox>(form, "autoCheckBox").Checked = true;
+            Field<NumericUpDown>(form, "daysUpDown").Value = 0;
+            Box(form, "pathTextBox").Text = folder;
+            Call(form, "OnSaveClick", null, EventArgs.Empty);
+
+            Utils.ReadDisplayInfo();
+            Assert.True(Utils.DisplayData.BackupAuto);
+            Assert.Equal(folder, Utils.DisplayData.BackupPath);
+            Assert.True(DatabaseHelper.RunAutoBackup());
+            Assert.Single(Directory.GetDirectories(folder, "* A"));
+            Utils.ReadDisplayInfo();
+            Assert.Equal(DateTime.Today, Utils.DisplayData.LastBackup.Date);
         }
     }
 }
