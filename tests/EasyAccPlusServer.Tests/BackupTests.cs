@@ -116,5 +116,46 @@ namespace EasyAccPlusServer.Tests
             Utils.ReadDisplayInfo();
             Assert.Equal(DateTime.Today, Utils.DisplayData.LastBackup.Date);
         }
+    
+        // A person with a sale of 5000 and a receipt of 2000 (owing 3000), a product with 12 in stock.
+        private static void AYearOfDocuments()
+        {
+            Run("INSERT INTO Persons (ID, Name) VALUES (1, 'علی')");
+            Run("INSERT INTO Products (ProductId, ProductName) VALUES (1, 'قند')");
+            Run("INSERT INTO Stock (ProCode, Qty1) VALUES (1, 12)");
+            Run("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal) VALUES (1, '1', '2026-01-05 00:00:00', 1, 'علی', 5000)");
+            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, PersonID, PersonName) VALUES (1, '2026-01-06 00:00:00', 2000, 1, 'علی')");
+        }
+
+        private static string RunTool(MaintenanceForm form) =>
+            (string)typeof(MaintenanceForm).GetMethod("Run", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+
+        [Fact]
+        public void AResetEmptiesTheDocumentsAndStockAndKeepsPersonsAndProducts()
+        {
+            AYearOfDocuments();
+            RunTool(new DatabaseResetForm());
+
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Sell"));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Receive"));
+            Assert.Equal(0.0, Scalar("SELECT Quantity FROM P_Products WHERE ProCode=1"));
+            Assert.Equal("علی", Scalar("SELECT Name FROM Persons WHERE ID=1"));
+            Assert.Equal("قند", Scalar("SELECT ProName FROM P_Products WHERE ProCode=1"));
+            Assert.Single(Directory.GetDirectories(Path.Combine(_folder, "Backup"), "* BS"));
+        }
+
+        [Fact]
+        public void ANewYearCarriesBalancesAndStockOverTheEmptiedYear()
+        {
+            AYearOfDocuments();
+            RunTool(new NewYearForm());
+
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Sell"));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Receive"));
+            Assert.Equal(12.0, Scalar("SELECT Quantity FROM P_Products WHERE ProCode=1"));
+            Assert.Equal(3000.0, Scalar("SELECT DebtorTotal FROM Debtor WHERE PersonID=1"));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Creditor"));
+            Assert.Single(Directory.GetDirectories(Path.Combine(_folder, "Backup"), "* BY"));
+        }
     }
 }

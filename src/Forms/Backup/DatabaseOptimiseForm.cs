@@ -1,16 +1,23 @@
-using System.Drawing;
-using System.Windows.Forms;
+using System.IO;
+using Database.Maintenance;
 
-namespace EasyAccPlusServer.Backup;
-
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class DatabaseOptimiseForm : Form
+namespace EasyAccPlusServer.Backup
 {
-    public DatabaseOptimiseForm()
+    // Compacts the database file (Access's compact; VACUUM of the SQLite file the OleDb stand-in opens).
+    public class DatabaseOptimiseForm : MaintenanceForm
     {
-        Text = "بهینه‌سازی بانک اطلاعات";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(450, 300);
+        public DatabaseOptimiseForm() : base("بهینه سازی بانک اطلاعات",
+            "فضای خالی فایل بانک اطلاعات آزاد و فایل فشرده می شود.", DatabaseHelper.BackupKind.BeforeRepair)
+        {
+        }
+
+        protected override string Work()
+        {
+            FileInfo file = new FileInfo(Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.LookupTextFive + ".agdb"));
+            long before = file.Length;
+            DatabaseHelper.ExecuteNonQuery2("VACUUM");
+            file.Refresh();
+            return "بانک اطلاعات بهینه شد. حجم فایل از " + before / 1024 + " به " + file.Length / 1024 + " کیلوبایت رسید.";
+        }
     }
 }

@@ -1,16 +1,21 @@
-using System.Drawing;
-using System.Windows.Forms;
+using Database.Maintenance;
 
-namespace EasyAccPlusServer.Backup;
-
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class DatabaseResetForm : Form
+namespace EasyAccPlusServer.Backup
 {
-    public DatabaseResetForm()
+    // Empties the documents and the stock; the base data (persons, products, banks, users) and the settings stay.
+    public class DatabaseResetForm : MaintenanceForm
     {
-        Text = "بازنشانی بانک اطلاعات";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(450, 300);
+        public DatabaseResetForm() : base("بازنشانی بانک اطلاعات",
+            "همه فاکتورها، اسناد مالی و انبار، چک ها و موجودی کالاها پاک می شود. اطلاعات پایه (اشخاص، کالاها، حساب ها، کاربران) و تنظیمات باقی می ماند.",
+            DatabaseHelper.BackupKind.BeforeReset)
+        {
+        }
+
+        protected override string Work()
+        {
+            ClearDocuments();
+            DatabaseHelper.ExecuteNonQuery2("UPDATE Stock SET Qty1=0, Qty2=0");
+            return "بانک اطلاعات بازنشانی شد.";
+        }
     }
 }
