@@ -117,6 +117,17 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal(DateTime.Today, Utils.DisplayData.LastBackup.Date);
         }
     
+        [Fact]
+        public void ALastBackupOverAWeekOldBringsTheStartsReminderWithItsDate()
+        {
+            DateTime old = DateTime.Today.AddDays(-8);
+            Run("INSERT INTO log (log_id, log_name, log_type, date_time) VALUES (1, 'پشتیبان گیری دستی', 1, '" + old.ToString("yyyy-MM-dd HH:mm:ss") + "')");
+            Utils.OpenConnection();
+            Assert.Equal(1, DatabaseHelper.CheckLicenseStatus());
+            DatabaseHelper.MainConnection.Close();
+            Assert.Contains(PersianDateUtilities.PersianDateHelper.FormatLongPersianDate(old), new CheckBackupForm().Controls[0].Text);
+        }
+
         // A person with a sale of 5000 and a receipt of 2000 (owing 3000), a product with 12 in stock.
         private static void AYearOfDocuments()
         {

@@ -1,16 +1,35 @@
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using PersianDateUtilities;
+using ValdaLor.Classes;
+using ValdaLor.Forms;
 
-namespace EasyAccPlusServer.Report;
-
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class BackupReportForm : Form
+namespace EasyAccPlusServer.Report
 {
-    public BackupReportForm()
+    // The backups that were made (the log's rows of type 1 that the backup code writes, newest first): when, which
+    // kind and where, with their count, as an HTML report to print or preview.
+    public class BackupReportForm : LocalForm
     {
-        Text = "گزارش پشتیبان‌گیری‌ها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        private readonly WebBrowser reportBrowser = new WebBrowser { Dock = DockStyle.Fill };
+
+        public BackupReportForm()
+        {
+            ToolStrip tools = new ToolStrip();
+            tools.Items.Add("چاپ", null, (s, e) => reportBrowser.ShowPrintDialog());
+            tools.Items.Add("پیش نمایش", null, (s, e) => reportBrowser.ShowPrintPreviewDialog());
+            Controls.Add(reportBrowser);
+            Controls.Add(tools);
+            ClientSize = new Size(800, 500);
+            Text = "گزارش پشتیبان ها";
+            ControlTools.SetFormFont(this);
+
+            List<string[]> rows = Log.GetList().Where(log => log.Type == 1).Select((log, i) => new[] { (i + 1).ToString(),
+                PersianDateHelper.FormatPersianDateNumeric(log.DateAndTime) + " " + log.DateAndTime.ToString("HH:mm"), log.Name, log.Desc }).ToList();
+            rows.Add(new[] { "", "تعداد", rows.Count.ToString(), "" });
+            reportBrowser.DocumentText = ReceiptPrinting.ReceiptBuilder.BuildReport("گزارش پشتیبان ها",
+                new List<string> { "ردیف", "تاریخ", "نوع", "مسیر" }, rows, null, false);
+        }
     }
 }
