@@ -1,40 +1,31 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using ValdaLor.Forms;
 using Database.Maintenance;
 
 namespace EasyAccPlusServer.Backup
 {
     // The administrator's database tools (optimise, reset, new year): what the tool does, then, asked once, a
     // backup of the tool's kind and the tool's work on the database, and its result.
-    public abstract class MaintenanceForm : LocalForm
+    public abstract class MaintenanceForm : BackupDialogForm
     {
         private readonly DatabaseHelper.BackupKind kind;
 
-        private protected MaintenanceForm(string title, string text, DatabaseHelper.BackupKind kind)
+        private protected MaintenanceForm(string title, string text, DatabaseHelper.BackupKind kind) : base(title, 130)
         {
             this.kind = kind;
-            Text = title;
-            ClientSize = new Size(420, 130);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Button runButton = new Button { Name = "runButton", Text = "اجرا", Location = new Point(210, 90), Size = new Size(100, 28) };
-            runButton.Click += (s, e) =>
+            Controls.Add(new Label { Text = text, Location = new Point(10, 12), Size = new Size(400, 70) });
+            AddButton("runButton", "اجرا", 210, 90, (s, e) =>
             {
                 if (MessageBoxFa.Show("پیش از اجرا از اطلاعات پشتیبان گرفته می شود. ادامه می دهید؟", "پیام", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) != MBFDialogResult.Yes)
                     return;
                 MessageBoxFa.Show(Run(), "پیام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 Close();
-            };
-            Button cancelButton = new Button { Text = "انصراف", Location = new Point(100, 90), Size = new Size(100, 28), DialogResult = DialogResult.Cancel };
-            Controls.AddRange(new Control[] { new Label { Text = text, Location = new Point(10, 12), Size = new Size(400, 70) }, runButton, cancelButton });
-            CancelButton = cancelButton;
-            ControlTools.SetFormFont(this);
+            });
+            CancelButton = AddButton("cancelButton", "انصراف", 100, 90, null);
+            ((Button)CancelButton).DialogResult = DialogResult.Cancel;
         }
 
         // The tool's work on the open connection; the result for the user.

@@ -1,45 +1,27 @@
-using System;
 using System.Data.OleDb;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
-using ValdaLor.Forms;
 using Database.Maintenance;
 
 namespace EasyAccPlusServer.Backup
 {
     // Puts a backup's database file (the one BackupForm's folders hold) in place of the database, after a
     // BeforeRestore backup of the present one, then starts the program again on it.
-    public class RestoreForm : LocalForm
+    public class RestoreForm : BackupDialogForm
     {
-        private readonly TextBox pathTextBox = new TextBox { Location = new Point(50, 15), Size = new Size(260, 22) };
+        private readonly TextBox pathTextBox;
 
-        public RestoreForm()
+        public RestoreForm() : base("بازیابی اطلاعات", 95)
         {
-            Text = "بازیابی اطلاعات";
-            ClientSize = new Size(420, 95);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            Button browseButton = new Button { Text = "...", Location = new Point(15, 14), Size = new Size(30, 24) };
-            browseButton.Click += (s, e) =>
-            {
-                OpenFileDialog dialog = new OpenFileDialog { Filter = "پشتیبان (*.agdb)|*.agdb", InitialDirectory = Utils.DisplayData.ManualBackupPath };
-                if (dialog.ShowDialog() == DialogResult.OK) pathTextBox.Text = dialog.FileName;
-            };
-            Button restoreButton = new Button { Name = "restoreButton", Text = "بازیابی", Location = new Point(210, 55), Size = new Size(100, 28) };
-            restoreButton.Click += (s, e) =>
+            pathTextBox = PathRow("فایل پشتیبان :", 15, true);
+            AddButton("restoreButton", "بازیابی", 190, 55, (s, e) =>
             {
                 if (!Restore(pathTextBox.Text.Trim())) return;
                 MessageBoxFa.Show("اطلاعات بازیابی شد. برنامه دوباره اجرا می شود.", "پیام", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                 Utils.RestartApp();
-            };
-            Controls.AddRange(new Control[] { new Label { Text = "فایل پشتیبان :", Location = new Point(315, 18), Size = new Size(95, 20) },
-                pathTextBox, browseButton, restoreButton });
-            ControlTools.SetFormFont(this);
+            });
         }
 
         private bool Restore(string file)

@@ -1,10 +1,7 @@
 using System;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ValdaLor.Classes;
 using ValdaLor.Code;
-using ValdaLor.Forms;
 using Database.Maintenance;
 
 namespace EasyAccPlusServer.Backup
@@ -12,24 +9,18 @@ namespace EasyAccPlusServer.Backup
     // The web backup's settings that DatabaseHelper.RunWebAutoBackup follows on leaving the program (row 21 of
     // tblDisplay, in DisplayInfo.Read's order: on, days, FTP or mail, the FTP server and account, the mail server,
     // port, SSL, account, sender and receiver), and a backup sent now through WebBackupLoadingForm.
-    public class WebBackupForm : LocalForm
+    public class WebBackupForm : BackupDialogForm
     {
         private readonly CheckBox autoCheckBox = new CheckBox { Text = "ارسال خودکار هنگام خروج از برنامه" }, sslCheckBox = new CheckBox { Text = "SSL" };
         private readonly NumericUpDown daysUpDown = new NumericUpDown { Maximum = 365 }, portUpDown = new NumericUpDown { Minimum = 1, Maximum = 65535 };
-        private readonly ComboBox typeComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox typeComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Items = { "اف تی پی", "ایمیل" } };
         private readonly TextBox ftpServerTextBox = new TextBox(), ftpUserTextBox = new TextBox(), ftpPassTextBox = new TextBox { UseSystemPasswordChar = true },
             mailServerTextBox = new TextBox(), mailUserTextBox = new TextBox(), mailPassTextBox = new TextBox { UseSystemPasswordChar = true },
             senderTextBox = new TextBox(), receiverTextBox = new TextBox();
         private readonly Control[] boxes;
 
-        public WebBackupForm()
+        public WebBackupForm() : base("پشتیبان گیری اینترنتی", 440)
         {
-            Text = "پشتیبان گیری اینترنتی";
-            ClientSize = new Size(420, 440);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            typeComboBox.Items.AddRange(new object[] { "اف تی پی", "ایمیل" });
             boxes = new Control[] { autoCheckBox, daysUpDown, typeComboBox, ftpServerTextBox, ftpUserTextBox, ftpPassTextBox,
                 mailServerTextBox, portUpDown, sslCheckBox, mailUserTextBox, mailPassTextBox, senderTextBox, receiverTextBox };
             string[] texts = { "", "هر چند روز :", "روش ارسال :", "سرور اف تی پی :", "نام کاربری :", "رمز عبور :",
@@ -39,24 +30,17 @@ namespace EasyAccPlusServer.Backup
             DatabaseHelper.MainConnection.Close();
             for (int i = 0; i < boxes.Length; i++)
             {
-                if (texts[i] != "") Controls.Add(new Label { Text = texts[i], Location = new Point(300, 15 + 30 * i), Size = new Size(110, 20) });
-                boxes[i].Location = new Point(20, 12 + 30 * i);
-                boxes[i].Size = new Size(270, 22);
+                Row(texts[i], boxes[i], 12 + 30 * i);
                 if (boxes[i] is CheckBox check) check.Checked = values[i] == true.ToString();
                 else if (boxes[i] is NumericUpDown number) number.Value = int.Parse(values[i]);
                 else if (boxes[i] is ComboBox combo) combo.SelectedIndex = int.Parse(values[i]);
                 else boxes[i].Text = values[i];
-                Controls.Add(boxes[i]);
             }
-            Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Location = new Point(210, 400), Size = new Size(100, 28) };
-            saveButton.Click += OnSaveClick;
-            Button sendButton = new Button { Name = "sendButton", Text = "ارسال اکنون", Location = new Point(100, 400), Size = new Size(100, 28) };
-            sendButton.Click += (s, e) => (typeComboBox.SelectedIndex == 0
+            AddButton("saveButton", "ذخیره", 210, 400, OnSaveClick);
+            AddButton("sendButton", "ارسال اکنون", 100, 400, (s, e) => (typeComboBox.SelectedIndex == 0
                 ? new WebBackupLoadingForm(ftpServerTextBox.Text.Trim(), ftpUserTextBox.Text, ftpPassTextBox.Text, true)
                 : new WebBackupLoadingForm(mailServerTextBox.Text.Trim(), (int)portUpDown.Value, sslCheckBox.Checked, mailUserTextBox.Text,
-                    mailPassTextBox.Text, senderTextBox.Text.Trim(), receiverTextBox.Text.Trim(), true)).ShowDialog();
-            Controls.AddRange(new Control[] { saveButton, sendButton });
-            ControlTools.SetFormFont(this);
+                    mailPassTextBox.Text, senderTextBox.Text.Trim(), receiverTextBox.Text.Trim(), true)).ShowDialog());
         }
 
         private void OnSaveClick(object sender, EventArgs e)
