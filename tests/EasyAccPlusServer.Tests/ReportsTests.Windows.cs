@@ -92,6 +92,20 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
+        public void CostReportKeepsTheCostsOfTheKindPicked()
+        {
+            Insert("INSERT INTO CostTypes (ID, Name) VALUES (1, 'حمل'), (2, 'اجاره')");
+            Insert("INSERT INTO Cost (CostID, CostDate, CostTotal, CostDesc, AccTitle, CostTypeID) VALUES (1, ?, 300, 'کرایه', 'نقد', 1), (2, ?, 900, 'ماه', 'نقد', 2)", Today, Today);
+            using (CostReportForm form = new CostReportForm())
+            {
+                form.Filter.SelectedIndex = form.Filter.Items.IndexOf("اجاره");
+                string[] lines = Lines(form);
+                Assert.DoesNotContain(lines, l => l.Contains("کرایه"));
+                Assert.Contains(Row("جمع", 900.0), lines);
+            }
+        }
+
+        [Fact]
         public void TrialBalanceAndBalanceSheetOfTheDocumentsBalance()
         {
             BuyAndSell();

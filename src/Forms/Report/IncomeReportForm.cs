@@ -2,9 +2,10 @@ using ValdaLor.Code;
 
 namespace EasyAccPlusServer.Report;
 
+// The income documents, of every kind or of the one picked.
 public class IncomeReportForm : AllFinanceReportForm
 {
-    public IncomeReportForm() : base(DocTypes.Income)
+    public IncomeReportForm() : base(DocTypes.Income, "IncomeTypeID", "همه انواع درآمد", "SELECT ID, Name FROM IncomeTypes ORDER BY Name")
     {
     }
 }
