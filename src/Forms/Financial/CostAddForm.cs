@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class CostAddForm : Form
+// FinancialListForm's new, edit and copy of a document of table Cost.
+public class CostAddForm : FinancialAddForm
 {
-    public CostAddForm(int id, string tag)
+    public CostAddForm(int id, string mode) : base(id, "Cost", "سند هزینه")
     {
-        Text = "سند هزینه";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

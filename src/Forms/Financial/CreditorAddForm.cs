@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class CreditorAddForm : Form
+// FinancialListForm's new, edit and copy of a document of table Creditor.
+public class CreditorAddForm : FinancialAddForm
 {
-    public CreditorAddForm(int id, string tag)
+    public CreditorAddForm(int id, string mode) : base(id, "Creditor", "بستانکار")
     {
-        Text = "بستانکار";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

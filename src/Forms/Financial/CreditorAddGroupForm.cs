@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class CreditorAddGroupForm : Form
+// FinancialListForm's group add of documents of table Creditor.
+public class CreditorAddGroupForm : FinancialAddGroupForm
 {
-    public CreditorAddGroupForm()
+    public CreditorAddGroupForm() : base("Creditor", "بستانکاران گروهی")
     {
-        Text = "بستانکاران گروهی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class DebtorAddForm : Form
+// FinancialListForm's new, edit and copy of a document of table Debtor.
+public class DebtorAddForm : FinancialAddForm
 {
-    public DebtorAddForm(int id, string tag)
+    public DebtorAddForm(int id, string mode) : base(id, "Debtor", "بدهکار")
     {
-        Text = "بدهکار";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

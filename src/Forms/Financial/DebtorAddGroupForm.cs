@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class DebtorAddGroupForm : Form
+// FinancialListForm's group add of documents of table Debtor.
+public class DebtorAddGroupForm : FinancialAddGroupForm
 {
-    public DebtorAddGroupForm()
+    public DebtorAddGroupForm() : base("Debtor", "بدهکاران گروهی")
     {
-        Text = "بدهکاران گروهی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class FundAddForm : Form
+// FinancialListForm's new, edit and copy of a document of table Fund.
+public class FundAddForm : FinancialAddForm
 {
-    public FundAddForm(int id, string tag)
+    public FundAddForm(int id, string mode) : base(id, "Fund", "سند سرمایه")
     {
-        Text = "سند سرمایه";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

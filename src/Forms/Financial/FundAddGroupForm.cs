@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class FundAddGroupForm : Form
+// FinancialListForm's group add of documents of table Fund.
+public class FundAddGroupForm : FinancialAddGroupForm
 {
-    public FundAddGroupForm()
+    public FundAddGroupForm() : base("Fund", "سرمایه گروهی")
     {
-        Text = "سرمایه گروهی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

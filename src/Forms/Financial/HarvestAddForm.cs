@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class HarvestAddForm : Form
+// FinancialListForm's new, edit and copy of a document of table Harvest.
+public class HarvestAddForm : FinancialAddForm
 {
-    public HarvestAddForm(int id, string tag)
+    public HarvestAddForm(int id, string mode) : base(id, "Harvest", "سند برداشت")
     {
-        Text = "سند برداشت";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class HarvestAddGroupForm : Form
+// FinancialListForm's group add of documents of table Harvest.
+public class HarvestAddGroupForm : FinancialAddGroupForm
 {
-    public HarvestAddGroupForm()
+    public HarvestAddGroupForm() : base("Harvest", "برداشت گروهی")
     {
-        Text = "برداشت گروهی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

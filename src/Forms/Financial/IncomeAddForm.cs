@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class IncomeAddForm : Form
+// FinancialListForm's new, edit and copy of a document of table Income.
+public class IncomeAddForm : FinancialAddForm
 {
-    public IncomeAddForm(int id, string tag)
+    public IncomeAddForm(int id, string mode) : base(id, "Income", "سند درآمد")
     {
-        Text = "سند درآمد";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

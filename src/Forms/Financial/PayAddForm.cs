@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class PayAddForm : Form
+// FinancialListForm's new, edit and copy of a document of table Pay.
+public class PayAddForm : FinancialAddForm
 {
-    public PayAddForm(int id, string tag)
+    public PayAddForm(int id, string mode) : base(id, "Pay", "سند پرداخت")
     {
-        Text = "سند پرداخت";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

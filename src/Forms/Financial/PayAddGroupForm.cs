@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class PayAddGroupForm : Form
+// FinancialListForm's group add of documents of table Pay.
+public class PayAddGroupForm : FinancialAddGroupForm
 {
-    public PayAddGroupForm()
+    public PayAddGroupForm() : base("Pay", "پرداخت گروهی")
     {
-        Text = "پرداخت گروهی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class ReceiveAddForm : Form
+// FinancialListForm's new, edit and copy of a document of table Receive.
+public class ReceiveAddForm : FinancialAddForm
 {
-    public ReceiveAddForm(int id, string tag)
+    public ReceiveAddForm(int id, string mode) : base(id, "Receive", "سند دریافت")
     {
-        Text = "سند دریافت";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

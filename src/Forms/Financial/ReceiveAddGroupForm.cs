@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class ReceiveAddGroupForm : Form
+// FinancialListForm's group add of documents of table Receive.
+public class ReceiveAddGroupForm : FinancialAddGroupForm
 {
-    public ReceiveAddGroupForm()
+    public ReceiveAddGroupForm() : base("Receive", "دریافت گروهی")
     {
-        Text = "دریافت گروهی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }
