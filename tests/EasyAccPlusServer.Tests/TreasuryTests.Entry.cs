@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Amounts;
 using Database.Maintenance;
+using EasyAccPlusServer.Evidence;
 using EasyAccPlusServer.Financial;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -39,11 +40,11 @@ namespace EasyAccPlusServer.Tests
             form.Show();
             foreach (var (box, text) in values)
             {
-                Control control = Field<Control>(form, box);
+                Control control = form.Controls[box];
                 if (control is ComboBox combo) combo.SelectedIndex = int.Parse(text);
                 else control.Text = text;
             }
-            Field<Button>(form, "saveButton").PerformClick();
+            ((Button)form.Controls["saveButton"]).PerformClick();
         }
 
         [Fact]
@@ -87,16 +88,40 @@ namespace EasyAccPlusServer.Tests
             using (var form = new PayAddGroupForm())
             {
                 form.Show();
-                Field<ComboBox>(form, "personComboBox").SelectedIndex = 1;
-                Field<TextBox>(form, "amountTextBox").Text = "1000";
+                ((ComboBox)form.Controls["personComboBox"]).SelectedIndex = 1;
+                form.Controls["amountTextBox"].Text = "1000";
                 ((Button)form.Controls["addButton"]).PerformClick();
-                Field<ComboBox>(form, "personComboBox").SelectedIndex = 2;
-                Field<TextBox>(form, "amountTextBox").Text = "2000";
+                ((ComboBox)form.Controls["personComboBox"]).SelectedIndex = 2;
+                form.Controls["amountTextBox"].Text = "2000";
                 ((Button)form.Controls["addButton"]).PerformClick();
-                Field<Button>(form, "saveButton").PerformClick();
+                ((Button)form.Controls["saveButton"]).PerformClick();
             }
             Assert.Equal(3000.0, Scalar("SELECT SUM(PayTotal) FROM Pay"));
             Assert.Equal(2000.0, Scalar("SELECT PayTotal FROM Pay WHERE PersonID=7"));
+        }
+
+        [Fact]
+        public void AnIssuedChequeRegisteredThroughItsFormIsListedAndCollected()
+        {
+            Run("INSERT INTO Persons (ID, Name) VALUES (7, 'تامین کننده')");
+            using (var form = new BuyCheckAddForm(0, "0"))
+            {
+                Save(form, ("numberTextBox", "501"), ("personComboBox", "1"), ("amountTextBox", "300000"), ("dateTextBox", PersianDateUtilities.PersianDateHelper.FormatPersianDateNumeric(Today.AddDays(3))));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (var list = new BuyCheckListForm(0, ""))
+            {
+                list.Show();
+                Call(list, "BuyCheckListForm_Activated");
+                ListView view = Field<ListView>(list, "ListView");
+                Assert.Equal(new[] { "501" }, Column(view, 1));
+                Assert.Equal(new[] { "تامین کننده" }, Column(view, 2));
+                Assert.Equal(new[] { "قابل پاس كردن" }, Column(view, 9));
+                view.Items[0].Selected = true;
+                Assert.Single(Messages(() => Call(list, "CollectedButton_Click")));
+                Assert.Equal(new[] { "وصول شده" }, Column(view, 9));
+            }
+            Assert.Equal(2, Scalar("SELECT Status FROM BuyCheck WHERE cn='501'"));
         }
     }
 }

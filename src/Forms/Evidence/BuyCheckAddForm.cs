@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Evidence;
 
-// An empty window for now: BuyCheckListForm opens it; a later issue makes it work.
-public class BuyCheckAddForm : Form
+// The BuyCheck register's cheque, opened by BuyCheckListForm (new "0", edit "1", copy "-1") and SellCheckListForm (spend).
+public class BuyCheckAddForm : CheckAddForm
 {
-    public BuyCheckAddForm(int id, string mode)
+    public BuyCheckAddForm(int id, string mode) : base(id, mode, true)
     {
-        Text = "چک پرداختی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Evidence;
 
-// An empty window for now: SellCheckListForm opens it; a later issue makes it work.
-public class SellCheckAddForm : Form
+// The SellCheck register's cheque, opened by SellCheckListForm (new, edit, Copy).
+public class SellCheckAddForm : CheckAddForm
 {
-    public SellCheckAddForm(int id, string mode)
+    public SellCheckAddForm(int id, string mode) : base(id, mode, false)
     {
-        Text = "چک دریافتی";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Windows.Forms;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using Database.Maintenance;
+using PersianDateUtilities;
+
+namespace EasyAccPlusServer.Evidence
+{
+    // A cheque of a register, after BankAddForm: number, bank, party, amount, due date, state and description, in the
+    // columns the register lists (Cols: table, key, number, bank id and name, party id and name, amount, due date,
+    // registration date, state, description). New for id 0; for an id, edited, or copied as a new cheque for the
+    // modes "-1"/"Copy", or, for "spend", a received cheque passed on as an issued one.
+    public class CheckAddForm : LocalForm
+    {
+        private static readonly string[] BuyCols = { "BuyCheck", "BltID", "cn", "drclacc", "BankTitle", "drclaccead", "Name", "Amount", "ChDate", "AccDate", "Status", "BlnDetails" };
+        private static readonly string[] SellCols = { "SellCheck", "SellCheckID", "SellCheckNumber", "BankID", "BankName", "PersonID", "PersonName", "CheckPrice", "CheckDate", "CheckDate2", "CheckStatus", "CheckDesc" };
+        private readonly string[] Cols;
+        private readonly int[] states;
+        private readonly int editingId, sourceId;
+        private readonly bool spend;
+        private DateTime registered = DateTime.Today;
+        private readonly List<int> personIds = new List<int> { 0 }, bankIds = new List<int> { 0 };
+        private readonly TextBox numberTextBox = new TextBox(), amountTextBox = new TextBox(), dateTextBox = new TextBox(), descTextBox = new TextBox();
+        private readonly ComboBox bankComboBox = new ComboBox(), personComboBox = new ComboBox(), stateComboBox = new ComboBox();
+        private readonly Button saveButton = new Button { Text = "ذخیره", Size = new Size(80, 28) };
+
+        public CheckAddForm(int id, string mode, bool issued)
+        {
+            Cols = issued ? BuyCols : SellCols;
+            spend = mode == "spend";
+            sourceId = id;
+            editingId = mode == "1" || mode == "edit" ? id : 0;
+            Text = issued ? "چک پرداختی" : "چک دریافتی";
+            states = issued ? new[] { 1, 0, 2, 4 } : new[] { 1, 2, 3, 4 };
+            stateComboBox.Items.AddRange(issued ? new object[] { "قابل پاس كردن", "معوق", "وصول شده", "واريز شده" } : new object[] { "در صندوق", "در بانک", "وصول شده", "برگشت خورده" });
+            string[] captions = { "شماره چک :", "بانک :", "طرف حساب :", "مبلغ :", "تاریخ سررسید :", "وضعیت :", "توضیحات :" };
+            Control[] boxes = { numberTextBox, bankComboBox, personComboBox, amountTextBox, dateTextBox, stateComboBox, descTextBox };
+            string[] names = { "numberTextBox", "bankComboBox", "personComboBox", "amountTextBox", "dateTextBox", "stateComboBox", "descTextBox" };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                Controls.Add(new Label { Text = captions[i], Location = new Point(280, 15 + 30 * i), Size = new Size(90, 20) });
+                boxes[i].Name = names[i];
+                boxes[i].Location = new Point(20, 12 + 30 * i);
+                boxes[i].Size = new Size(250, 22);
+                if (boxes[i] is ComboBox combo) combo.DropDownStyle = ComboBoxStyle.DropDownList;
+                Controls.Add(boxes[i]);
+            }
+            Button cancelButton = new Button { Text = "انصراف", Size = new Size(80, 28), Location = new Point(100, 230), DialogResult = DialogResult.Cancel };
+            saveButton.Name = "saveButton";
+            saveButton.Location = new Point(190, 230);
+            saveButton.Click += SaveBtn_Click;
+            Controls.Add(saveButton);
+            Controls.Add(cancelButton);
+            AcceptButton = saveButton;
+            CancelButton = cancelButton;
+            ClientSize = new Size(380, 270);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ControlTools.SetFormFont(this);
+            Load += OnFormLoad;
+        }
+
+        private static void Fill(ComboBox box, List<int> ids, string query)
+        {
+            box.Items.Add("");
+            foreach (KeyValuePair<string, string> pair in TableListForm.ChoiceNames(query))
+            {
+                ids.Add(int.Parse(pair.Key));
+                box.Items.Add(pair.Value);
+            }
+            box.SelectedIndex = 0;
+        }
+
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            dateTextBox.Text = PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
+            stateComboBox.SelectedIndex = 0;
+            Utils.OpenConnection();
+            Fill(personComboBox, personIds, "SELECT ID, Name FROM Persons ORDER BY Name");
+            Fill(bankComboBox, bankIds, "SELECT ID, Name FROM Banks ORDER BY ID");
+            string[] from = spend ? SellCols : Cols;
+            if (sourceId != 0)
+            {
+                OleDbDataReader Dr = new OleDbCommand("SELECT * FROM " + from[0] + " WHERE " + from[1] + "=" + sourceId, DatabaseHelper.MainConnection).ExecuteReader();
+                if (Dr.Read())
+                {
+                    numberTextBox.Text = Dr[from[2]].ToString();
+                    bankComboBox.SelectedIndex = Math.Max(0, bankIds.IndexOf(Convert.ToInt32(Dr[from[3]])));
+                    personComboBox.SelectedIndex = Math.Max(0, personIds.IndexOf(Convert.ToInt32(Dr[from[5]])));
+                    amountTextBox.Text = Dr[from[7]].ToString();
+                    dateTextBox.Text = PersianDateHelper.FormatPersianDateNumeric((DateTime)Dr[from[8]]);
+                    if (editingId != 0) registered = (DateTime)Dr[from[9]];
+                    if (!spend) stateComboBox.SelectedIndex = Math.Max(0, Array.IndexOf(states, Convert.ToInt32(Dr[from[10]])));
+                    descTextBox.Text = Dr[from[11]].ToString();
+                }
+                Dr.Close();
+            }
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        private void SaveBtn_Click(object sender, EventArgs e)
+        {
+            string date = PersianDateHelper.ToLatinDigits(dateTextBox.Text), message = null;
+            double amount = 0;
+            if (numberTextBox.Text.Trim() == "")
+                message = "شماره چک را وارد کنید.";
+            else if (!double.TryParse(PersianDateHelper.ToLatinDigits(amountTextBox.Text), out amount) || amount <= 0)
+                message = "مبلغ چک را وارد کنید.";
+            else if (!PersianDateHelper.IsValidPersianDate(date))
+                message = "تاریخ سررسید صحیح نیست.";
+            if (message != null)
+            {
+                MessageBoxFa.Show(message, "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                return;
+            }
+
+            Utils.OpenConnection();
+            int id = editingId;
+            string columns = string.Join(", ", Cols, 2, 10) + ", UserID, " + Cols[1];
+            string Sql = "UPDATE " + Cols[0] + " SET " + columns.Replace(",", "=?,") + "=? WHERE " + Cols[1] + "=" + id;
+            if (editingId == 0)
+            {
+                object max = DatabaseHelper.ExecuteScalar2("SELECT MAX(" + Cols[1] + ") FROM " + Cols[0]);
+                id = (max == DBNull.Value || max == null ? 0 : Convert.ToInt32(max)) + 1;
+                Sql = "INSERT INTO " + Cols[0] + " (" + columns + ") VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+            }
+            OleDbCommand Cmd = new OleDbCommand(Sql, DatabaseHelper.MainConnection);
+            object[] values = { numberTextBox.Text.Trim(), bankIds[bankComboBox.SelectedIndex], bankComboBox.Text, personIds[personComboBox.SelectedIndex], personComboBox.Text,
+                amount, PersianDateHelper.ParsePersianDate(date), registered, states[stateComboBox.SelectedIndex], descTextBox.Text.Trim(), User.CurrentUser.ID, id };
+            foreach (object value in values)
+                Cmd.Parameters.AddWithValue("?", value);
+            Cmd.ExecuteNonQuery();
+            DatabaseHelper.MainConnection.Close();
+
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+    }
+}
