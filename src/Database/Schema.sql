@@ -263,3 +263,10 @@ INSERT INTO ts_DefineSort (ID, Name, FormName, Level1Name, Level1Asc, Level2Name
 ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1;
 ALTER TABLE Persons ADD PERSON_CODE INT DEFAULT 0;
 ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0;
+-- Issue 10 (treasury entry). Cheque books (CheckbookListForm) and their leaves' cheque number and Sayad id
+-- (ChecksheetListForm; ChecksheetNo is the leaf's place in its book). Transfer: money moved from one bank or cash box
+-- (Banks) to another (TransferListForm); Dealing: a dealing with a party (Persons) for an amount (DealingListForm).
+-- The transfer and dealing reports read these two tables.
+CREATE TABLE Checkbook (CheckbookID INT PRIMARY KEY, CheckbookName TEXT(100), BankID INT DEFAULT 0);
+ALTER TABLE Checksheet ADD ChecksheetSerial TEXT(50);
+ALTER TABLE Checksheet ADD ChecksheetSayyad TEXT(50);

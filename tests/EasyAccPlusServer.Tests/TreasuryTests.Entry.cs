@@ -5,6 +5,7 @@ using Amounts;
 using Database.Maintenance;
 using EasyAccPlusServer.Evidence;
 using EasyAccPlusServer.Financial;
+using EasyAccPlusServer.Framework;
 using ValdaLor.Classes;
 using ValdaLor.Code;
 using Xunit;
@@ -122,6 +123,26 @@ namespace EasyAccPlusServer.Tests
                 Assert.Equal(new[] { "وصول شده" }, Column(view, 9));
             }
             Assert.Equal(2, Scalar("SELECT Status FROM BuyCheck WHERE cn='501'"));
+        }
+
+        [Fact]
+        public void ABookOfFiveLeavesListsFiveNumberedLeaves()
+        {
+            Run("INSERT INTO Checkbook (CheckbookID, CheckbookName) VALUES (1, 'ملت جاری')");
+            using (var form = new ChecksheetGroupAddForm(1, "ملت جاری"))
+            {
+                Save(form, ("numberTextBox", "100201"), ("secondTextBox", "5"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            using (var form = new ChecksheetGroupAddForm(1, "ملت جاری"))
+                Assert.Single(Messages(() => Save(form, ("numberTextBox", "100301"), ("secondTextBox", "پنج"))));
+            using (var list = new ChecksheetListForm(1, "ملت جاری"))
+            {
+                list.Show();
+                ListView view = Field<ListView>(list, "listView");
+                Assert.Equal(new[] { "1", "2", "3", "4", "5" }, Column(view, 0));
+                Assert.Equal(new[] { "100201", "100202", "100203", "100204", "100205" }, Column(view, 1));
+            }
         }
     }
 }

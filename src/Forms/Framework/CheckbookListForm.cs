@@ -1,16 +1,24 @@
-using System.Drawing;
 using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Framework;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class CheckbookListForm : Form
+// The cheque books (MainForm's OpenCheckbookList), each of a bank; its leaves button opens ChecksheetListForm for the
+// chosen book. A book that has leaves is not deleted.
+public class CheckbookListForm : TableListForm
 {
-    public CheckbookListForm()
+    private readonly ToolStripButton leavesButton = new ToolStripButton("برگ های دسته چک");
+
+    public CheckbookListForm() : base("دسته چک ها", "Checkbook", "CheckbookID",
+        new TableField("عنوان دسته چک", "CheckbookName", true),
+        new TableField("بانک", "BankID", false, false, "SELECT ID, Name FROM Banks ORDER BY ID"))
     {
-        Text = "فهرست دسته‌چک‌ها";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        UsedIn.Add(new[] { "Checksheet", "CheckbookID" });
+        leavesButton.Click += (s, e) =>
+        {
+            if (lstLV.SelectedItems.Count > 0)
+                new ChecksheetListForm((int)lstLV.SelectedItems[0].Tag, lstLV.SelectedItems[0].Text) { MdiParent = MdiParent }.Show();
+        };
+        ts.Items.Insert(3, leavesButton);
     }
 }

@@ -119,7 +119,7 @@ namespace EasyAccPlusServer.Framework
 				this.listView.Items.Add(listViewItem);
 			}
 			oleDbDataReader.Close();
-			((DbConnection)DatabaseHelper.MainConnection).Close();
+			DatabaseHelper.MainConnection.Close();
 			this.countLabel.Text = this.listView.Items.Count.ToString();
 			this.deleteButton.Enabled = (this.editButton.Enabled = (this.deactivateButton.Enabled = false));
 			if (!string.IsNullOrEmpty(this.searchTextBox.Text))
@@ -193,7 +193,7 @@ namespace EasyAccPlusServer.Framework
 					int num = (int)this.listView.SelectedItems[i].Tag;
 					new OleDbCommand(StringTable2.StringTable.Lookup2(unchecked(-884483533 + -407305430) ^ -1290701901) + num.ToString(), DatabaseHelper.MainConnection).ExecuteNonQuery();
 				}
-				((DbConnection)DatabaseHelper.MainConnection).Close();
+				DatabaseHelper.MainConnection.Close();
 				this.LoadItems();
 			}
 		}
@@ -337,7 +337,7 @@ namespace EasyAccPlusServer.Framework
 				int num = (int)this.listView.SelectedItems[i].Tag;
 				DatabaseHelper.ExecuteNonQuery2(StringTable2.StringTable.Lookup2(-2056243023 ^ -2057201693) + num.ToString());
 			}
-			((DbConnection)DatabaseHelper.MainConnection).Close();
+			DatabaseHelper.MainConnection.Close();
 			this.LoadItems();
 		}
 

@@ -1,0 +1,123 @@
+using System;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Windows.Forms;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using Database.Maintenance;
+
+namespace EasyAccPlusServer.Framework
+{
+    // A leaf of a cheque book (ChecksheetListForm's new and edit), after BankAddForm: its cheque number and Sayad id;
+    // a new leaf takes the book's next leaf number (ChecksheetNo).
+    public class ChecksheetAddForm : LocalForm
+    {
+        private readonly int editingId;
+        protected readonly int CheckbookId;
+        protected readonly TextBox numberTextBox = new TextBox { Name = "numberTextBox" };
+        protected readonly TextBox secondTextBox = new TextBox { Name = "secondTextBox" };
+        protected readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Bounds = new Rectangle(190, 80, 80, 28) };
+
+        public ChecksheetAddForm(int id, int cbID, string cbName) : this(id, cbID, cbName, "شناسه صیادی :")
+        {
+        }
+
+        protected ChecksheetAddForm(int id, int cbID, string cbName, string secondCaption)
+        {
+            editingId = id;
+            CheckbookId = cbID;
+            Text = "برگ چک - " + cbName;
+            Controls.Add(new Label { Text = "شماره چک :", Location = new Point(280, 15), Size = new Size(90, 20) });
+            Controls.Add(new Label { Text = secondCaption, Location = new Point(280, 45), Size = new Size(90, 20) });
+            numberTextBox.SetBounds(20, 12, 250, 22);
+            secondTextBox.SetBounds(20, 42, 250, 22);
+            Button cancelButton = new Button { Text = "انصراف", Bounds = new Rectangle(100, 80, 80, 28), DialogResult = DialogResult.Cancel };
+            saveButton.Click += (s, e) =>
+            {
+                if (numberTextBox.Text.Trim() == "")
+                {
+                    MessageBoxFa.Show("شماره چک را وارد کنید.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    return;
+                }
+                Utils.OpenConnection();
+                bool saved = Save();
+                DatabaseHelper.MainConnection.Close();
+                if (saved)
+                    DialogResult = DialogResult.OK;
+            };
+            Controls.AddRange(new Control[] { numberTextBox, secondTextBox, saveButton, cancelButton });
+            AcceptButton = saveButton;
+            CancelButton = cancelButton;
+            ClientSize = new Size(380, 120);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ControlTools.SetFormFont(this);
+            Load += (s, e) =>
+            {
+                if (editingId == 0) return;
+                Utils.OpenConnection();
+                OleDbDataReader Dr = new OleDbCommand("SELECT * FROM Checksheet WHERE ChecksheetID=" + editingId, DatabaseHelper.MainConnection).ExecuteReader();
+                if (Dr.Read())
+                {
+                    numberTextBox.Text = Dr["ChecksheetSerial"].ToString();
+                    secondTextBox.Text = Dr["ChecksheetSayyad"].ToString();
+                }
+                Dr.Close();
+                DatabaseHelper.MainConnection.Close();
+            };
+        }
+
+        // Adds a leaf after the book's last one (the connection is open).
+        protected void AddLeaf(string number, string sayyad)
+        {
+            object id = DatabaseHelper.ExecuteScalar2("SELECT MAX(ChecksheetID) FROM Checksheet");
+            object no = DatabaseHelper.ExecuteScalar2("SELECT MAX(ChecksheetNo) FROM Checksheet WHERE CheckbookID=" + CheckbookId);
+            OleDbCommand Cmd = new OleDbCommand("INSERT INTO Checksheet (ChecksheetID, CheckbookID, ChecksheetNo, ChecksheetSerial, ChecksheetSayyad) VALUES (?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
+            Cmd.Parameters.AddWithValue("?", (id is DBNull ? 0 : Convert.ToInt32(id)) + 1);
+            Cmd.Parameters.AddWithValue("?", CheckbookId);
+            Cmd.Parameters.AddWithValue("?", ((no is DBNull ? 0 : Convert.ToInt32(no)) + 1).ToString());
+            Cmd.Parameters.AddWithValue("?", number);
+            Cmd.Parameters.AddWithValue("?", sayyad);
+            Cmd.ExecuteNonQuery();
+        }
+
+        protected virtual bool Save()
+        {
+            if (editingId == 0)
+            {
+                AddLeaf(numberTextBox.Text.Trim(), secondTextBox.Text.Trim());
+                return true;
+            }
+            OleDbCommand Cmd = new OleDbCommand("UPDATE Checksheet SET ChecksheetSerial=?, ChecksheetSayyad=? WHERE ChecksheetID=?", DatabaseHelper.MainConnection);
+            Cmd.Parameters.AddWithValue("?", numberTextBox.Text.Trim());
+            Cmd.Parameters.AddWithValue("?", secondTextBox.Text.Trim());
+            Cmd.Parameters.AddWithValue("?", editingId);
+            Cmd.ExecuteNonQuery();
+            return true;
+        }
+    }
+
+    // Several leaves in one go (ChecksheetListForm's group add): from the first cheque number, as many leaves as asked,
+    // numbered on.
+    public class ChecksheetGroupAddForm : ChecksheetAddForm
+    {
+        public ChecksheetGroupAddForm(int cbID, string cbName) : base(0, cbID, cbName, "تعداد برگ :")
+        {
+        }
+
+        protected override bool Save()
+        {
+            if (!long.TryParse(numberTextBox.Text.Trim(), out long first) || !int.TryParse(secondTextBox.Text.Trim(), out int count) || count <= 0)
+            {
+                MessageBoxFa.Show("شماره چک و تعداد برگ باید عدد باشند.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                return false;
+            }
+            for (int i = 0; i < count; i++)
+                AddLeaf((first + i).ToString(), "");
+            return true;
+        }
+    }
+}
