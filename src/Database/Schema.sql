@@ -270,3 +270,7 @@ ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0;
 CREATE TABLE Checkbook (CheckbookID INT PRIMARY KEY, CheckbookName TEXT(100), BankID INT DEFAULT 0);
 ALTER TABLE Checksheet ADD ChecksheetSerial TEXT(50);
 ALTER TABLE Checksheet ADD ChecksheetSayyad TEXT(50);
+CREATE TABLE Transfer (TransferID INT PRIMARY KEY, TransferDate DATETIME, FromBankID INT, ToBankID INT, TransferTotal DOUBLE DEFAULT 0,
+  TransferDesc TEXT(255));
+CREATE TABLE Dealing (DealingID INT PRIMARY KEY, DealingDate DATETIME, PersonID INT, DealingTitle TEXT(255), DealingTotal DOUBLE DEFAULT 0,
+  DealingDesc TEXT(255));

@@ -1,16 +1,16 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Evidence;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class DealingListForm : Form
+// The dealings with parties (MainForm's OpenDealingList): date, party, subject and amount, on table Dealing.
+public class DealingListForm : TableListForm
 {
-    public DealingListForm()
+    public DealingListForm() : base("فهرست معاملات", "Dealing", "DealingID",
+        new TableField("تاریخ", "DealingDate", false, false, null, true),
+        new TableField("طرف معامله", "PersonID", true, false, "SELECT ID, Name FROM Persons ORDER BY Name"),
+        new TableField("موضوع", "DealingTitle", true),
+        new TableField("مبلغ", "DealingTotal", true, true),
+        new TableField("توضیحات", "DealingDesc"))
     {
-        Text = "فهرست معاملات";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

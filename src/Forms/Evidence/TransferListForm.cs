@@ -1,16 +1,16 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.Evidence;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class TransferListForm : Form
+// Money moved from one bank or cash box to another (MainForm's OpenTransferList), on table Transfer.
+public class TransferListForm : TableListForm
 {
-    public TransferListForm()
+    public TransferListForm() : base("اسناد انتقال وجه", "Transfer", "TransferID",
+        new TableField("تاریخ", "TransferDate", false, false, null, true),
+        new TableField("از حساب", "FromBankID", true, false, "SELECT ID, Name FROM Banks ORDER BY ID"),
+        new TableField("به حساب", "ToBankID", true, false, "SELECT ID, Name FROM Banks ORDER BY ID"),
+        new TableField("مبلغ", "TransferTotal", true, true),
+        new TableField("توضیحات", "TransferDesc"))
     {
-        Text = "اسناد انتقال وجه";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

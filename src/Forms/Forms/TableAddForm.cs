@@ -7,6 +7,7 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using Database.Maintenance;
+using PersianDateUtilities;
 
 namespace ValdaLor.Forms
 {
@@ -59,6 +60,7 @@ namespace ValdaLor.Forms
             Utils.OpenConnection();
             for (int i = 0; i < fields.Length; i++)
             {
+                if (fields[i].Date) boxes[i].Text = PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
                 if (fields[i].Choices == null) continue;
                 values[i] = new List<string>();
                 foreach (KeyValuePair<string, string> choice in TableListForm.ChoiceNames(fields[i].Choices))
@@ -74,7 +76,8 @@ namespace ValdaLor.Forms
                 if (Dr.Read())
                     for (int i = 0; i < fields.Length; i++)
                     {
-                        if (values[i] == null) boxes[i].Text = Dr[fields[i].Column].ToString();
+                        if (fields[i].Date) boxes[i].Text = PersianDateHelper.FormatPersianDateNumeric((DateTime)Dr[fields[i].Column]);
+                        else if (values[i] == null) boxes[i].Text = Dr[fields[i].Column].ToString();
                         else ((ComboBox)boxes[i]).SelectedIndex = values[i].IndexOf(Dr[fields[i].Column].ToString());
                     }
                 Dr.Close();
@@ -100,8 +103,13 @@ namespace ValdaLor.Forms
                     MessageBoxFa.Show(fields[i].Caption + " باید عدد باشد.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return;
                 }
+                if (fields[i].Date && !PersianDateHelper.IsValidPersianDate(PersianDateHelper.ToLatinDigits(text)))
+                {
+                    MessageBoxFa.Show(fields[i].Caption + " صحیح نیست.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    return;
+                }
                 columns.Add(fields[i].Column);
-                data.Add(fields[i].Number || values[i] != null ? (object)double.Parse(text == "" ? "0" : text) : text);
+                data.Add(fields[i].Date ? (object)PersianDateHelper.ParsePersianDate(PersianDateHelper.ToLatinDigits(text)) : fields[i].Number || values[i] != null ? (object)double.Parse(text == "" ? "0" : text) : text);
             }
             if (fields[0].Required && DatabaseHelper.RecordExists2(list.TableName, fields[0].Column, (string)data[0], null, null, list.KeyName, editingId))
             {

@@ -12,19 +12,21 @@ using PersianDateUtilities;
 namespace ValdaLor.Forms
 {
     // One column of a base list and one field of its add form: its caption, its column, and for a combo box the
-    // query of what it offers (first column the value kept, second the name shown).
+    // query of what it offers (first column the value kept, second the name shown); a date is shown and entered as a
+    // Persian date.
     public class TableField
     {
         public readonly string Caption, Column, Choices;
-        public readonly bool Required, Number;
+        public readonly bool Required, Number, Date;
 
-        public TableField(string caption, string column, bool required = false, bool number = false, string choices = null)
+        public TableField(string caption, string column, bool required = false, bool number = false, string choices = null, bool date = false)
         {
             Caption = caption;
             Column = column;
             Required = required;
             Number = number;
             Choices = choices;
+            Date = date;
         }
     }
 
@@ -111,6 +113,7 @@ namespace ValdaLor.Forms
                     arr[i] = Dr[Fields[i].Column].ToString();
                     if (choices[i] != null && choices[i].TryGetValue(arr[i], out string name)) arr[i] = name;
                     else if (Fields[i].Number && arr[i] != "") arr[i] = Utils.ToNumberStringList(double.Parse(arr[i]), true);
+                    else if (Fields[i].Date && arr[i] != "") arr[i] = PersianDateHelper.FormatDateForDisplay((DateTime)Dr[Fields[i].Column]);
                 }
                 allLst.Add(new ListViewItem(arr) { Tag = Convert.ToInt32(Dr[Key]) });
             }
