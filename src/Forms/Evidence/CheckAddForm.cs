@@ -18,8 +18,8 @@ namespace EasyAccPlusServer.Evidence
     // modes "-1"/"Copy", or, for "spend", a received cheque passed on as an issued one.
     public class CheckAddForm : LocalForm
     {
-        private static readonly string[] BuyCols = { "BuyCheck", "BltID", "cn", "drclacc", "BankTitle", "drclaccead", "Name", "Amount", "ChDate", "AccDate", "Status", "BlnDetails" };
-        private static readonly string[] SellCols = { "SellCheck", "SellCheckID", "SellCheckNumber", "BankID", "BankName", "PersonID", "PersonName", "CheckPrice", "CheckDate", "CheckDate2", "CheckStatus", "CheckDesc" };
+        internal static readonly string[] BuyCols = { "BuyCheck", "BltID", "cn", "drclacc", "BankTitle", "drclaccead", "Name", "Amount", "ChDate", "AccDate", "Status", "BlnDetails" };
+        internal static readonly string[] SellCols = { "SellCheck", "SellCheckID", "SellCheckNumber", "BankID", "BankName", "PersonID", "PersonName", "CheckPrice", "CheckDate", "CheckDate2", "CheckStatus", "CheckDesc" };
         private readonly string[] Cols;
         private readonly int[] states;
         private readonly int editingId, sourceId;
