@@ -1,16 +1,45 @@
+using System.Collections.Generic;
+using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Forms;
+using Database.Maintenance;
 
 namespace EasyAccPlusServer.Financial;
 
-// An empty window for now: FinancialListForm opens it; a later issue makes it work.
-public class CreDebReportForm : Form
+// The summary of the creditors' or debtors' documents (FinancialListForm's summary button): each party's total and
+// the grand total, as an HTML report to print or preview, after ProductPrintForm.
+public class CreDebReportForm : LocalForm
 {
-    public CreDebReportForm(ValdaLor.Code.DocTypes docType)
+    private readonly WebBrowser reportBrowser = new WebBrowser { Dock = DockStyle.Fill };
+
+    public CreDebReportForm(DocTypes docType)
     {
-        Text = "خلاصه بدهکاران و بستانکاران";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        string table = docType == DocTypes.Creditor ? "Creditor" : "Debtor";
+        Text = docType == DocTypes.Creditor ? "خلاصه بستانکاران" : "خلاصه بدهکاران";
+        ToolStrip tools = new ToolStrip();
+        tools.Items.Add("چاپ", null, (s, e) => reportBrowser.ShowPrintDialog());
+        tools.Items.Add("پیش نمایش", null, (s, e) => reportBrowser.ShowPrintPreviewDialog());
+        Controls.Add(reportBrowser);
+        Controls.Add(tools);
+        ClientSize = new Size(600, 450);
+        ControlTools.SetFormFont(this);
+
+        List<string[]> rows = new List<string[]>();
+        double total = 0;
+        Utils.OpenConnection();
+        OleDbDataReader Dr = new OleDbCommand("SELECT AccTitle, COUNT(*) AS Docs, SUM(" + table + "Total) AS Total FROM " + table + " GROUP BY AccTitle ORDER BY AccTitle", DatabaseHelper.MainConnection).ExecuteReader();
+        while (Dr.Read())
+        {
+            double amount = double.Parse(Dr["Total"].ToString());
+            total += amount;
+            rows.Add(new[] { (rows.Count + 1).ToString(), Dr["AccTitle"].ToString(), Dr["Docs"].ToString(), Utils.ToNumberStringList(amount, true) });
+        }
+        Dr.Close();
+        DatabaseHelper.MainConnection.Close();
+        rows.Add(new[] { "", "جمع", "", Utils.ToNumberStringList(total, true) });
+        reportBrowser.DocumentText = ReceiptPrinting.ReceiptBuilder.BuildReport(Text, new List<string> { "ردیف", "عنوان حساب", "تعداد سند", "مبلغ" }, rows, null, false);
     }
 }
