@@ -158,8 +158,8 @@ namespace ValdaLor.Classes
         public static void SetDefault(int id)
         {
             Utils.OpenConnection();
-            DatabaseHelper.ExecuteNonQuery2("UPDATE [tbl_Users] SET [Default]=1");
-            DatabaseHelper.ExecuteNonQuery2("UPDATE [tbl_Users] SET [Default]=0 WHERE ID=" + id);
+            DatabaseHelper.ExecuteNonQuery2("UPDATE [tbl_Users] SET [Default]=0");
+            DatabaseHelper.ExecuteNonQuery2("UPDATE [tbl_Users] SET [Default]=1 WHERE ID=" + id);
             DatabaseHelper.MainConnection.Close();
         }
 
@@ -175,6 +175,7 @@ namespace ValdaLor.Classes
                 entity = Fill(dr);
             }
             dr.Close();
+            if (entity != null) entity.AccessList = UserAccess.GetGroup(entity.ID);
             DatabaseHelper.MainConnection.Close();
             return entity;
         }
@@ -205,6 +206,7 @@ namespace ValdaLor.Classes
                 entity = Fill(dr);
             }
             dr.Close();
+            if (entity != null) entity.AccessList = UserAccess.GetGroup(entity.ID);
             DatabaseHelper.MainConnection.Close();
             return entity;
         }

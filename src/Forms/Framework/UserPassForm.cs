@@ -1,16 +1,57 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
+using ValdaLor.Classes;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
 
-namespace EasyAccPlusServer.Framework;
-
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class UserPassForm : Form
+namespace EasyAccPlusServer.Framework
 {
-    public UserPassForm(int userId)
+    // A user's password: the old one must match before the new one (typed twice) is saved through User.Update.
+    public class UserPassForm : LocalForm
     {
-        Text = "تغییر رمز عبور";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(450, 300);
+        private readonly int userId;
+        private readonly TextBox oldTextBox = new TextBox { Name = "oldTextBox" }, newTextBox = new TextBox { Name = "newTextBox" }, repeatTextBox = new TextBox { Name = "repeatTextBox" };
+        private readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Location = new Point(190, 110), Size = new Size(80, 28) };
+
+        public UserPassForm(int userId)
+        {
+            this.userId = userId;
+            string[] texts = { "رمز فعلی :", "رمز جدید :", "تکرار رمز جدید :" };
+            TextBox[] boxes = { oldTextBox, newTextBox, repeatTextBox };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                Controls.Add(new Label { Text = texts[i], Location = new Point(280, 15 + 30 * i), Size = new Size(100, 20) });
+                boxes[i].UseSystemPasswordChar = true;
+                boxes[i].Location = new Point(20, 12 + 30 * i);
+                boxes[i].Size = new Size(250, 22);
+                Controls.Add(boxes[i]);
+            }
+            saveButton.Click += SaveBtn_Click;
+            Controls.Add(saveButton);
+            AcceptButton = saveButton;
+            Text = "تغییر رمز عبور";
+            ClientSize = new Size(390, 150);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ControlTools.SetFormFont(this);
+        }
+
+        private void SaveBtn_Click(object sender, EventArgs e)
+        {
+            User user = User.Get(userId);
+            string error = user.Password != oldTextBox.Text ? "رمز فعلی درست نیست." : newTextBox.Text != repeatTextBox.Text ? "تکرار رمز جدید با آن یکسان نیست." : "";
+            if (error != "")
+            {
+                MessageBoxFa.Show(error, "تغییر رمز عبور", MessageBoxFaButtons.OK, MessageBoxFaIcon.Error);
+                return;
+            }
+            user.Password = newTextBox.Text;
+            User.Update(user);
+            MessageBoxFa.Show("رمز عبور تغییر کرد.", "تغییر رمز عبور", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+            DialogResult = DialogResult.OK;
+            Close();
+        }
     }
 }

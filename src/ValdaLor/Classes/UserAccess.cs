@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Data.OleDb;
 using Database.Maintenance;
 using ValdaLor.Code;
 using ValdaLor.Controls;
@@ -60,6 +62,22 @@ namespace ValdaLor.Classes
                 }
             }
             return true;
+        }
+
+        // A user's rights as InsertGroup keeps them, read on the open connection.
+        public static List<UserAccess> GetGroup(int userID)
+        {
+            List<UserAccess> list = new List<UserAccess>();
+            OleDbDataReader dr = new OleDbCommand("SELECT [FormTag], [AccessValue] FROM [tbl_Access] WHERE [UserID]=" + userID, DatabaseHelper.MainConnection).ExecuteReader();
+            while (dr.Read())
+            {
+                UserAccess access = new UserAccess { FormTag = dr["FormTag"].ToString() };
+                for (int i = 0; i < access.TypesEnable.Length; i++)
+                    access.TypesEnable[i] = (Convert.ToInt32(dr["AccessValue"]) & (1 << i)) != 0;
+                list.Add(access);
+            }
+            dr.Close();
+            return list;
         }
 
         public static void InsertGroup(List<UserAccess> list, int userID)
