@@ -7,6 +7,7 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Controls;
 using Database.Maintenance;
+using PersianDateUtilities;
 
 namespace ValdaLor.Forms
 {
@@ -35,6 +36,7 @@ namespace ValdaLor.Forms
                 boxes[i].Name = fields[i].Column;
                 boxes[i].Location = new Point(20, 12 + 30 * i);
                 boxes[i].Size = new Size(250, 22);
+                if (fields[i].Date) boxes[i].Text = PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
                 Controls.Add(boxes[i]);
             }
             saveButton.Location = new Point(190, 20 + 30 * fields.Length);
@@ -74,7 +76,7 @@ namespace ValdaLor.Forms
                 if (Dr.Read())
                     for (int i = 0; i < fields.Length; i++)
                     {
-                        if (values[i] == null) boxes[i].Text = Dr[fields[i].Column].ToString();
+                        if (values[i] == null) boxes[i].Text = Dr[fields[i].Column] is DateTime date ? PersianDateHelper.FormatPersianDateNumeric(date) : Dr[fields[i].Column].ToString();
                         else ((ComboBox)boxes[i]).SelectedIndex = values[i].IndexOf(Dr[fields[i].Column].ToString());
                     }
                 Dr.Close();
@@ -100,8 +102,13 @@ namespace ValdaLor.Forms
                     MessageBoxFa.Show(fields[i].Caption + " باید عدد باشد.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return;
                 }
+                if (fields[i].Date && !PersianDateHelper.IsValidPersianDate(text))
+                {
+                    MessageBoxFa.Show(fields[i].Caption + " را به شکل 1403/01/15 وارد کنید.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    return;
+                }
                 columns.Add(fields[i].Column);
-                data.Add(fields[i].Number || values[i] != null ? (object)double.Parse(text == "" ? "0" : text) : text);
+                data.Add(fields[i].Date ? PersianDateHelper.ParsePersianDate(text) : fields[i].Number || values[i] != null ? (object)double.Parse(text == "" ? "0" : text) : text);
             }
             if (fields[0].Required && DatabaseHelper.RecordExists2(list.TableName, fields[0].Column, (string)data[0], null, null, list.KeyName, editingId))
             {

@@ -12,14 +12,15 @@ using PersianDateUtilities;
 namespace ValdaLor.Forms
 {
     // One column of a base list and one field of its add form: its caption, its column, and for a combo box the
-    // query of what it offers (first column the value kept, second the name shown).
+    // query of what it offers (first column the value kept, second the name shown); a date is typed yyyy/MM/dd (Persian).
     public class TableField
     {
         public readonly string Caption, Column, Choices;
-        public readonly bool Required, Number;
+        public readonly bool Required, Number, Date;
 
-        public TableField(string caption, string column, bool required = false, bool number = false, string choices = null)
+        public TableField(string caption, string column, bool required = false, bool number = false, string choices = null, bool date = false)
         {
+            Date = date;
             Caption = caption;
             Column = column;
             Required = required;
