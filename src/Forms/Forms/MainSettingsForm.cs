@@ -72,8 +72,8 @@ namespace ValdaLor.Forms
         {
             Color color = colorButton.BackColor;
             Utils.OpenConnection();
-            DatabaseHelper.ExecuteNonQuery2("UPDATE tblDisplay SET Item15='" + fontBox.SelectedIndex + "' WHERE ID=14");
-            DatabaseHelper.ExecuteNonQuery2("UPDATE tblDisplay SET Item12='0#" + color.R + "#" + color.G + "#" + color.B + "#" + Utils.DisplayData.BackgroundLayoutIndex + "' WHERE ID=12");
+            DatabaseHelper.ExecuteNonQuery2("UPDATE tblDisplay SET Item15='" + fontBox.SelectedIndex + "' WHERE ID=13");
+            DatabaseHelper.ExecuteNonQuery2("UPDATE tblDisplay SET Item12='0#" + color.R + "#" + color.G + "#" + color.B + "#" + Utils.DisplayData.BackgroundLayoutIndex + "' WHERE ID=11");
             DatabaseHelper.MainConnection.Close();
             Utils.DisplayData.MainToolbarImageSize = toolbarBox.SelectedIndex + 1;
             Utils.DisplayData.Save();
