@@ -1,16 +1,76 @@
+using System;
+using System.Data.OleDb;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
+using Database.Maintenance;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Forms;
 
-namespace EasyAccPlusServer.About;
-
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class ProfileForm : Form
+namespace EasyAccPlusServer.About
 {
-    public ProfileForm()
+    // The shop's details that the prints put at the top of a page (ReceiptBuilder.BuildContactBlock): its name,
+    // phone and address (rows 1-3 of tblDisplay, DisplayInfo's NameText, TelText, AddressText) and its logo
+    // (Logo.jpg in the program's folder).
+    public class ProfileForm : LocalForm
     {
-        Text = "مشخصات کاربر";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(450, 300);
+        private readonly TextBox nameTextBox = new TextBox { Name = "nameTextBox" }, telTextBox = new TextBox { Name = "telTextBox" }, addressTextBox = new TextBox { Name = "addressTextBox" };
+        private readonly PictureBox logoBox = new PictureBox { Location = new Point(20, 105), Size = new Size(120, 90), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+        private readonly Button logoButton = new Button { Name = "logoButton", Text = "انتخاب آرم", Location = new Point(150, 105), Size = new Size(120, 28) };
+        private readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Location = new Point(190, 210), Size = new Size(80, 28) };
+        private string LogoPath => Path.Combine(AppState.ProgramSettings.AppDirectory, "Logo.jpg");
+
+        public ProfileForm()
+        {
+            string[] texts = { "نام فروشگاه :", "تلفن :", "نشانی :" };
+            TextBox[] boxes = { nameTextBox, telTextBox, addressTextBox };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                Controls.Add(new Label { Text = texts[i], Location = new Point(280, 15 + 30 * i), Size = new Size(90, 20) });
+                boxes[i].Location = new Point(20, 12 + 30 * i);
+                boxes[i].Size = new Size(250, 22);
+                Controls.Add(boxes[i]);
+            }
+            nameTextBox.Text = Utils.DisplayData.NameText;
+            telTextBox.Text = Utils.DisplayData.TelText;
+            addressTextBox.Text = Utils.DisplayData.AddressText;
+            if (File.Exists(LogoPath))
+                using (Image image = Image.FromFile(LogoPath)) logoBox.Image = new Bitmap(image);
+            logoButton.Click += delegate
+            {
+                OpenFileDialog dialog = new OpenFileDialog { Filter = "تصویر|*.jpg;*.jpeg;*.png;*.bmp;*.gif" };
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    using (Image image = Image.FromFile(dialog.FileName)) logoBox.Image = new Bitmap(image);
+            };
+            saveButton.Click += SaveBtn_Click;
+            Controls.AddRange(new Control[] { logoBox, logoButton, saveButton });
+            AcceptButton = saveButton;
+            Text = "مشخصات فروشگاه";
+            ClientSize = new Size(380, 250);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = MinimizeBox = false;
+            StartPosition = FormStartPosition.CenterParent;
+            ControlTools.SetFormFont(this);
+        }
+
+        private void SaveBtn_Click(object sender, EventArgs e)
+        {
+            Utils.OpenConnection();
+            TextBox[] boxes = { nameTextBox, telTextBox, addressTextBox };
+            for (int i = 0; i < boxes.Length; i++)
+            {
+                OleDbCommand Cmd = new OleDbCommand("UPDATE tblDisplay SET Item" + (i + 1) + "=? WHERE ID=" + (i + 1), DatabaseHelper.MainConnection);
+                Cmd.Parameters.AddWithValue("@Item", boxes[i].Text.Trim());
+                Cmd.ExecuteNonQuery();
+            }
+            DatabaseHelper.MainConnection.Close();
+            if (logoBox.Image != null)
+                logoBox.Image.Save(LogoPath, ImageFormat.Jpeg);
+            Utils.ReadDisplayInfo();
+            DialogResult = DialogResult.OK;
+            Close();
+        }
     }
 }
