@@ -176,5 +176,47 @@ namespace EasyAccPlusServer.Tests
             }
             Assert.Equal("تمدید بیمه", Scalar("SELECT Title FROM Reminder WHERE InUser=0"));
         }
+    
+        [Fact]
+        public void TheShopsDetailsAndThePrintHeaderAreKeptWhereThePrintsReadThem()
+        {
+            using (var form = new EasyAccPlusServer.About.ProfileForm())
+            {
+                Field<TextBox>(form, "nameTextBox").Text = "فروشگاه نمونه";
+                Field<TextBox>(form, "telTextBox").Text = "تلفن داخلی";
+                Click(form, "SaveBtn_Click");
+            }
+            using (var form = new EasyAccPlusServer.Setting.PrintSettingForm())
+            {
+                Field<ComboBox>(form, "paperBox").SelectedIndex = 1;
+                Field<CheckBox>(form, "telBox").Checked = false;
+                Click(form, "SaveBtn_Click");
+            }
+            Utils.InitValues();
+            string header = (string)typeof(MainForm).Assembly.GetType("ReceiptPrinting.ReceiptBuilder").GetMethod("BuildContactBlock", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { Utils.DisplayData.Fonts, "100" });
+            Assert.Contains("فروشگاه نمونه", header);
+            Assert.DoesNotContain("تلفن داخلی", header);
+            Assert.Equal(1, Utils.DisplayData.PaperSize);
+        }
+
+        [Fact]
+        public void TheCheckCountsTheInvoicesWhoseTotalIsNotTheirLinesAndTheStockOfDeletedProducts()
+        {
+            Utils.OpenConnection();
+            foreach (string sql in new[] { "INSERT INTO [Sell] (SellID, SellTotal, SellDiscount, SellTax) VALUES (1, 380, 20, 0)", "INSERT INTO [Sell] (SellID, SellTotal, SellDiscount, SellTax) VALUES (2, 500, 0, 0)",
+                "INSERT INTO Sellgoods (ID, SellID, ProductID, Quantity, Price, Discount, Tax) VALUES (1, 1, 0, 2, 200, 0, 0)", "INSERT INTO Sellgoods (ID, SellID, ProductID, Quantity, Price, Discount, Tax) VALUES (2, 2, 0, 2, 200, 0, 0)",
+                "INSERT INTO Stock (ProCode, StoreID, Qty1) VALUES (999, 1, 5)" })
+                DatabaseHelper.ExecuteNonQuery2(sql);
+            DatabaseHelper.MainConnection.Close();
+            using (var form = new CheckingForm())
+            {
+                form.Show();
+                var counts = Field<ListView>(form, "lstLV").Items.Cast<ListViewItem>().ToDictionary(item => item.Text, item => item.SubItems[1].Text);
+                Assert.Equal("1", counts["فاکتور فروش که مبلغ کل آن با جمع اقلامش یکی نیست"]);
+                Assert.Equal("0", counts["فاکتور خرید که مبلغ کل آن با جمع اقلامش یکی نیست"]);
+                Assert.Equal("1", counts["موجودی انبار کالاهای حذف شده"]);
+            }
+        }
     }
 }
