@@ -24,15 +24,7 @@ namespace EasyAccPlusServer.About
 
         public ProfileForm()
         {
-            string[] texts = { "نام فروشگاه :", "تلفن :", "نشانی :" };
-            TextBox[] boxes = { nameTextBox, telTextBox, addressTextBox };
-            for (int i = 0; i < boxes.Length; i++)
-            {
-                Controls.Add(new Label { Text = texts[i], Location = new Point(280, 15 + 30 * i), Size = new Size(90, 20) });
-                boxes[i].Location = new Point(20, 12 + 30 * i);
-                boxes[i].Size = new Size(250, 22);
-                Controls.Add(boxes[i]);
-            }
+            DialogLayout.AddRows(this, new[] { "نام فروشگاه :", "تلفن :", "نشانی :" }, new Control[] { nameTextBox, telTextBox, addressTextBox });
             nameTextBox.Text = Utils.DisplayData.NameText;
             telTextBox.Text = Utils.DisplayData.TelText;
             addressTextBox.Text = Utils.DisplayData.AddressText;
@@ -45,14 +37,8 @@ namespace EasyAccPlusServer.About
                     using (Image image = Image.FromFile(dialog.FileName)) logoBox.Image = new Bitmap(image);
             };
             saveButton.Click += SaveBtn_Click;
-            Controls.AddRange(new Control[] { logoBox, logoButton, saveButton });
-            AcceptButton = saveButton;
-            Text = "مشخصات فروشگاه";
-            ClientSize = new Size(380, 250);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ControlTools.SetFormFont(this);
+            Controls.AddRange(new Control[] { logoBox, logoButton });
+            DialogLayout.Frame(this, "مشخصات فروشگاه", saveButton, 380, 250);
         }
 
         private void SaveBtn_Click(object sender, EventArgs e)

@@ -16,9 +16,9 @@ namespace ValdaLor.Forms
     public class MainSettingsForm : LocalForm
     {
         private readonly TabControl tabs = new TabControl { Name = "tabs", Dock = DockStyle.Fill };
-        private readonly ComboBox fontBox = new ComboBox { Name = "fontBox", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(20, 15), Size = new Size(250, 22) };
-        private readonly ComboBox toolbarBox = new ComboBox { Name = "toolbarBox", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(20, 45), Size = new Size(250, 22) };
-        private readonly Button colorButton = new Button { Name = "colorButton", Location = new Point(20, 75), Size = new Size(250, 24) };
+        private readonly ComboBox fontBox = new ComboBox { Name = "fontBox", DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox toolbarBox = new ComboBox { Name = "toolbarBox", DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly Button colorButton = new Button { Name = "colorButton" };
         private readonly DataGridView smsGrid = new DataGridView { Name = "smsGrid", Dock = DockStyle.Fill, AllowUserToAddRows = false, RowHeadersVisible = false };
 
         public MainSettingsForm(int tab)
@@ -35,14 +35,7 @@ namespace ValdaLor.Forms
                 ColorDialog dialog = new ColorDialog { Color = colorButton.BackColor };
                 if (dialog.ShowDialog() == DialogResult.OK) colorButton.BackColor = dialog.Color;
             };
-            TabPage display = Page("نمایش", 0, "saveDisplayButton", SaveDisplay);
-            string[] texts = { "قلم برنامه :", "نوار ابزار :", "رنگ زمینه :" };
-            Control[] boxes = { fontBox, toolbarBox, colorButton };
-            for (int i = 0; i < boxes.Length; i++)
-            {
-                display.Controls.Add(new Label { Text = texts[i], Location = new Point(280, 18 + 30 * i), Size = new Size(100, 20) });
-                display.Controls.Add(boxes[i]);
-            }
+            DialogLayout.AddRows(Page("نمایش", 0, "saveDisplayButton", SaveDisplay), new[] { "قلم برنامه :", "نوار ابزار :", "رنگ زمینه :" }, new Control[] { fontBox, toolbarBox, colorButton });
 
             smsGrid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "پیامک", ReadOnly = true, Width = 200 });
             smsGrid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "متن", Width = 600 });

@@ -21,26 +21,13 @@ namespace EasyAccPlusServer.Framework
         public UserAddForm(int id)
         {
             editingId = id;
-            string[] texts = { "نام کاربری :", "رمز عبور :", "نام :", "نام خانوادگی :" };
-            TextBox[] boxes = { nameTextBox, passTextBox, firstNameTextBox, lastNameTextBox };
-            for (int i = 0; i < boxes.Length; i++)
-            {
-                Controls.Add(new Label { Text = texts[i], Location = new Point(480, 15 + 30 * i), Size = new Size(90, 20) });
-                boxes[i].Location = new Point(220, 12 + 30 * i);
-                boxes[i].Size = new Size(250, 22);
-                Controls.Add(boxes[i]);
-            }
+            DialogLayout.AddRows(this, new[] { "نام کاربری :", "رمز عبور :", "نام :", "نام خانوادگی :" }, new Control[] { nameTextBox, passTextBox, firstNameTextBox, lastNameTextBox }, 470);
             accessGrid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "فرم", ReadOnly = true, Width = 220 });
             foreach (string right in new[] { "مشاهده", "جدید", "ویرایش", "حذف" })
                 accessGrid.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = right, Width = 80 });
             saveButton.Click += SaveBtn_Click;
             Controls.Add(accessGrid);
-            Controls.Add(saveButton);
-            AcceptButton = saveButton;
-            Text = "کاربر";
-            ClientSize = new Size(580, 490);
-            StartPosition = FormStartPosition.CenterParent;
-            ControlTools.SetFormFont(this);
+            DialogLayout.Frame(this, "کاربر", saveButton, 580, 490);
             Load += OnFormLoad;
         }
 

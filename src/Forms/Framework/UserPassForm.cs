@@ -17,25 +17,12 @@ namespace EasyAccPlusServer.Framework
         public UserPassForm(int userId)
         {
             this.userId = userId;
-            string[] texts = { "رمز فعلی :", "رمز جدید :", "تکرار رمز جدید :" };
             TextBox[] boxes = { oldTextBox, newTextBox, repeatTextBox };
-            for (int i = 0; i < boxes.Length; i++)
-            {
-                Controls.Add(new Label { Text = texts[i], Location = new Point(280, 15 + 30 * i), Size = new Size(100, 20) });
-                boxes[i].UseSystemPasswordChar = true;
-                boxes[i].Location = new Point(20, 12 + 30 * i);
-                boxes[i].Size = new Size(250, 22);
-                Controls.Add(boxes[i]);
-            }
+            foreach (TextBox box in boxes)
+                box.UseSystemPasswordChar = true;
+            DialogLayout.AddRows(this, new[] { "رمز فعلی :", "رمز جدید :", "تکرار رمز جدید :" }, boxes);
             saveButton.Click += SaveBtn_Click;
-            Controls.Add(saveButton);
-            AcceptButton = saveButton;
-            Text = "تغییر رمز عبور";
-            ClientSize = new Size(390, 150);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ControlTools.SetFormFont(this);
+            DialogLayout.Frame(this, "تغییر رمز عبور", saveButton, 390, 150);
         }
 
         private void SaveBtn_Click(object sender, EventArgs e)

@@ -12,8 +12,8 @@ namespace EasyAccPlusServer.Setting
     // the date print (2 yes, 1 no).
     public class PrintSettingForm : LocalForm
     {
-        private readonly ComboBox paperBox = new ComboBox { Name = "paperBox", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(20, 12), Size = new Size(250, 22) };
-        private readonly ComboBox logoBox = new ComboBox { Name = "logoBox", DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(20, 42), Size = new Size(250, 22) };
+        private readonly ComboBox paperBox = new ComboBox { Name = "paperBox", DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox logoBox = new ComboBox { Name = "logoBox", DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly CheckBox[] showBoxes = new CheckBox[4];
         private readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Location = new Point(190, 200), Size = new Size(80, 28) };
 
@@ -24,8 +24,7 @@ namespace EasyAccPlusServer.Setting
             paperBox.SelectedIndex = data.PaperSize == 1 ? 1 : 0;
             logoBox.Items.AddRange(new object[] { "بدون آرم", "آرم بالای نام", "آرم زیر نام", "آرم سمت چپ نام", "آرم سمت راست نام" });
             logoBox.SelectedIndex = Math.Max(0, Math.Min(data.Logo - 1, 4));
-            Controls.Add(new Label { Text = "اندازه کاغذ :", Location = new Point(280, 15), Size = new Size(90, 20) });
-            Controls.Add(new Label { Text = "آرم سربرگ :", Location = new Point(280, 45), Size = new Size(90, 20) });
+            DialogLayout.AddRows(this, new[] { "اندازه کاغذ :", "آرم سربرگ :" }, new Control[] { paperBox, logoBox });
             string[] names = { "nameBox", "telBox", "addressBox", "dateBox" };
             string[] texts = { "چاپ نام فروشگاه", "چاپ تلفن", "چاپ نشانی", "چاپ تاریخ" };
             int[] values = { data.Name, data.Tel, data.Address, data.PrintDate };
@@ -35,14 +34,7 @@ namespace EasyAccPlusServer.Setting
                 Controls.Add(showBoxes[i]);
             }
             saveButton.Click += SaveBtn_Click;
-            Controls.AddRange(new Control[] { paperBox, logoBox, saveButton });
-            AcceptButton = saveButton;
-            Text = "تنظیمات چاپ";
-            ClientSize = new Size(380, 240);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ControlTools.SetFormFont(this);
+            DialogLayout.Frame(this, "تنظیمات چاپ", saveButton, 380, 240);
         }
 
         private void SaveBtn_Click(object sender, EventArgs e)
