@@ -109,6 +109,11 @@ namespace ValdaLor.Forms
                 string[] arr = new string[Fields.Length];
                 for (int i = 0; i < Fields.Length; i++)
                 {
+                    if (Fields[i].Column == null)
+                    {
+                        arr[i] = CellText(i, Convert.ToInt32(Dr[Key]));
+                        continue;
+                    }
                     arr[i] = Dr[Fields[i].Column].ToString();
                     if (choices[i] != null && choices[i].TryGetValue(arr[i], out string name)) arr[i] = name;
                     else if (Dr[Fields[i].Column] is DateTime date) arr[i] = PersianDateHelper.FormatDateForDisplay(date);
@@ -135,6 +140,12 @@ namespace ValdaLor.Forms
                     }
             }
             countLabel.Text = lstLV.Items.Count.ToString();
+        }
+
+        // The text of a column that the table does not hold (a field with no column), for the row with this key.
+        protected virtual string CellText(int field, int id)
+        {
+            return "";
         }
 
         protected virtual bool OpenAddForm(int id)
