@@ -36,6 +36,7 @@ namespace ValdaLor.Forms
                 boxes[i].Name = fields[i].Column;
                 boxes[i].Location = new Point(20, 12 + 30 * i);
                 boxes[i].Size = new Size(250, 22);
+                if (fields[i].Date) boxes[i].Text = PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
                 Controls.Add(boxes[i]);
             }
             saveButton.Location = new Point(190, 20 + 30 * fields.Length);
@@ -60,7 +61,6 @@ namespace ValdaLor.Forms
             Utils.OpenConnection();
             for (int i = 0; i < fields.Length; i++)
             {
-                if (fields[i].Date) boxes[i].Text = PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
                 if (fields[i].Choices == null) continue;
                 values[i] = new List<string>();
                 foreach (KeyValuePair<string, string> choice in TableListForm.ChoiceNames(fields[i].Choices))
@@ -76,8 +76,7 @@ namespace ValdaLor.Forms
                 if (Dr.Read())
                     for (int i = 0; i < fields.Length; i++)
                     {
-                        if (fields[i].Date) boxes[i].Text = PersianDateHelper.FormatPersianDateNumeric((DateTime)Dr[fields[i].Column]);
-                        else if (values[i] == null) boxes[i].Text = Dr[fields[i].Column].ToString();
+                        if (values[i] == null) boxes[i].Text = Dr[fields[i].Column] is DateTime date ? PersianDateHelper.FormatPersianDateNumeric(date) : Dr[fields[i].Column].ToString();
                         else ((ComboBox)boxes[i]).SelectedIndex = values[i].IndexOf(Dr[fields[i].Column].ToString());
                     }
                 Dr.Close();
@@ -103,13 +102,13 @@ namespace ValdaLor.Forms
                     MessageBoxFa.Show(fields[i].Caption + " باید عدد باشد.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return;
                 }
-                if (fields[i].Date && !PersianDateHelper.IsValidPersianDate(PersianDateHelper.ToLatinDigits(text)))
+                if (fields[i].Date && !PersianDateHelper.IsValidPersianDate(text))
                 {
-                    MessageBoxFa.Show(fields[i].Caption + " صحیح نیست.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+                    MessageBoxFa.Show(fields[i].Caption + " را به شکل 1403/01/15 وارد کنید.", "توجه", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
                     return;
                 }
                 columns.Add(fields[i].Column);
-                data.Add(fields[i].Date ? (object)PersianDateHelper.ParsePersianDate(PersianDateHelper.ToLatinDigits(text)) : fields[i].Number || values[i] != null ? (object)double.Parse(text == "" ? "0" : text) : text);
+                data.Add(fields[i].Date ? PersianDateHelper.ParsePersianDate(text) : fields[i].Number || values[i] != null ? (object)double.Parse(text == "" ? "0" : text) : text);
             }
             if (fields[0].Required && DatabaseHelper.RecordExists2(list.TableName, fields[0].Column, (string)data[0], null, null, list.KeyName, editingId))
             {

@@ -12,8 +12,7 @@ using PersianDateUtilities;
 namespace ValdaLor.Forms
 {
     // One column of a base list and one field of its add form: its caption, its column, and for a combo box the
-    // query of what it offers (first column the value kept, second the name shown); a date is shown and entered as a
-    // Persian date.
+    // query of what it offers (first column the value kept, second the name shown); a date is typed yyyy/MM/dd (Persian).
     public class TableField
     {
         public readonly string Caption, Column, Choices;
@@ -21,12 +20,12 @@ namespace ValdaLor.Forms
 
         public TableField(string caption, string column, bool required = false, bool number = false, string choices = null, bool date = false)
         {
+            Date = date;
             Caption = caption;
             Column = column;
             Required = required;
             Number = number;
             Choices = choices;
-            Date = date;
         }
     }
 
@@ -40,7 +39,7 @@ namespace ValdaLor.Forms
         protected readonly TableField[] Fields;
         protected readonly Dictionary<string, object> Fixed = new Dictionary<string, object>();
         protected readonly List<string[]> UsedIn = new List<string[]>();
-        protected readonly UserAccess ua;
+        protected UserAccess ua;
         protected readonly ListView lstLV = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false };
         protected readonly ToolStrip ts = new ToolStrip();
         protected readonly ToolStripButton tsbAdd = new ToolStripButton("جدید"), tsbEdit = new ToolStripButton("ویرایش"), tsbDelete = new ToolStripButton("حذف");
@@ -110,10 +109,15 @@ namespace ValdaLor.Forms
                 string[] arr = new string[Fields.Length];
                 for (int i = 0; i < Fields.Length; i++)
                 {
+                    if (Fields[i].Column == null)
+                    {
+                        arr[i] = CellText(i, Convert.ToInt32(Dr[Key]));
+                        continue;
+                    }
                     arr[i] = Dr[Fields[i].Column].ToString();
                     if (choices[i] != null && choices[i].TryGetValue(arr[i], out string name)) arr[i] = name;
+                    else if (Dr[Fields[i].Column] is DateTime date) arr[i] = PersianDateHelper.FormatDateForDisplay(date);
                     else if (Fields[i].Number && arr[i] != "") arr[i] = Utils.ToNumberStringList(double.Parse(arr[i]), true);
-                    else if (Fields[i].Date && arr[i] != "") arr[i] = PersianDateHelper.FormatDateForDisplay((DateTime)Dr[Fields[i].Column]);
                 }
                 allLst.Add(new ListViewItem(arr) { Tag = Convert.ToInt32(Dr[Key]) });
             }
@@ -136,6 +140,12 @@ namespace ValdaLor.Forms
                     }
             }
             countLabel.Text = lstLV.Items.Count.ToString();
+        }
+
+        // The text of a column that the table does not hold (a field with no column), for the row with this key.
+        protected virtual string CellText(int field, int id)
+        {
+            return "";
         }
 
         protected virtual bool OpenAddForm(int id)
