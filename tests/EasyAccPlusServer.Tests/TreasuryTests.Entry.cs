@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using Amounts;
 using Database.Maintenance;
@@ -143,6 +144,57 @@ namespace EasyAccPlusServer.Tests
                 Assert.Equal(new[] { "1", "2", "3", "4", "5" }, Column(view, 0));
                 Assert.Equal(new[] { "100201", "100202", "100203", "100204", "100205" }, Column(view, 1));
             }
+        }
+
+        [Fact]
+        public void AnExcelFileOfTwoReceivedChequesIsImportedAndItsBadRowsAreNamed()
+        {
+            Run("INSERT INTO Persons (ID, Name, PERSON_CODE) VALUES (7, 'علی رضایی', 101)");
+            Run("INSERT INTO Account (Code, Name, Type) VALUES (5, 'ملت', 7)");
+            string file = Path.Combine(_folder, "cheques.xlsx");
+            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
+            {
+                var sheet = package.Workbook.Worksheets.Add("چک ها");
+                object[][] cells =
+                {
+                    new object[] { "شماره چک", "کد اشخاص", "تاریخ دریافت", "کد حساب", "تاریخ چک", "مبلغ" },
+                    new object[] { "1001", "101", "1405/09/01", "5", "1405/10/01", 1500000.0 },
+                    new object[] { "1002", "101", "1405/09/01", "5", "1405/11/01", 2500000.0 },
+                    new object[] { "1003", "999", "1405/09/01", "5", "1405/11/01", 100.0 },
+                    new object[] { "1004", "101", "1405/09/01", "5", "1405/11/01", "صد" },
+                };
+                for (int r = 0; r < cells.Length; r++)
+                    for (int c = 0; c < cells[r].Length; c++)
+                        sheet.Cells[r + 1, c + 1].Value = cells[r][c];
+                package.Save();
+            }
+
+            var results = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open is ValdaLor.Forms.ExcelImportWizardForm wizard)
+                    {
+                        timer.Stop();
+                        wizard.Controls["fileTextBox"].Text = file;
+                        ((Button)wizard.Controls["readButton"]).PerformClick();
+                        ((Button)wizard.Controls["importButton"]).PerformClick();
+                        results = Column((ListView)wizard.Controls["rowsListView"], 13);
+                        wizard.Close();
+                        return;
+                    }
+            };
+            timer.Start();
+            using (var list = new SellCheckListForm(0, ""))
+            {
+                list.Show();
+                Call(list, "btnListViewExcel_Click");
+            }
+            timer.Dispose();
+
+            Assert.Equal(new[] { "اضافه شد", "اضافه شد", "ناموفق: کد شخص یافت نشد", "«مبلغ» نادرست است" }, results);
+            Assert.Equal(4000000.0, Scalar("SELECT SUM(CheckPrice) FROM SellCheck WHERE PersonID=7 AND BankName='ملت'"));
         }
     }
 }
