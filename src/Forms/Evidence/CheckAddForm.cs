@@ -8,6 +8,7 @@ using ValdaLor.Code;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 using Database.Maintenance;
+using EasyAccPlusServer.Financial;
 using PersianDateUtilities;
 
 namespace EasyAccPlusServer.Evidence
@@ -26,9 +27,10 @@ namespace EasyAccPlusServer.Evidence
         private readonly bool spend;
         private DateTime registered = DateTime.Today;
         private readonly List<int> personIds = new List<int> { 0 }, bankIds = new List<int> { 0 };
-        private readonly TextBox numberTextBox = new TextBox(), amountTextBox = new TextBox(), dateTextBox = new TextBox(), descTextBox = new TextBox();
-        private readonly ComboBox bankComboBox = new ComboBox(), personComboBox = new ComboBox(), stateComboBox = new ComboBox();
-        private readonly Button saveButton = new Button { Text = "ذخیره", Size = new Size(80, 28) };
+        private readonly TextBox numberTextBox = new TextBox { Name = "numberTextBox" }, amountTextBox = new TextBox { Name = "amountTextBox" }, dateTextBox = new TextBox { Name = "dateTextBox" }, descTextBox = new TextBox { Name = "descTextBox" };
+        private readonly ComboBox bankComboBox = new ComboBox { Name = "bankComboBox", DropDownStyle = ComboBoxStyle.DropDownList },
+            personComboBox = new ComboBox { Name = "personComboBox", DropDownStyle = ComboBoxStyle.DropDownList }, stateComboBox = new ComboBox { Name = "stateComboBox", DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Size = new Size(80, 28) };
 
         public CheckAddForm(int id, string mode, bool issued)
         {
@@ -36,46 +38,14 @@ namespace EasyAccPlusServer.Evidence
             spend = mode == "spend";
             sourceId = id;
             editingId = mode == "1" || mode == "edit" ? id : 0;
-            Text = issued ? "چک پرداختی" : "چک دریافتی";
             states = issued ? new[] { 1, 0, 2, 4 } : new[] { 1, 2, 3, 4 };
             stateComboBox.Items.AddRange(issued ? new object[] { "قابل پاس كردن", "معوق", "وصول شده", "واريز شده" } : new object[] { "در صندوق", "در بانک", "وصول شده", "برگشت خورده" });
-            string[] captions = { "شماره چک :", "بانک :", "طرف حساب :", "مبلغ :", "تاریخ سررسید :", "وضعیت :", "توضیحات :" };
-            Control[] boxes = { numberTextBox, bankComboBox, personComboBox, amountTextBox, dateTextBox, stateComboBox, descTextBox };
-            string[] names = { "numberTextBox", "bankComboBox", "personComboBox", "amountTextBox", "dateTextBox", "stateComboBox", "descTextBox" };
-            for (int i = 0; i < boxes.Length; i++)
-            {
-                Controls.Add(new Label { Text = captions[i], Location = new Point(280, 15 + 30 * i), Size = new Size(90, 20) });
-                boxes[i].Name = names[i];
-                boxes[i].Location = new Point(20, 12 + 30 * i);
-                boxes[i].Size = new Size(250, 22);
-                if (boxes[i] is ComboBox combo) combo.DropDownStyle = ComboBoxStyle.DropDownList;
-                Controls.Add(boxes[i]);
-            }
-            Button cancelButton = new Button { Text = "انصراف", Size = new Size(80, 28), Location = new Point(100, 230), DialogResult = DialogResult.Cancel };
-            saveButton.Name = "saveButton";
+            DialogLayout.AddRows(this, new[] { "شماره چک :", "بانک :", "طرف حساب :", "مبلغ :", "تاریخ سررسید :", "وضعیت :", "توضیحات :" },
+                new Control[] { numberTextBox, bankComboBox, personComboBox, amountTextBox, dateTextBox, stateComboBox, descTextBox });
             saveButton.Location = new Point(190, 230);
             saveButton.Click += SaveBtn_Click;
-            Controls.Add(saveButton);
-            Controls.Add(cancelButton);
-            AcceptButton = saveButton;
-            CancelButton = cancelButton;
-            ClientSize = new Size(380, 270);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ControlTools.SetFormFont(this);
+            DialogLayout.Frame(this, issued ? "چک پرداختی" : "چک دریافتی", saveButton, 380, 270);
             Load += OnFormLoad;
-        }
-
-        private static void Fill(ComboBox box, List<int> ids, string query)
-        {
-            box.Items.Add("");
-            foreach (KeyValuePair<string, string> pair in TableListForm.ChoiceNames(query))
-            {
-                ids.Add(int.Parse(pair.Key));
-                box.Items.Add(pair.Value);
-            }
-            box.SelectedIndex = 0;
         }
 
         private void OnFormLoad(object sender, EventArgs e)
@@ -83,8 +53,8 @@ namespace EasyAccPlusServer.Evidence
             dateTextBox.Text = PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
             stateComboBox.SelectedIndex = 0;
             Utils.OpenConnection();
-            Fill(personComboBox, personIds, "SELECT ID, Name FROM Persons ORDER BY Name");
-            Fill(bankComboBox, bankIds, "SELECT ID, Name FROM Banks ORDER BY ID");
+            FinancialAddForm.Fill(personComboBox, personIds, "SELECT ID, Name FROM Persons ORDER BY Name");
+            FinancialAddForm.Fill(bankComboBox, bankIds, "SELECT ID, Name FROM Banks ORDER BY ID");
             string[] from = spend ? SellCols : Cols;
             if (sourceId != 0)
             {
@@ -127,8 +97,7 @@ namespace EasyAccPlusServer.Evidence
             string Sql = "UPDATE " + Cols[0] + " SET " + columns.Replace(",", "=?,") + "=? WHERE " + Cols[1] + "=" + id;
             if (editingId == 0)
             {
-                object max = DatabaseHelper.ExecuteScalar2("SELECT MAX(" + Cols[1] + ") FROM " + Cols[0]);
-                id = (max == DBNull.Value || max == null ? 0 : Convert.ToInt32(max)) + 1;
+                id = FinancialAddForm.NextId(Cols[0], Cols[1]);
                 Sql = "INSERT INTO " + Cols[0] + " (" + columns + ") VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             }
             OleDbCommand Cmd = new OleDbCommand(Sql, DatabaseHelper.MainConnection);

@@ -28,52 +28,28 @@ namespace EasyAccPlusServer.Financial
         protected readonly TextBox amountTextBox = new TextBox { Name = "amountTextBox" };
         protected readonly TextBox descTextBox = new TextBox { Name = "descTextBox" };
         protected readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Size = new Size(80, 28) };
-        private readonly Button cancelButton = new Button { Text = "انصراف", Size = new Size(80, 28), DialogResult = DialogResult.Cancel };
 
         public FinancialAddForm(int id, string table, string title)
         {
             Table = table;
             editingId = id;
             partyOnly = table == "Creditor" || table == "Debtor";
-            Text = title;
-            string[] captions = { "تاریخ :", "طرف حساب :", "صندوق / بانک :", "مبلغ :", "توضیحات :" };
-            Control[] boxes = { dateTextBox, personComboBox, bankComboBox, amountTextBox, descTextBox };
-            for (int i = 0; i < boxes.Length; i++)
-            {
-                Controls.Add(new Label { Text = captions[i], Location = new Point(280, 15 + 30 * i), Size = new Size(90, 20) });
-                boxes[i].Location = new Point(20, 12 + 30 * i);
-                boxes[i].Size = new Size(250, 22);
-                Controls.Add(boxes[i]);
-            }
+            DialogLayout.AddRows(this, new[] { "تاریخ :", "طرف حساب :", "صندوق / بانک :", "مبلغ :", "توضیحات :" },
+                new Control[] { dateTextBox, personComboBox, bankComboBox, amountTextBox, descTextBox });
             bankComboBox.Enabled = !partyOnly;
             saveButton.Location = new Point(190, 170);
-            cancelButton.Location = new Point(100, 170);
             saveButton.Click += (s, e) => SaveClick();
-            Controls.Add(saveButton);
-            Controls.Add(cancelButton);
-            AcceptButton = saveButton;
-            CancelButton = cancelButton;
-            ClientSize = new Size(380, 210);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ControlTools.SetFormFont(this);
+            DialogLayout.Frame(this, title, saveButton, 380, 210);
             Load += OnFormLoad;
         }
 
         private void OnFormLoad(object sender, EventArgs e)
         {
             dateTextBox.Text = PersianDateHelper.FormatPersianDateNumeric(DateTime.Today);
-            personComboBox.Items.Add("");
             Utils.OpenConnection();
-            foreach (KeyValuePair<string, string> person in TableListForm.ChoiceNames("SELECT ID, Name FROM Persons ORDER BY Name"))
-            {
-                personIds.Add(int.Parse(person.Key));
-                personComboBox.Items.Add(person.Value);
-            }
+            Fill(personComboBox, personIds, "SELECT ID, Name FROM Persons ORDER BY Name");
             foreach (string bank in TableListForm.ChoiceNames("SELECT ID, Name FROM Banks ORDER BY ID").Values)
                 bankComboBox.Items.Add(bank);
-            personComboBox.SelectedIndex = 0;
             if (bankComboBox.Items.Count > 0) bankComboBox.SelectedIndex = 0;
             if (editingId != 0)
             {
@@ -89,6 +65,24 @@ namespace EasyAccPlusServer.Financial
                 Dr.Close();
             }
             DatabaseHelper.MainConnection.Close();
+        }
+
+        // The key after the table's highest (the connection is open).
+        internal static int NextId(string table, string key)
+        {
+            return Convert.ToInt32(DatabaseHelper.ExecuteScalar2("SELECT iif(MAX(" + key + ") IS NULL, 0, MAX(" + key + ")) + 1 FROM " + table));
+        }
+
+        // Fills the box with a blank choice (id 0) and the query's names, keeping their ids (the connection is open).
+        internal static void Fill(ComboBox box, List<int> ids, string query)
+        {
+            box.Items.Add("");
+            foreach (KeyValuePair<string, string> pair in TableListForm.ChoiceNames(query))
+            {
+                ids.Add(int.Parse(pair.Key));
+                box.Items.Add(pair.Value);
+            }
+            box.SelectedIndex = 0;
         }
 
         // The entered document when it is whole; otherwise says what is missing and gives null.
@@ -120,8 +114,7 @@ namespace EasyAccPlusServer.Financial
             string Sql = "UPDATE " + Table + " SET " + columns.Replace(",", "=?,") + "=? WHERE " + Table + "ID=?";
             if (id == 0)
             {
-                object max = DatabaseHelper.ExecuteScalar2("SELECT MAX(" + Table + "ID) FROM " + Table);
-                id = (max == DBNull.Value || max == null ? 0 : Convert.ToInt32(max)) + 1;
+                id = NextId(Table, Table + "ID");
                 Sql = "INSERT INTO " + Table + " (" + columns + ") VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             }
             OleDbCommand Cmd = new OleDbCommand(Sql, DatabaseHelper.MainConnection);

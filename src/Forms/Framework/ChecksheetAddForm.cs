@@ -28,12 +28,7 @@ namespace EasyAccPlusServer.Framework
         {
             editingId = id;
             CheckbookId = cbID;
-            Text = "برگ چک - " + cbName;
-            Controls.Add(new Label { Text = "شماره چک :", Location = new Point(280, 15), Size = new Size(90, 20) });
-            Controls.Add(new Label { Text = secondCaption, Location = new Point(280, 45), Size = new Size(90, 20) });
-            numberTextBox.SetBounds(20, 12, 250, 22);
-            secondTextBox.SetBounds(20, 42, 250, 22);
-            Button cancelButton = new Button { Text = "انصراف", Bounds = new Rectangle(100, 80, 80, 28), DialogResult = DialogResult.Cancel };
+            DialogLayout.AddRows(this, new[] { "شماره چک :", secondCaption }, new Control[] { numberTextBox, secondTextBox });
             saveButton.Click += (s, e) =>
             {
                 if (numberTextBox.Text.Trim() == "")
@@ -47,14 +42,7 @@ namespace EasyAccPlusServer.Framework
                 if (saved)
                     DialogResult = DialogResult.OK;
             };
-            Controls.AddRange(new Control[] { numberTextBox, secondTextBox, saveButton, cancelButton });
-            AcceptButton = saveButton;
-            CancelButton = cancelButton;
-            ClientSize = new Size(380, 120);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterParent;
-            ControlTools.SetFormFont(this);
+            DialogLayout.Frame(this, "برگ چک - " + cbName, saveButton, 380, 120);
             Load += (s, e) =>
             {
                 if (editingId == 0) return;
@@ -73,12 +61,11 @@ namespace EasyAccPlusServer.Framework
         // Adds a leaf after the book's last one (the connection is open).
         protected void AddLeaf(string number, string sayyad)
         {
-            object id = DatabaseHelper.ExecuteScalar2("SELECT MAX(ChecksheetID) FROM Checksheet");
-            object no = DatabaseHelper.ExecuteScalar2("SELECT MAX(ChecksheetNo) FROM Checksheet WHERE CheckbookID=" + CheckbookId);
+            object no = DatabaseHelper.ExecuteScalar2("SELECT COUNT(*) FROM Checksheet WHERE CheckbookID=" + CheckbookId);
             OleDbCommand Cmd = new OleDbCommand("INSERT INTO Checksheet (ChecksheetID, CheckbookID, ChecksheetNo, ChecksheetSerial, ChecksheetSayyad) VALUES (?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
-            Cmd.Parameters.AddWithValue("?", (id is DBNull ? 0 : Convert.ToInt32(id)) + 1);
+            Cmd.Parameters.AddWithValue("?", Financial.FinancialAddForm.NextId("Checksheet", "ChecksheetID"));
             Cmd.Parameters.AddWithValue("?", CheckbookId);
-            Cmd.Parameters.AddWithValue("?", ((no is DBNull ? 0 : Convert.ToInt32(no)) + 1).ToString());
+            Cmd.Parameters.AddWithValue("?", (Convert.ToInt32(no) + 1).ToString());
             Cmd.Parameters.AddWithValue("?", number);
             Cmd.Parameters.AddWithValue("?", sayyad);
             Cmd.ExecuteNonQuery();

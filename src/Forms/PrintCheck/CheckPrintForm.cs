@@ -24,14 +24,7 @@ public class CheckPrintForm : LocalForm
     public CheckPrintForm(int id, DocTypes docType)
     {
         Text = "چاپ چک";
-        string[] captions = { "تاریخ :", "مبلغ :", "در وجه :" };
-        TextBox[] boxes = { dateTextBox, amountTextBox, payeeTextBox };
-        for (int i = 0; i < boxes.Length; i++)
-        {
-            Controls.Add(new Label { Text = captions[i], Location = new Point(280, 15 + 30 * i), Size = new Size(90, 20) });
-            boxes[i].SetBounds(20, 12 + 30 * i, 250, 22);
-            Controls.Add(boxes[i]);
-        }
+        DialogLayout.AddRows(this, new[] { "تاریخ :", "مبلغ :", "در وجه :" }, new Control[] { dateTextBox, amountTextBox, payeeTextBox });
         Button previewButton = new Button { Text = "پیش نمایش", Bounds = new Rectangle(190, 150, 80, 28) };
         Button printButton = new Button { Text = "چاپ", Bounds = new Rectangle(100, 150, 80, 28) };
         previewButton.Click += (s, e) => new PrintPreviewDialog { Document = document }.ShowDialog();
