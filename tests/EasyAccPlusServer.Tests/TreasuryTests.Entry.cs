@@ -127,7 +127,7 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
-        public void ABookOfFiveLeavesListsFiveNumberedLeaves()
+        public void ABookOfFiveLeavesListsFiveNumberedLeavesAndTheOneIssued()
         {
             Run("INSERT INTO Checkbook (CheckbookID, CheckbookName) VALUES (1, 'ملت جاری')");
             using (var form = new ChecksheetGroupAddForm(1, "ملت جاری"))
@@ -137,12 +137,17 @@ namespace EasyAccPlusServer.Tests
             }
             using (var form = new ChecksheetGroupAddForm(1, "ملت جاری"))
                 Assert.Single(Messages(() => Save(form, ("numberTextBox", "100301"), ("secondTextBox", "پنج"))));
+            // an issued cheque on the second leaf takes its number and uses it up
+            using (var form = new BuyCheckAddForm(0, "0"))
+                Save(form, ("leafComboBox", "2"), ("amountTextBox", "5000"));
+            Assert.Equal("100202", Scalar("SELECT cn FROM BuyCheck WHERE ChecksheetID=2 AND CheckbookID=1"));
             using (var list = new ChecksheetListForm(1, "ملت جاری"))
             {
                 list.Show();
                 ListView view = Field<ListView>(list, "listView");
                 Assert.Equal(new[] { "1", "2", "3", "4", "5" }, Column(view, 0));
                 Assert.Equal(new[] { "100201", "100202", "100203", "100204", "100205" }, Column(view, 1));
+                Assert.Equal(new[] { "صادر نشده", "بله", "صادر نشده", "صادر نشده", "صادر نشده" }, Column(view, 3));
             }
         }
 

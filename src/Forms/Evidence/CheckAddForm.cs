@@ -30,6 +30,8 @@ namespace EasyAccPlusServer.Evidence
         private readonly TextBox numberTextBox = new TextBox { Name = "numberTextBox" }, amountTextBox = new TextBox { Name = "amountTextBox" }, dateTextBox = new TextBox { Name = "dateTextBox" }, descTextBox = new TextBox { Name = "descTextBox" };
         private readonly ComboBox bankComboBox = new ComboBox { Name = "bankComboBox", DropDownStyle = ComboBoxStyle.DropDownList },
             personComboBox = new ComboBox { Name = "personComboBox", DropDownStyle = ComboBoxStyle.DropDownList }, stateComboBox = new ComboBox { Name = "stateComboBox", DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox leafComboBox = new ComboBox { Name = "leafComboBox", DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly List<int> leafIds = new List<int> { 0 };
         private readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Size = new Size(80, 28) };
 
         public CheckAddForm(int id, string mode, bool issued)
@@ -40,11 +42,19 @@ namespace EasyAccPlusServer.Evidence
             editingId = mode == "1" || mode == "edit" ? id : 0;
             states = issued ? new[] { 1, 0, 2, 4 } : new[] { 1, 2, 3, 4 };
             stateComboBox.Items.AddRange(issued ? new object[] { "قابل پاس كردن", "معوق", "وصول شده", "واريز شده" } : new object[] { "در صندوق", "در بانک", "وصول شده", "برگشت خورده" });
-            DialogLayout.AddRows(this, new[] { "شماره چک :", "بانک :", "طرف حساب :", "مبلغ :", "تاریخ سررسید :", "وضعیت :", "توضیحات :" },
-                new Control[] { numberTextBox, bankComboBox, personComboBox, amountTextBox, dateTextBox, stateComboBox, descTextBox });
-            saveButton.Location = new Point(190, 230);
+            List<string> captions = new List<string> { "شماره چک :", "بانک :", "طرف حساب :", "مبلغ :", "تاریخ سررسید :", "وضعیت :", "توضیحات :" };
+            List<Control> boxes = new List<Control> { numberTextBox, bankComboBox, personComboBox, amountTextBox, dateTextBox, stateComboBox, descTextBox };
+            if (issued)
+            {
+                // an issued cheque may take a leaf of a cheque book, whose number it takes
+                captions.Add("برگ دسته چک :");
+                boxes.Add(leafComboBox);
+                leafComboBox.SelectedIndexChanged += (s, e) => { if (leafComboBox.SelectedIndex > 0) numberTextBox.Text = leafComboBox.Text; };
+            }
+            DialogLayout.AddRows(this, captions.ToArray(), boxes.ToArray());
+            saveButton.Location = new Point(190, 20 + 30 * boxes.Count);
             saveButton.Click += SaveBtn_Click;
-            DialogLayout.Frame(this, issued ? "چک پرداختی" : "چک دریافتی", saveButton, 380, 270);
+            DialogLayout.Frame(this, issued ? "چک پرداختی" : "چک دریافتی", saveButton, 380, 60 + 30 * boxes.Count);
             Load += OnFormLoad;
         }
 
@@ -55,6 +65,8 @@ namespace EasyAccPlusServer.Evidence
             Utils.OpenConnection();
             FinancialAddForm.Fill(personComboBox, personIds, "SELECT ID, Name FROM Persons ORDER BY Name");
             FinancialAddForm.Fill(bankComboBox, bankIds, "SELECT ID, Name FROM Banks ORDER BY ID");
+            if (Cols == BuyCols)
+                FinancialAddForm.Fill(leafComboBox, leafIds, "SELECT ChecksheetID, ChecksheetSerial FROM Checksheet WHERE ChecksheetUsed=FALSE ORDER BY ChecksheetID");
             string[] from = spend ? SellCols : Cols;
             if (sourceId != 0)
             {
@@ -106,6 +118,12 @@ namespace EasyAccPlusServer.Evidence
             foreach (object value in values)
                 Cmd.Parameters.AddWithValue("?", value);
             Cmd.ExecuteNonQuery();
+            int leaf = leafIds[Math.Max(0, leafComboBox.SelectedIndex)];
+            if (leaf > 0)
+            {
+                DatabaseHelper.ExecuteNonQuery2("UPDATE BuyCheck SET ChecksheetID=" + leaf + ", CheckbookID=(SELECT CheckbookID FROM Checksheet WHERE ChecksheetID=" + leaf + ") WHERE BltID=" + id);
+                DatabaseHelper.ExecuteNonQuery2("UPDATE Checksheet SET ChecksheetUsed=TRUE WHERE ChecksheetID=" + leaf);
+            }
             DatabaseHelper.MainConnection.Close();
 
             DialogResult = DialogResult.OK;
