@@ -69,6 +69,12 @@ namespace EasyAccPlusServer.Tests
             Utils.OpenConnection();
             Assert.Equal(250000, ItemCodes.GetAccountBalance(7));
             DatabaseHelper.MainConnection.Close();
+
+            // a cost document takes its kind
+            Run("INSERT INTO CostTypes (ID, Name) VALUES (3, 'اجاره')");
+            using (var form = new CostAddForm(0, "cccc"))
+                Save(form, ("typeComboBox", "1"), ("amountTextBox", "9000"));
+            Assert.Equal(3, Scalar("SELECT CostTypeID FROM Cost WHERE CostTotal=9000"));
         }
 
         [Fact]

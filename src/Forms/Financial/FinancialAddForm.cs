@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
@@ -20,7 +21,9 @@ namespace EasyAccPlusServer.Financial
     {
         protected readonly string Table;
         private readonly int editingId;
-        private readonly bool partyOnly;
+        private readonly bool partyOnly, typed;
+        private readonly List<int> typeIds = new List<int> { 0 };
+        private readonly ComboBox typeComboBox = new ComboBox { Name = "typeComboBox", DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly List<int> personIds = new List<int> { 0 };
         protected readonly ComboBox personComboBox = new ComboBox { Name = "personComboBox", DropDownStyle = ComboBoxStyle.DropDownList };
         protected readonly ComboBox bankComboBox = new ComboBox { Name = "bankComboBox", DropDownStyle = ComboBoxStyle.DropDownList };
@@ -34,12 +37,15 @@ namespace EasyAccPlusServer.Financial
             Table = table;
             editingId = id;
             partyOnly = table == "Creditor" || table == "Debtor";
-            DialogLayout.AddRows(this, new[] { "تاریخ :", "طرف حساب :", "صندوق / بانک :", "مبلغ :", "توضیحات :" },
-                new Control[] { dateTextBox, personComboBox, bankComboBox, amountTextBox, descTextBox });
+            typed = table == "Cost" || table == "Income";
+            // a cost or income document also takes its kind (CostTypes, IncomeTypes: <tag>TypeID)
+            int rows = typed ? 6 : 5;
+            DialogLayout.AddRows(this, new[] { "تاریخ :", "طرف حساب :", "صندوق / بانک :", "مبلغ :", "توضیحات :", "نوع :" },
+                new Control[] { dateTextBox, personComboBox, bankComboBox, amountTextBox, descTextBox, typeComboBox }.Take(rows).ToArray());
             bankComboBox.Enabled = !partyOnly;
-            saveButton.Location = new Point(190, 170);
+            saveButton.Location = new Point(190, 20 + 30 * rows);
             saveButton.Click += (s, e) => SaveClick();
-            DialogLayout.Frame(this, title, saveButton, 380, 210);
+            DialogLayout.Frame(this, title, saveButton, 380, 60 + 30 * rows);
             Load += OnFormLoad;
         }
 
@@ -51,6 +57,7 @@ namespace EasyAccPlusServer.Financial
             foreach (string bank in TableListForm.ChoiceNames("SELECT ID, Name FROM Banks ORDER BY ID").Values)
                 bankComboBox.Items.Add(bank);
             if (bankComboBox.Items.Count > 0) bankComboBox.SelectedIndex = 0;
+            if (typed) Fill(typeComboBox, typeIds, "SELECT ID, Name FROM " + Table + "Types ORDER BY Name");
             if (editingId != 0)
             {
                 OleDbDataReader Dr = new OleDbCommand("SELECT * FROM " + Table + " WHERE " + Table + "ID=" + editingId, DatabaseHelper.MainConnection).ExecuteReader();
@@ -61,6 +68,7 @@ namespace EasyAccPlusServer.Financial
                     if (!partyOnly) bankComboBox.SelectedIndex = bankComboBox.Items.IndexOf(Dr["AccTitle"].ToString());
                     amountTextBox.Text = Dr[Table + "Total"].ToString();
                     descTextBox.Text = Dr[Table + "Desc"].ToString();
+                    if (typed) typeComboBox.SelectedIndex = Math.Max(0, typeIds.IndexOf(Convert.ToInt32(Dr[Table + "TypeID"])));
                 }
                 Dr.Close();
             }
@@ -102,20 +110,22 @@ namespace EasyAccPlusServer.Financial
                 return null;
             }
             string person = personComboBox.SelectedIndex > 0 ? personComboBox.Text : "";
-            return new object[] { PersianDateHelper.ParsePersianDate(PersianDateHelper.ToLatinDigits(dateTextBox.Text)), amount, descTextBox.Text.Trim(),
+            object[] entry = { PersianDateHelper.ParsePersianDate(PersianDateHelper.ToLatinDigits(dateTextBox.Text)), amount, descTextBox.Text.Trim(),
                 partyOnly ? person : bankComboBox.Text, Table == "Creditor" ? 2 : 1, partyOnly ? "" : person, personIds[personComboBox.SelectedIndex], person };
+            return typed ? entry.Concat(new object[] { typeIds[typeComboBox.SelectedIndex] }).ToArray() : entry;
         }
 
         // Writes one document (its values as ReadEntry gives them) under the id, or under the next free one for 0;
         // the connection is open.
         protected void SaveEntry(object[] entry, int id)
         {
-            string columns = Table + "Date, " + Table + "Total, " + Table + "Desc, AccTitle, AccType, CounterTitle, PersonID, PersonName, UserID, " + Table + "ID";
+            string columns = Table + "Date, " + Table + "Total, " + Table + "Desc, AccTitle, AccType, CounterTitle, PersonID, PersonName, "
+                + (typed ? Table + "TypeID, " : "") + "UserID, " + Table + "ID";
             string Sql = "UPDATE " + Table + " SET " + columns.Replace(",", "=?,") + "=? WHERE " + Table + "ID=?";
             if (id == 0)
             {
                 id = NextId(Table, Table + "ID");
-                Sql = "INSERT INTO " + Table + " (" + columns + ") VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
+                Sql = "INSERT INTO " + Table + " (" + columns + ") VALUES (" + string.Join(", ", columns.Split(',').Select(c => "?")) + ")";
             }
             OleDbCommand Cmd = new OleDbCommand(Sql, DatabaseHelper.MainConnection);
             foreach (object value in entry)
