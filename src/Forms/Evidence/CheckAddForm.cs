@@ -74,7 +74,7 @@ namespace EasyAccPlusServer.Evidence
                 if (Dr.Read())
                 {
                     numberTextBox.Text = Dr[from[2]].ToString();
-                    bankComboBox.SelectedIndex = Math.Max(0, bankIds.IndexOf(Convert.ToInt32(Dr[from[3]])));
+                    bankComboBox.SelectedIndex = Math.Max(0, bankComboBox.Items.IndexOf(Dr[from[4]].ToString()));
                     personComboBox.SelectedIndex = Math.Max(0, personIds.IndexOf(Convert.ToInt32(Dr[from[5]])));
                     amountTextBox.Text = Dr[from[7]].ToString();
                     dateTextBox.Text = PersianDateHelper.FormatPersianDateNumeric((DateTime)Dr[from[8]]);
