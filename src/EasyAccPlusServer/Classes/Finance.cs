@@ -111,12 +111,12 @@ namespace ValdaLor.Classes
 					MyCommand.Parameters.AddWithValue("@Price", Item.FinancePrice);
 					MyCommand.Parameters.AddWithValue("@Desc", Item.FinanceDesc);
 					MyCommand.Parameters.AddWithValue("@Type", Item.FinanceType);
+					MyCommand.Parameters.AddWithValue("@Peygiri", Item.FinancePeygiri);
 					MyCommand.Parameters.AddWithValue("@BankID", Item.BankID);
 					MyCommand.Parameters.AddWithValue("@BankName", Item.BankName);
 					MyCommand.Parameters.AddWithValue("@FactorType", Finance.GetFactorType(factorType));
 					MyCommand.Parameters.AddWithValue("@FactorID", factorID);
 					MyCommand.Parameters.AddWithValue("@UserID", Classes.User.CurrentUser.ID);
-					MyCommand.Parameters.AddWithValue("@Peygiri", Item.FinancePeygiri);
 					MyCommand.ExecuteNonQuery();
 					Item.FinanceID = ID;
 					if (Item.FinanceType == "BuyFin3" && Item.CheckList != null && Item.CheckList.Count > 0) {
@@ -140,12 +140,12 @@ namespace ValdaLor.Classes
 					MyCommand.Parameters.AddWithValue("@Price", Item.FinancePrice);
 					MyCommand.Parameters.AddWithValue("@Desc", Item.FinanceDesc);
 					MyCommand.Parameters.AddWithValue("@Type", Item.FinanceType);
+					MyCommand.Parameters.AddWithValue("@Peygiri", Item.FinancePeygiri);
 					MyCommand.Parameters.AddWithValue("@BankID", Item.BankID);
 					MyCommand.Parameters.AddWithValue("@BankName", Item.BankName);				
 					MyCommand.Parameters.AddWithValue("@FactorType", Finance.GetFactorType(factorType));
 					MyCommand.Parameters.AddWithValue("@FactorID", factorID);
 					MyCommand.Parameters.AddWithValue("@UserID", Classes.User.CurrentUser.ID);
-					MyCommand.Parameters.AddWithValue("@Peygiri", Item.FinancePeygiri);
 					MyCommand.ExecuteNonQuery();
 					Item.FinanceID = ID;
 					if (Item.FinanceType == "BuyFin3" && Item.CheckList != null && Item.CheckList.Count > 0) {

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Factor;
 
-// An empty window for now: FactorListForm opens it; a later issue makes it work.
-public class BackAddForm : Form
+// A return-to-supplier invoice: FactorListForm's new (id 0), edit and copy (table "Copy").
+public class BackAddForm : FactorAddForm
 {
-    public BackAddForm(int id, string table)
+    public BackAddForm(int id, string table) : base("Back", false, id, table, false, "فاکتور برگشت از خرید")
     {
-        Text = "فاکتور برگشت از خرید";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Factor;
 
-// An empty window for now: FactorListForm opens it; a later issue makes it work.
-public class BuyAddForm : Form
+// A buy invoice: FactorListForm's new (id 0), edit and copy (table "Copy").
+public class BuyAddForm : FactorAddForm
 {
-    public BuyAddForm(int id, string table)
+    public BuyAddForm(int id, string table) : base("Buy", false, id, table, false, "فاکتور خرید")
     {
-        Text = "فاکتور خرید";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

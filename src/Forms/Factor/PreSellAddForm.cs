@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Factor;
 
-// An empty window for now: FactorListForm opens it; a later issue makes it work.
-public class PreSellAddForm : Form
+// A pre-sell invoice (a Sell row with SellPre, no payments): FactorListForm's new (id 0), edit and copy.
+public class PreSellAddForm : FactorAddForm
 {
-    public PreSellAddForm(int id, string table)
+    public PreSellAddForm(int id, string table) : base("Sell", true, id, table, false, "پیش فاکتور")
     {
-        Text = "پیش فاکتور";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

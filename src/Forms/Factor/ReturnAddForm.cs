@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Factor;
 
-// An empty window for now: FactorListForm opens it; a later issue makes it work.
-public class ReturnAddForm : Form
+// A return-from-sale invoice: FactorListForm's new (id 0), edit and copy (table "Copy").
+public class ReturnAddForm : FactorAddForm
 {
-    public ReturnAddForm(int id, string table)
+    public ReturnAddForm(int id, string table) : base("Return", false, id, table, false, "فاکتور برگشت از فروش")
     {
-        Text = "فاکتور برگشت از فروش";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

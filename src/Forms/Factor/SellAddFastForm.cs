@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Factor;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class SellAddFastForm : Form
+// The quick sale (MainForm's OpenSellAddFast): a sell invoice by product code or barcode, paid in cash.
+public class SellAddFastForm : FactorAddForm
 {
-    public SellAddFastForm()
+    public SellAddFastForm() : base("Sell", false, 0, "", true, "فروش سریع")
     {
-        Text = "فروش سریع";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Factor;
 
-// An empty window for now: FactorListForm opens it; a later issue makes it work.
-public class SellAddForm : Form
+// A sell invoice: FactorListForm's new (id 0), edit and copy (table "Copy").
+public class SellAddForm : FactorAddForm
 {
-    public SellAddForm(int id, string table)
+    public SellAddForm(int id, string table) : base("Sell", false, id, table, false, "فاکتور فروش")
     {
-        Text = "فاکتور فروش";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

@@ -1,16 +1,9 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Factor;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class SellAddQuickForm : Form
+// The quick sale (MainForm's OpenSellAddQuick): a sell invoice by product code or barcode, paid in cash.
+public class SellAddQuickForm : FactorAddForm
 {
-    public SellAddQuickForm()
+    public SellAddQuickForm() : base("Sell", false, 0, "", true, "فروش فوری")
     {
-        Text = "فروش فوری";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }

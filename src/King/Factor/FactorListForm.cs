@@ -220,56 +220,13 @@ namespace EasyAccPlusServer.Factor
                         AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Taxpayer &&
                         docType != DocTypes.PreSellFactor)
                     {
-                        if (Finance.FinanceDelete(DocumentNo, DocId) == 0)
-                        {
-                            var RemQuery = new OleDbCommand("SELECT Reminder FROM " + DocumentNo +
-                                                            " WHERE " + DocumentNo +
-                                                            "Id=?",
-                                DatabaseHelper.MainConnection);
-                            RemQuery.Parameters.AddWithValue("", DocId);
-                            var RemCmd = RemQuery.ExecuteReader();
-
-                            RemCmd.Read();
-                            int RemId = int.Parse(RemCmd["Reminder"].ToString());
-                            var RemDate = DateTime.Parse(RemCmd[DocumentNo + "date"].ToString());
-                            double TotalPrice = double.Parse(RemCmd[DocumentNo + "total"].ToString());
-                            int Reminder = int.Parse(RemCmd[DocumentNo + "reminder"].ToString());
-
-                            RemCmd.Close();
-                            if (Reminder != 0)
-                            {
-                                var BankName = Finance.GetFinanceFactor(DocumentNo);
-                                var RemoveRem = new OleDbCommand("DELETE FROM " +
-                                                                 BankName + " WHERE forgien=? AND " + BankName +
-                                                                 "date=? AND " + BankName + "value=?",
-                                    DatabaseHelper.MainConnection);
-
-                                RemoveRem.Parameters.AddWithValue("", RemId);
-                                RemoveRem.Parameters.AddWithValue("", RemDate);
-                                RemoveRem.Parameters.AddWithValue("", TotalPrice);
-
-
-                                RemoveRem.ExecuteNonQuery();
-                            }
-                        }
+                        Finance.FinanceDelete(DocumentNo, DocId);
                     }
 
                     ExportDocument(DocId);
 
                     DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + DocumentNo + " WHERE " + DocumentNo + "Id=" + DocId);
                     DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + DocumentNo + "goods WHERE " + DocumentNo + "Id=" + DocId);
-
-                    if (AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Factor)
-                    {
-                        if (docType == DocTypes.SellFactor)
-                        {
-                            DatabaseHelper.ExecuteNonQuery2("dshhnzi.DocHeaderId=" + DocId);
-                        }
-                        else if (docType == DocTypes.BackFactor)
-                        {
-                            DatabaseHelper.ExecuteNonQuery2("DocJoz.DocHeaderId=" + DocId);
-                        }
-                    }
                 }
 
                 DatabaseHelper.MainConnection.Close();
