@@ -68,6 +68,14 @@ namespace EasyAccPlusServer.Tests
                 Call(form, "OnAddLineClick");
             }
             Field<TextBox>(form, "cashBox").Text = cash.ToString();
+            string message = Answered(() => Call(form, "OnSaveClick"));
+            form.Close();
+            return message;
+        }
+
+        // Runs the action, answering the message box it shows (Yes / OK); tells the box's text, null for none.
+        private static string Answered(Action action)
+        {
             string message = null;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -79,9 +87,8 @@ namespace EasyAccPlusServer.Tests
                 ((Button)box.AcceptButton).PerformClick();
             };
             timer.Start();
-            Call(form, "OnSaveClick");
+            action();
             timer.Stop();
-            form.Close();
             return message;
         }
 
@@ -149,16 +156,7 @@ namespace EasyAccPlusServer.Tests
 
             FactorListForm list = OpenList(DocTypes.SellFactor);
             Rows(list).Items[0].Selected = true;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (box == null) return;
-                timer.Stop();
-                ((Button)box.AcceptButton).PerformClick();
-            };
-            timer.Start();
-            typeof(FactorListForm).GetMethod("DeleteItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, EventArgs.Empty });
+            Answered(() => typeof(FactorListForm).GetMethod("DeleteItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, EventArgs.Empty }));
             Assert.Empty(Rows(list).Items);
             list.Close();
             foreach (string table in new[] { "Sell", "Sellgoods", "OrderFinance", "[Exit]", "Exitgoods" })
@@ -166,7 +164,7 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
-        public void AnInvoiceWithNoPartyOrNoLinesIsRefusedAndTheQuickSaleTakesProductsByCodeOrBarcode()
+        public void AnInvoiceWithNoPartyOrNoLinesIsRefusedTheQuickSaleTakesProductsByCodeAndTheirDeleteIsRefused()
         {
             Assert.Contains("طرف حساب فاکتور را انتخاب کنید.", Enter(new BuyAddForm(0, "docbuys"), -1, 0, 0, 1, 300));
             Assert.Contains("هیچ کالایی در فاکتور وارد نشده است.", Enter(new BuyAddForm(0, "docbuys"), 0, 0));
@@ -183,6 +181,12 @@ namespace EasyAccPlusServer.Tests
             Assert.Null(Enter(quick, 0, 0));
             Assert.Equal(2500.0, Sql("SELECT SellTotal FROM Sell"));
             Assert.Equal(2500.0, Sql("SELECT OrderFinancePrice FROM OrderFinance WHERE OrderFinanceType = 'BuyFin1'"));
+
+            // the product list's delete: a product that an invoice uses is refused
+            MethodInfo usage = typeof(FactorAddForm).Assembly.GetType("AccountingRules.SoftwareChecks").GetMethod("ValidateSoftwareUsage");
+            bool free = true;
+            Assert.Contains("فاکتور فروش", Answered(() => free = (bool)usage.Invoke(null, new object[] { 1 })));
+            Assert.False(free);
         }
     }
 }
