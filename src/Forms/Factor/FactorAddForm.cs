@@ -50,7 +50,7 @@ namespace EasyAccPlusServer.Factor
         private readonly string kind;
         private readonly bool pre, copy, quick;
         private int factorId;
-        private bool star;
+        private bool star, sent;
         private readonly List<Line> lines = new List<Line>();
 
         public FactorAddForm(string kind, bool pre, int id, string table, bool quick, string caption)
@@ -113,6 +113,7 @@ namespace EasyAccPlusServer.Factor
                 factorDiscountBox.Text = Dr[kind + "Discount"].ToString();
                 taxBox.Text = Dr[kind + "Tax"].ToString();
                 star = (bool)Dr[kind + "Star"];
+                sent = (bool)Dr["Sent"];
             }
             Dr.Close();
             Dr = new OleDbCommand("SELECT * FROM " + kind + "goods WHERE " + kind + "ID=" + factorId + " ORDER BY ID", DatabaseHelper.MainConnection).ExecuteReader();
@@ -231,6 +232,7 @@ namespace EasyAccPlusServer.Factor
             DateTime date = dateBox.Value ?? DateTime.Today;
             Utils.OpenConnection();
             string storeTable = StoreTables[Array.IndexOf(Kinds, kind)];
+            bool autoStore = !pre && Utils.DisplayData.AutoStore == 2 && (ProgramSettings.SelectedSoftware == Constants.Softwares.AccountingPlus || ProgramSettings.SelectedSoftware == Constants.Softwares.AS);
             if (factorId == 0 || copy)
                 factorId = NextId("SELECT MAX(" + kind + "ID) FROM [" + kind + "]");
             else
@@ -238,14 +240,17 @@ namespace EasyAccPlusServer.Factor
                 if (!pre) Finance.FinanceDelete(kind, factorId);
                 DatabaseHelper.ExecuteNonQuery2("DELETE FROM [" + kind + "] WHERE " + kind + "ID=" + factorId);
                 DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + kind + "goods WHERE " + kind + "ID=" + factorId);
-                DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + storeTable + "goods WHERE " + storeTable + "ID IN (SELECT " + storeTable + "ID FROM [" + storeTable + "] WHERE FactorID=" + factorId + ")");
-                DatabaseHelper.ExecuteNonQuery2("DELETE FROM [" + storeTable + "] WHERE FactorID=" + factorId);
+                if (autoStore)
+                {
+                    DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + storeTable + "goods WHERE " + storeTable + "ID IN (SELECT " + storeTable + "ID FROM [" + storeTable + "] WHERE FactorID=" + factorId + ")");
+                    DatabaseHelper.ExecuteNonQuery2("DELETE FROM [" + storeTable + "] WHERE FactorID=" + factorId);
+                }
             }
             double paid = cash + bank + check;
             OleDbCommand Cmd = new OleDbCommand("INSERT INTO [" + kind + "] (" + kind + "ID, " + kind + "Number, " + kind + "Date, PersonID, PersonName, " + kind + "Desc, " + kind + "Discount, "
                 + kind + "Tax, " + kind + "Total, " + kind + "Star, " + kind + "Pre, FactorCommitment, Send1, Send2, Send3, FactorProject, Sent, UserID) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
             foreach (object value in new object[] { factorId, numberBox.Text.Trim(), date, party.Id, party.Name, descBox.Text, Number(factorDiscountBox), Number(taxBox), total, star && !copy, pre,
-                paid > 0 ? 1 : 0, paid, total, check > 0 ? 1 : bank > 0 ? -1 : 0, check > 0 ? checkNumberBox.Text : "", false, User.CurrentUser.ID })
+                paid > 0 ? 1 : 0, paid, total, check > 0 ? 1 : bank > 0 ? -1 : 0, check > 0 ? checkNumberBox.Text : "", autoStore || sent && !copy, User.CurrentUser.ID })
                 Cmd.Parameters.AddWithValue("", value);
             Cmd.ExecuteNonQuery();
             int lineId = NextId("SELECT MAX(ID) FROM " + kind + "goods");
@@ -270,11 +275,8 @@ namespace EasyAccPlusServer.Factor
                 payment.FinanceDesc = payment.FinancePeygiri = "";
             }
             Finance.FinanceAdd(kind, factorId, payments, party.Id, party.Name);
-            if (!pre && Utils.DisplayData.AutoStore == 2 && (ProgramSettings.SelectedSoftware == Constants.Softwares.AccountingPlus || ProgramSettings.SelectedSoftware == Constants.Softwares.AS))
-            {
+            if (autoStore)
                 WriteStoreDoc(storeTable, StorePatterns[Array.IndexOf(Kinds, kind)], factorId, party.Id, party.Name, date, lines);
-                DatabaseHelper.ExecuteNonQuery2("UPDATE [" + kind + "] SET Sent = True WHERE " + kind + "ID=" + factorId);
-            }
             DatabaseHelper.MainConnection.Close();
             DialogResult = DialogResult.OK;
             Close();
