@@ -58,8 +58,7 @@ namespace EasyAccPlusServer.Factor
 					}
 					if (result != 0)
 					{
-						DatabaseHelper.ExecuteNonQuery2(StringTable2.StringTable.Lookup2(~-634742482 ^ 634637177) + empty + StringTable2.StringTable.Lookup2(unchecked(-563132768 - 1605609968) ^ 2125034164) + empty + StringTable2.StringTable.Lookup2(1585647607 ^ 1585805619) + result);
-						DatabaseHelper.ExecuteNonQuery2(StringTable2.StringTable.Lookup2(1818851914 >> 1 ^ 909250701) + empty + StringTable2.StringTable.Lookup2(-(-994077217) ^ 994650601) + empty + StringTable2.StringTable.Lookup2(534317242 + 240422650 ^ 774627696) + result);
+						Storehouse.WarehouseAddForm.Delete(empty, result);
 					}
 				}
 				else

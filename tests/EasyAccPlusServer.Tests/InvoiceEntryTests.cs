@@ -121,7 +121,7 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
-        public void ABuyAndASellInvoiceMoveTheProductsStockAsTheWarehouseReportReadsIt()
+        public void ABuyAndASellInvoiceMoveTheProductsStockAsTheWarehouseReportAndTheProductListReadIt()
         {
             Enter(new BuyAddForm(0, "docbuys"), 0, 0, 1, 5, 800);
             Enter(new SellAddForm(0, "docsells"), 0, 0, 1, 2, 1000);
@@ -136,6 +136,7 @@ namespace EasyAccPlusServer.Tests
                     Assert.Single(sums);
                     Assert.Equal(Utils.ToNumberString(kind == DocTypes.Enter ? 5 : 2, false), sums[0][14]);
                 }
+            Assert.Equal(3.0, Sql("SELECT Quantity FROM P_Products WHERE ProCode = 1"));
         }
 
         [Fact]
@@ -152,7 +153,7 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal(2000.0, Sql("SELECT SellTotal FROM Sell WHERE SellID = 1"));
             Assert.Equal(1.0, Sql("SELECT COUNT(*) FROM Sellgoods"));
             Assert.Equal(500.0, Sql("SELECT SUM(OrderFinancePrice) FROM OrderFinance"));
-            Assert.Equal(2.0, Sql("SELECT SUM(Quantity) FROM Exitgoods"));
+            Assert.Equal(-2.0, Sql("SELECT SUM(Qty1) FROM Stock"));
 
             FactorListForm list = OpenList(DocTypes.SellFactor);
             Rows(list).Items[0].Selected = true;
@@ -161,6 +162,7 @@ namespace EasyAccPlusServer.Tests
             list.Close();
             foreach (string table in new[] { "Sell", "Sellgoods", "OrderFinance", "[Exit]", "Exitgoods" })
                 Assert.True(0.0 == Sql("SELECT COUNT(*) FROM " + table), table);
+            Assert.Equal(0.0, Sql("SELECT SUM(Qty1) FROM Stock"));
         }
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using AppState;
 using Database.Maintenance;
+using EasyAccPlusServer.Storehouse;
 using ValdaLor;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -207,12 +208,6 @@ namespace EasyAccPlusServer.Factor
             MessageBoxFa.Show("کالایی با این کد یا بارکد نیست.", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
         }
 
-        private static int NextId(string query)
-        {
-            object max = DatabaseHelper.ExecuteScalar2(query);
-            return max == null || max is DBNull ? 1 : Convert.ToInt32(max) + 1;
-        }
-
         private void OnSaveClick(object sender, EventArgs e)
         {
             Party party = personCombo.SelectedItem as Party;
@@ -234,17 +229,15 @@ namespace EasyAccPlusServer.Factor
             string storeTable = StoreTables[Array.IndexOf(Kinds, kind)];
             bool autoStore = !pre && Utils.DisplayData.AutoStore == 2 && (ProgramSettings.SelectedSoftware == Constants.Softwares.AccountingPlus || ProgramSettings.SelectedSoftware == Constants.Softwares.AS);
             if (factorId == 0 || copy)
-                factorId = NextId("SELECT MAX(" + kind + "ID) FROM [" + kind + "]");
+                factorId = DatabaseHelper.GetNextSequence("[" + kind + "]", kind + "ID");
             else
             {
                 if (!pre) Finance.FinanceDelete(kind, factorId);
                 DatabaseHelper.ExecuteNonQuery2("DELETE FROM [" + kind + "] WHERE " + kind + "ID=" + factorId);
                 DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + kind + "goods WHERE " + kind + "ID=" + factorId);
-                if (autoStore)
-                {
-                    DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + storeTable + "goods WHERE " + storeTable + "ID IN (SELECT " + storeTable + "ID FROM [" + storeTable + "] WHERE FactorID=" + factorId + ")");
-                    DatabaseHelper.ExecuteNonQuery2("DELETE FROM [" + storeTable + "] WHERE FactorID=" + factorId);
-                }
+                object doc;
+                while (autoStore && (doc = DatabaseHelper.ExecuteScalar2("SELECT " + storeTable + "ID FROM [" + storeTable + "] WHERE FactorID=" + factorId)) != null)
+                    WarehouseAddForm.Delete(storeTable, (int)doc);
             }
             double paid = cash + bank + check;
             OleDbCommand Cmd = new OleDbCommand("INSERT INTO [" + kind + "] (" + kind + "ID, " + kind + "Number, " + kind + "Date, PersonID, PersonName, " + kind + "Desc, " + kind + "Discount, "
@@ -253,7 +246,7 @@ namespace EasyAccPlusServer.Factor
                 paid > 0 ? 1 : 0, paid, total, check > 0 ? 1 : bank > 0 ? -1 : 0, check > 0 ? checkNumberBox.Text : "", autoStore || sent && !copy, User.CurrentUser.ID })
                 Cmd.Parameters.AddWithValue("", value);
             Cmd.ExecuteNonQuery();
-            int lineId = NextId("SELECT MAX(ID) FROM " + kind + "goods");
+            int lineId = DatabaseHelper.GetNextSequence(kind + "goods", "ID");
             foreach (Line line in lines)
             {
                 Cmd = new OleDbCommand("INSERT INTO " + kind + "goods (ID, " + kind + "ID, ProductID, ProductName, GroupName, SubGroupName, SerialNumber, Description, Unit, Quantity, Price, Discount, Tax) "
@@ -283,10 +276,10 @@ namespace EasyAccPlusServer.Factor
         }
 
         // A warehouse document (Enter, Exit, InBack, OutBack) of the lines, in the first store, for an invoice (factorId,
-        // 0 for none); the connection stays open.
+        // 0 for none), moving the stock as WarehouseAddForm does; the connection stays open.
         public static void WriteStoreDoc(string table, int pattern, int factorId, int personId, string personName, DateTime date, List<Line> docLines)
         {
-            int docId = NextId("SELECT MAX(" + table + "ID) FROM [" + table + "]");
+            int docId = DatabaseHelper.GetNextSequence("[" + table + "]", table + "ID");
             object storeId = DatabaseHelper.ExecuteScalar2("SELECT TOP 1 ID FROM Stores ORDER BY ID");
             object storeName = DatabaseHelper.ExecuteScalar2("SELECT TOP 1 Name FROM Stores ORDER BY ID");
             OleDbCommand Cmd = new OleDbCommand("INSERT INTO [" + table + "] (" + table + "ID, " + table + "Number, PersonID, PersonName, " + table + "Date, FactorID, UserID) VALUES (?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
@@ -294,7 +287,7 @@ namespace EasyAccPlusServer.Factor
                 personId, personName, date, factorId, User.CurrentUser.ID })
                 Cmd.Parameters.AddWithValue("", value);
             Cmd.ExecuteNonQuery();
-            int lineId = NextId("SELECT MAX(ID) FROM " + table + "goods");
+            int lineId = DatabaseHelper.GetNextSequence(table + "goods", "ID");
             foreach (Line line in docLines)
             {
                 Cmd = new OleDbCommand("INSERT INTO " + table + "goods (ID, " + table + "ID, ProductID, ProductName, Quantity, StoreID, StoreName, Description) VALUES (?, ?, ?, ?, ?, ?, ?, '')", DatabaseHelper.MainConnection);
@@ -302,6 +295,7 @@ namespace EasyAccPlusServer.Factor
                     Cmd.Parameters.AddWithValue("", value);
                 Cmd.ExecuteNonQuery();
             }
+            WarehouseAddForm.MoveLines(table, docId, 1);
         }
 
         private void OnCancelClick(object sender, EventArgs e)

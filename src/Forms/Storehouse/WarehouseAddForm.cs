@@ -183,7 +183,7 @@ namespace EasyAccPlusServer.Storehouse
         }
 
         // The stock of a document's lines: direction 1 as the document moves it, -1 taken back.
-        private static void MoveLines(string table, int id, int direction)
+        internal static void MoveLines(string table, int id, int direction)
         {
             int sign = table == "Enter" || table == "InBack" ? direction : -direction;
             List<object[]> lines = new List<object[]>();
