@@ -184,11 +184,14 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal(2500.0, Sql("SELECT SellTotal FROM Sell"));
             Assert.Equal(2500.0, Sql("SELECT OrderFinancePrice FROM OrderFinance WHERE OrderFinanceType = 'BuyFin1'"));
 
-            // the product list's delete: a product that an invoice uses is refused
+            // the product list's delete: a product that an invoice uses is refused, an unused one let go
             MethodInfo usage = typeof(FactorAddForm).Assembly.GetType("AccountingRules.SoftwareChecks").GetMethod("ValidateSoftwareUsage");
             bool free = true;
             Assert.Contains("فاکتور فروش", Answered(() => free = (bool)usage.Invoke(null, new object[] { 1 })));
             Assert.False(free);
+            Run("INSERT INTO Products (ProductId, ProductName) VALUES (3, 'واشر')");
+            Assert.Null(Answered(() => free = (bool)usage.Invoke(null, new object[] { 3 })));
+            Assert.True(free);
         }
     }
 }
