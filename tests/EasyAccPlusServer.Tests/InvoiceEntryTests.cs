@@ -166,6 +166,22 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
+        public void APreSellInvoiceHasNoPaymentsNorStockUntilTheListTurnsItIntoASale()
+        {
+            Run("INSERT INTO Stores (ID, Name) VALUES (1, 'انبار اصلی')");
+            Assert.Null(Enter(new PreSellAddForm(0, "prepdocsell"), 0, 1000, 1, 4, 1000));
+            Assert.Equal(0.0, Sql("SELECT COUNT(*) FROM OrderFinance") + Sql("SELECT COUNT(*) FROM Stock"));
+
+            FactorListForm list = OpenList(DocTypes.PreSellFactor);
+            Rows(list).Items[0].Selected = true;
+            Answered(() => typeof(FactorListForm).GetMethod("DeleteFactorClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, EventArgs.Empty }));
+            Assert.Empty(Rows(list).Items);
+            list.Close();
+            Assert.Equal(0.0, Sql("SELECT COUNT(*) FROM Sell WHERE SellPre = TRUE"));
+            Assert.Equal(-4.0, Sql("SELECT Quantity FROM P_Products WHERE ProCode = 1"));
+        }
+
+        [Fact]
         public void AnInvoiceWithNoPartyOrNoLinesIsRefusedTheQuickSaleTakesProductsByCodeAndTheirDeleteIsRefused()
         {
             Assert.Contains("طرف حساب فاکتور را انتخاب کنید.", Enter(new BuyAddForm(0, "docbuys"), -1, 0, 0, 1, 300));

@@ -297,6 +297,7 @@ namespace EasyAccPlusServer.Factor
 						rowCommand.ExecuteNonQuery();
 						Thread.Sleep(10);
 					}
+					Storehouse.WarehouseAddForm.MoveLines("Exit", exitId, 1);
 				}
 			}
 		}
