@@ -109,7 +109,7 @@ namespace EasyAccPlusServer.Evidence
             string Sql = "UPDATE " + Cols[0] + " SET " + columns.Replace(",", "=?,") + "=? WHERE " + Cols[1] + "=" + id;
             if (editingId == 0)
             {
-                id = FinancialAddForm.NextId(Cols[0], Cols[1]);
+                id = DatabaseHelper.GetNextSequence(Cols[0], Cols[1]);
                 Sql = "INSERT INTO " + Cols[0] + " (" + columns + ") VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
             }
             OleDbCommand Cmd = new OleDbCommand(Sql, DatabaseHelper.MainConnection);

@@ -75,12 +75,6 @@ namespace EasyAccPlusServer.Financial
             DatabaseHelper.MainConnection.Close();
         }
 
-        // The key after the table's highest (the connection is open).
-        internal static int NextId(string table, string key)
-        {
-            return Convert.ToInt32(DatabaseHelper.ExecuteScalar2("SELECT iif(MAX(" + key + ") IS NULL, 0, MAX(" + key + ")) + 1 FROM " + table));
-        }
-
         // Fills the box with a blank choice (id 0) and the query's names, keeping their ids (the connection is open).
         internal static void Fill(ComboBox box, List<int> ids, string query)
         {
@@ -124,7 +118,7 @@ namespace EasyAccPlusServer.Financial
             string Sql = "UPDATE " + Table + " SET " + columns.Replace(",", "=?,") + "=? WHERE " + Table + "ID=?";
             if (id == 0)
             {
-                id = NextId(Table, Table + "ID");
+                id = DatabaseHelper.GetNextSequence(Table, Table + "ID");
                 Sql = "INSERT INTO " + Table + " (" + columns + ") VALUES (" + string.Join(", ", columns.Split(',').Select(c => "?")) + ")";
             }
             OleDbCommand Cmd = new OleDbCommand(Sql, DatabaseHelper.MainConnection);

@@ -63,7 +63,7 @@ namespace EasyAccPlusServer.Framework
         {
             object no = DatabaseHelper.ExecuteScalar2("SELECT COUNT(*) FROM Checksheet WHERE CheckbookID=" + CheckbookId);
             OleDbCommand Cmd = new OleDbCommand("INSERT INTO Checksheet (ChecksheetID, CheckbookID, ChecksheetNo, ChecksheetSerial, ChecksheetSayyad) VALUES (?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
-            Cmd.Parameters.AddWithValue("?", Financial.FinancialAddForm.NextId("Checksheet", "ChecksheetID"));
+            Cmd.Parameters.AddWithValue("?", DatabaseHelper.GetNextSequence("Checksheet", "ChecksheetID"));
             Cmd.Parameters.AddWithValue("?", CheckbookId);
             Cmd.Parameters.AddWithValue("?", (Convert.ToInt32(no) + 1).ToString());
             Cmd.Parameters.AddWithValue("?", number);

@@ -20,13 +20,13 @@ public class CheckPrintForm : LocalForm
     private readonly TextBox dateTextBox = new TextBox { Name = "dateTextBox" }, amountTextBox = new TextBox { Name = "amountTextBox" }, payeeTextBox = new TextBox { Name = "payeeTextBox" };
     private readonly Label wordsLabel = new Label { Name = "wordsLabel", Location = new Point(20, 102), Size = new Size(350, 40) };
     private readonly PrintDocument document = new PrintDocument();
+    private readonly Button previewButton = new Button { Text = "پیش نمایش", Bounds = new Rectangle(190, 150, 80, 28) };
+    private readonly Button printButton = new Button { Text = "چاپ", Bounds = new Rectangle(100, 150, 80, 28) };
 
     public CheckPrintForm(int id, DocTypes docType)
     {
         Text = "چاپ چک";
         DialogLayout.AddRows(this, new[] { "تاریخ :", "مبلغ :", "در وجه :" }, new Control[] { dateTextBox, amountTextBox, payeeTextBox });
-        Button previewButton = new Button { Text = "پیش نمایش", Bounds = new Rectangle(190, 150, 80, 28) };
-        Button printButton = new Button { Text = "چاپ", Bounds = new Rectangle(100, 150, 80, 28) };
         previewButton.Click += (s, e) => new PrintPreviewDialog { Document = document }.ShowDialog();
         printButton.Click += (s, e) => { if (new PrintDialog { Document = document }.ShowDialog() == DialogResult.OK) document.Print(); };
         amountTextBox.TextChanged += (s, e) => wordsLabel.Text = double.TryParse(amountTextBox.Text, out double amount) ? PersianDateHelper.NumberToWords(amount) + " " + CurrencyLabel.Currency : "";
