@@ -302,3 +302,14 @@ CREATE TABLE Manufacture (ID INT PRIMARY KEY, ManufactureDate DATETIME DEFAULT (
 CREATE TABLE POSParameters (ID INT PRIMARY KEY, Name TEXT(100), MethodID INT DEFAULT 1, PSPID INT DEFAULT 0, DeviceID INT,
   ConType INT, Com TEXT(20), IP TEXT(50), BankID INT DEFAULT 0, Terminal TEXT(50), [Default] INT DEFAULT 0, Status BIT DEFAULT TRUE);
 CREATE VIEW VPOS AS SELECT * FROM POSParameters;
+-- Issue 10 (treasury entry). Cheque books (CheckbookListForm) and their leaves' cheque number and Sayad id
+-- (ChecksheetListForm; ChecksheetNo is the leaf's place in its book). Transfer: money moved from one bank or cash box
+-- (Banks) to another (TransferListForm); Dealing: a dealing with a party (Persons) for an amount (DealingListForm).
+-- The transfer and dealing reports read these two tables.
+CREATE TABLE Checkbook (CheckbookID INT PRIMARY KEY, CheckbookName TEXT(100), BankID INT DEFAULT 0);
+ALTER TABLE Checksheet ADD ChecksheetSerial TEXT(50);
+ALTER TABLE Checksheet ADD ChecksheetSayyad TEXT(50);
+CREATE TABLE Transfer (TransferID INT PRIMARY KEY, TransferDate DATETIME, FromBankID INT, ToBankID INT, TransferTotal DOUBLE DEFAULT 0,
+  TransferDesc TEXT(255));
+CREATE TABLE Dealing (DealingID INT PRIMARY KEY, DealingDate DATETIME, PersonID INT, DealingTitle TEXT(255), DealingTotal DOUBLE DEFAULT 0,
+  DealingDesc TEXT(255));

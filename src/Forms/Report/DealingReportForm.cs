@@ -1,16 +1,13 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class DealingReportForm : Form
+// The dealings (the dealing list's rows) of every party, or of the one picked, in the range.
+public class DealingReportForm : ReportForm
 {
-    public DealingReportForm()
+    public DealingReportForm() : base("گزارش معاملات",
+        "SELECT D.DealingDate, D.DealingID, P.Name, D.DealingTitle, D.DealingDesc, D.DealingTotal FROM Dealing AS D LEFT JOIN Persons AS P ON D.PersonID = P.ID"
+        + " WHERE D.DealingDate >= {0} AND D.DealingDate < {1} AND (D.PersonID = {2} OR {2} = -1) ORDER BY D.DealingDate, D.DealingID",
+        1, "تاریخ", "شماره", "طرف معامله", "موضوع", "شرح", "مبلغ")
     {
-        Text = "گزارش معاملات";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
+        FillFilter("همه اشخاص", "SELECT ID, Name FROM Persons ORDER BY Name");
     }
 }

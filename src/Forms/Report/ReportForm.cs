@@ -150,7 +150,8 @@ namespace EasyAccPlusServer.Report
             return "iif(" + table + "Type = 'BuyFin3', 'چک ها', iif(BankName IS NULL OR BankName = '', 'نقد', BankName))";
         }
 
-        // The ledger: two entries (debit and credit) a document of the invoices, their payments and the financial documents.
+        // The ledger: two entries (debit and credit) a document of the invoices, their payments, the financial documents and
+        // the transfers between bank accounts and cash boxes.
         // D date, K kind, N number, S description, G the account's kind (P person, B bank or cash box, S the others), A the
         // account, Dr and Cr the amounts.
         public static readonly string Entries = Union("SELECT {1}Date AS D, '{3}' AS K, {2} AS N, {1}Desc AS S, '{4}' AS G, {5} AS A, {1}{8} AS Dr, 0.0 AS Cr FROM [{0}] WHERE {9} UNION ALL SELECT {1}Date, '{3}', {2}, {1}Desc, '{6}', {7}, 0.0, {1}{8} FROM [{0}] WHERE {9}",
@@ -170,7 +171,8 @@ namespace EasyAccPlusServer.Report
             new[] { "Fund", "Fund", "FundID", "سرمایه", "B", Cash, "S", "'سرمایه'", "Total", "1 = 1" },
             new[] { "Harvest", "Harvest", "HarvestID", "برداشت", "S", "'برداشت'", "B", Cash, "Total", "1 = 1" },
             new[] { "Creditor", "Creditor", "CreditorID", "سند بستانکاری", "S", "'اسناد بستانکاری'", "P", Person, "Total", "1 = 1" },
-            new[] { "Debtor", "Debtor", "DebtorID", "سند بدهکاری", "P", Person, "S", "'اسناد بدهکاری'", "Total", "1 = 1" });
+            new[] { "Debtor", "Debtor", "DebtorID", "سند بدهکاری", "P", Person, "S", "'اسناد بدهکاری'", "Total", "1 = 1" },
+            new[] { "Transfer", "Transfer", "TransferID", "انتقال وجه", "B", "(SELECT Name FROM Banks WHERE Banks.ID = ToBankID)", "B", "(SELECT Name FROM Banks WHERE Banks.ID = FromBankID)", "Total", "1 = 1" });
 
         protected static string Literal(DateTime date)
         {

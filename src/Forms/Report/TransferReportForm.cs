@@ -1,16 +1,12 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace EasyAccPlusServer.Report;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class TransferReportForm : Form
+// The money moved between bank accounts and cash boxes (the transfer list's rows) in the range.
+public class TransferReportForm : ReportForm
 {
-    public TransferReportForm()
+    public TransferReportForm() : base("گزارش انتقال وجه",
+        "SELECT T.TransferDate, T.TransferID, F.Name, B.Name, T.TransferDesc, T.TransferTotal FROM (Transfer AS T LEFT JOIN Banks AS F ON T.FromBankID = F.ID)"
+        + " LEFT JOIN Banks AS B ON T.ToBankID = B.ID WHERE T.TransferDate >= {0} AND T.TransferDate < {1} ORDER BY T.TransferDate, T.TransferID",
+        1, "تاریخ", "شماره", "از حساب", "به حساب", "شرح", "مبلغ")
     {
-        Text = "گزارش انتقال وجه";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(800, 500);
     }
 }
