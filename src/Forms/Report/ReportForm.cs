@@ -23,8 +23,8 @@ namespace EasyAccPlusServer.Report
     public class ReportForm : LocalForm
     {
         public readonly WebBrowser ReportBrowser = new WebBrowser { Dock = DockStyle.Fill };
-        public readonly ToolStripEasyDateTime FromDate = new ToolStripEasyDateTime { UsePersianFormat = true };
-        public readonly ToolStripEasyDateTime ToDate = new ToolStripEasyDateTime { UsePersianFormat = true };
+        public readonly ToolStripEasyDateTime FromDate = new ToolStripEasyDateTime();
+        public readonly ToolStripEasyDateTime ToDate = new ToolStripEasyDateTime();
         public readonly ToolStripComboBox Filter = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Visible = false, Width = 160 };
         protected readonly List<int> FilterIds = new List<int>();
         protected readonly ToolStrip Tools = new ToolStrip();
@@ -44,6 +44,7 @@ namespace EasyAccPlusServer.Report
             Query = query;
             Summed = summed;
             Headers = new List<string>(headers);
+            FromDate.UsePersianFormat = ToDate.UsePersianFormat = Utils.DisplayData.DateLanguage != 1;
             Tools.Items.Add(new ToolStripLabel("از تاریخ"));
             Tools.Items.Add(FromDate);
             Tools.Items.Add(new ToolStripLabel("تا تاریخ"));
