@@ -19,7 +19,7 @@ public class ChartForm : ReportForm
         FillFilter(kinds);
     }
 
-    protected override List<object[]> ReadRows(string query, DateTime from, DateTime to)
+    protected override List<object[]> ReadRows(string query, DateTime from)
     {
         PersianCalendar calendar = new PersianCalendar();
         foreach (object[] row in Read(query))

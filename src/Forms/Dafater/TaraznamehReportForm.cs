@@ -16,7 +16,7 @@ public class TaraznamehReportForm : ReportForm
     {
     }
 
-    protected override List<object[]> ReadRows(string query, DateTime from, DateTime to)
+    protected override List<object[]> ReadRows(string query, DateTime from)
     {
         List<object[]> left = new List<object[]>(), right = new List<object[]>();
         double capital = 0, profit = 0;

@@ -116,7 +116,7 @@ namespace EasyAccPlusServer.Report
             Utils.OpenConnection();
             try
             {
-                rows = ReadRows(string.Format(Query ?? "", Literal(from), Literal(to), FilterId), from, to);
+                rows = ReadRows(string.Format(Query, Literal(from), Literal(to), FilterId), from);
             }
             finally
             {
@@ -181,7 +181,7 @@ namespace EasyAccPlusServer.Report
         }
 
         // The rows of the report: by default those of its query, one cell a column (and the balance, when Running).
-        protected virtual List<object[]> ReadRows(string query, DateTime from, DateTime to)
+        protected virtual List<object[]> ReadRows(string query, DateTime from)
         {
             List<object[]> rows = Read(query);
             if (!Running)
