@@ -144,7 +144,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
             OleDbDataReader r;
 
             int countUsers = 0;
-            OleDbCommand c = new OleDbCommand(StringTable.Literals.Get(1518266357 ^ 1518078801), AppData.ConnectionSource.Connection);
+            OleDbCommand c = new OleDbCommand(StringTable.Literals.Get(1518266357 ^ 1518078801), Database.Maintenance.DatabaseHelper.MainConnection);
             try
             {
                 countUsers = (int)c.ExecuteScalar();
@@ -152,7 +152,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
             catch { }
 
             int countState = 0;
-            c = new OleDbCommand(StringTable.Literals.Get(224829506 >> 1 ^ 112311505), AppData.ConnectionSource.Connection);
+            c = new OleDbCommand(StringTable.Literals.Get(224829506 >> 1 ^ 112311505), Database.Maintenance.DatabaseHelper.MainConnection);
             try
             {
                 countState = (int)c.ExecuteScalar();
@@ -171,7 +171,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                         }
                         else
                         {
-                            c = new OleDbCommand(StringTable.Literals.Get(761404767 ^ 761327631), AppData.ConnectionSource.Connection);
+                            c = new OleDbCommand(StringTable.Literals.Get(761404767 ^ 761327631), Database.Maintenance.DatabaseHelper.MainConnection);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(-795505434 ^ -795385570), (string)rows[i].Values[0]);
                             r = c.ExecuteReader();
                             if (r.HasRows)
@@ -187,7 +187,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                             if (state == 0)
                             {
                                 countState++;
-                                c = new OleDbCommand(StringTable.Literals.Get(520918053 << 4 ^ -255087540), AppData.ConnectionSource.Connection);
+                                c = new OleDbCommand(StringTable.Literals.Get(520918053 << 4 ^ -255087540), Database.Maintenance.DatabaseHelper.MainConnection);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(unchecked(1729772445 - 598294965) ^ 1131550426), countState);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(-661308168 >> 3 ^ -82818457), (string)rows[i].Values[0]);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(-1905369901 ^ -1905478783), 1);
@@ -195,7 +195,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                                 state = countState;
                             }
                         }
-                        c = new OleDbCommand(StringTable.Literals.Get(unchecked(-1533890150 + 283895017) ^ -1250133515), AppData.ConnectionSource.Connection);
+                        c = new OleDbCommand(StringTable.Literals.Get(unchecked(-1533890150 + 283895017) ^ -1250133515), Database.Maintenance.DatabaseHelper.MainConnection);
                         c.Parameters.AddWithValue(StringTable.Literals.Get(-1905369901 ^ -1905489679), (string)rows[i].Values[1]);
                         r = c.ExecuteReader();
                         if (r.HasRows)
@@ -206,7 +206,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                         r.Close();
                         if (count == 0)
                         {
-                            c = new OleDbCommand(StringTable.Literals.Get(224829506 >> 1 ^ 112312279), AppData.ConnectionSource.Connection);
+                            c = new OleDbCommand(StringTable.Literals.Get(224829506 >> 1 ^ 112312279), Database.Maintenance.DatabaseHelper.MainConnection);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(413525131 ^ 413610821), (string)rows[i].Values[2]);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(-364134193 ^ -364301877), (string)rows[i].Values[3]);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(730765259 ^ -1768033503 ^ -1122921012), (string)rows[i].Values[6]);
@@ -221,7 +221,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                         if (count == 0)
                         {
                             countUsers++;
-                            c = new OleDbCommand(StringTable.Literals.Get(418351155 >> 1 ^ 209007965), AppData.ConnectionSource.Connection);
+                            c = new OleDbCommand(StringTable.Literals.Get(418351155 >> 1 ^ 209007965), Database.Maintenance.DatabaseHelper.MainConnection);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(-1905369901 ^ -1905292477), countUsers);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(unchecked(-1527264414 - -1497467592) ^ -29654556), (string)rows[i].Values[2]);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(unchecked(1488790501 - 649727995) ^ 838987686), (string)rows[i].Values[7]);
@@ -270,7 +270,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                         {
                             if (edit)
                             {
-                                c = new OleDbCommand(StringTable.Literals.Get(-1934837560 ^ -58347561 ^ 1881806731), AppData.ConnectionSource.Connection);
+                                c = new OleDbCommand(StringTable.Literals.Get(-1934837560 ^ -58347561 ^ 1881806731), Database.Maintenance.DatabaseHelper.MainConnection);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(520918053 << 4 ^ -255093346), (string)rows[i].Values[2]);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(1200385392 << 5 ^ -242265524), (string)rows[i].Values[7]);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(-646960901 ^ -646784547), (string)rows[i].Values[6]);
@@ -328,7 +328,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                     }
                 }
             }
-            AppData.ConnectionSource.Connection.Close();
+            Database.Maintenance.DatabaseHelper.MainConnection.Close();
             return true;
         }
 
@@ -338,7 +338,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
             int state = 0;
             ValdaLor.Code.Utils.OpenConnection();
             OleDbDataReader r;
-            OleDbCommand c = new OleDbCommand(StringTable.Literals.Get(-178779634 ^ -178585332), AppData.ConnectionSource.Connection);
+            OleDbCommand c = new OleDbCommand(StringTable.Literals.Get(-178779634 ^ -178585332), Database.Maintenance.DatabaseHelper.MainConnection);
             int countUsers = 0;
             try
             {
@@ -347,7 +347,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
             catch { }
 
             int countState = 0;
-            c = new OleDbCommand(StringTable.Literals.Get(-1800842756 ^ 1967986520 ^ -504976812), AppData.ConnectionSource.Connection);
+            c = new OleDbCommand(StringTable.Literals.Get(-1800842756 ^ 1967986520 ^ -504976812), Database.Maintenance.DatabaseHelper.MainConnection);
             try
             {
                 countState = (int)c.ExecuteScalar();
@@ -366,7 +366,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                         }
                         else
                         {
-                           c = new OleDbCommand(StringTable.Literals.Get(1898810902 << 5 ^ 632500112), AppData.ConnectionSource.Connection);
+                           c = new OleDbCommand(StringTable.Literals.Get(1898810902 << 5 ^ 632500112), Database.Maintenance.DatabaseHelper.MainConnection);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(-245521013 ^ -245413773), (string)rows[i].Values[0]);
                             r = c.ExecuteReader();
                             if (r.HasRows)
@@ -382,7 +382,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                             if (state == 0)
                             {
                                 countState++;
-                                c = new OleDbCommand(StringTable.Literals.Get(-926479499 ^ -926554775), AppData.ConnectionSource.Connection);
+                                c = new OleDbCommand(StringTable.Literals.Get(-926479499 ^ -926554775), Database.Maintenance.DatabaseHelper.MainConnection);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(1720772552 ^ 1720846586), countState);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(-1110012070 ^ -1110154590), (string)rows[i].Values[0]);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(-1522859101 ^ -1522930447), 2);
@@ -390,7 +390,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                                 state = countState;
                             }
                         }
-                        c = new OleDbCommand(StringTable.Literals.Get(201162179 ^ 201225869), AppData.ConnectionSource.Connection);
+                        c = new OleDbCommand(StringTable.Literals.Get(201162179 ^ 201225869), Database.Maintenance.DatabaseHelper.MainConnection);
                         c.Parameters.AddWithValue(StringTable.Literals.Get(-605359616 ^ -605542878), (string)rows[i].Values[1]);
                         r = c.ExecuteReader();
                         if (r.HasRows)
@@ -417,7 +417,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                         if (count == 0)
                         {
                             countUsers++;
-                            c = new OleDbCommand(StringTable.Literals.Get(-1330129165 >> 2 ^ -332464546), AppData.ConnectionSource.Connection);
+                            c = new OleDbCommand(StringTable.Literals.Get(-1330129165 >> 2 ^ -332464546), Database.Maintenance.DatabaseHelper.MainConnection);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(1772139971 ^ 1772184147), countUsers);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(107754901 ^ 107930203), (string)rows[i].Values[2]);
                             c.Parameters.AddWithValue(StringTable.Literals.Get(1200385392 << 5 ^ -242265524), (string)rows[i].Values[7]);
@@ -480,7 +480,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                         {
                             if (edit)
                             {
-                                c = new OleDbCommand(StringTable.Literals.Get(-262723349 << 3 ^ -2101715982), AppData.ConnectionSource.Connection);
+                                c = new OleDbCommand(StringTable.Literals.Get(-262723349 << 3 ^ -2101715982), Database.Maintenance.DatabaseHelper.MainConnection);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(-926479499 ^ -926556997), (string)rows[i].Values[2]);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(-1522859101 ^ -1522925585), (string)rows[i].Values[7]);
                                 c.Parameters.AddWithValue(StringTable.Literals.Get(1898810902 << 5 ^ 632501222), (string)rows[i].Values[6]);
@@ -552,7 +552,7 @@ SF_STORE_ITEM_EXCEL.Fields.Add(new ValdaLor.Forms.ExcelField(StringTable.Literal
                     }
                 }
             }
-            AppData.ConnectionSource.Connection.Close();
+            Database.Maintenance.DatabaseHelper.MainConnection.Close();
             return true;
         }
         private static object MapColumn20(string s)
