@@ -545,8 +545,8 @@ namespace EasyAccPlusServer.Evidence {
          while(dr.Read()) {
             if(dr["MobileNo"].ToString() == "") {
                SmsMessages.Add(
-                     new SMSMessage(dr["Tell1"].ToString().Trim(),
-                                    dr["Name"].ToString(), ""));
+                     new SMSMessage(dr["Name"].ToString(),
+                                    dr["Tell1"].ToString().Trim(), ""));
             } else {
                string s = S.Text;
                s = s.Replace("~Name~", dr["Name"].ToString());
@@ -565,8 +565,8 @@ namespace EasyAccPlusServer.Evidence {
                s = s.Replace("~Today~", PersianDateHelper.FormatDateForDisplay(DateTime.Today));
                s = s.Replace("~Mojodi~", dr["MojodyBefore"].ToString());
                SmsMessages.Add(
-                     new SMSMessage(dr["MobileNo"].ToString().Trim(),
-                                    dr["Name"].ToString(), s));
+                     new SMSMessage(dr["Name"].ToString(),
+                                    dr["MobileNo"].ToString().Trim(), s));
             }
          }
          dr.Close(); DatabaseHelper.MainConnection.Close();
