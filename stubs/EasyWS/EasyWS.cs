@@ -1,5 +1,5 @@
 // Stand-in for the vendor's SOAP web services (the Visual Studio web references EasyWS.*: version report,
-// error-log upload, system/hash registration), whose servers can't be had. Every call answers false (not
+// error-log upload, system/hash registration; and the user's comments, which CommentListForm sends), whose servers can't be had. Every call answers false (not
 // accepted: the licence and hash registration is refused) at once and never touches the network. The code
 // names no address for them; nothing here holds one.
 using System;
@@ -49,5 +49,13 @@ namespace EasyWS.ir.valdalors_log
     public class LogWebService
     {
         public bool AddLog(string product, string customerCode, int version, string versionName, string filePath, DateTime date) => false;
+    }
+}
+
+namespace EasyWS.ir.valdalor.product_comment
+{
+    public class CommentWebService
+    {
+        public bool AddComment(string customerCode, string text) => false;
     }
 }

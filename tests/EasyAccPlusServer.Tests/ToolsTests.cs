@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using App.Lookup;
 using Database.Maintenance;
+using EasyAccPlusServer.About;
 using EasyAccPlusServer.Factor;
 using EasyAccPlusServer.Tools;
 using ValdaLor.Classes;
@@ -73,6 +74,8 @@ namespace EasyAccPlusServer.Tests
             dialog.AcceptButton.PerformClick();
         }
 
+        private static T Named<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, false)[0];
+
         [Fact]
         public void ZamanFormShowsTodayAndASolarAndHijriDayComeOutRight()
         {
@@ -116,7 +119,7 @@ namespace EasyAccPlusServer.Tests
                 item.Selected = true;
 
             WithDialogs(() => typeof(FactorListForm).GetMethod("SendSmsClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty }),
-                dialog => { ((Button)dialog.Controls.Find("sendButton", false)[0]).PerformClick(); dialog.Close(); });
+                dialog => { Named<Button>(dialog, "sendButton").PerformClick(); dialog.Close(); });
 
             string text = Array.Find(AppState.ProgramSettings.SmsSections, s => s.ID == (int)SMS.SMSSections.FactorBuy).Text;
             Assert.Equal(new[] { "09121111111\t" + text, "09122222222\t" + text }, File.ReadAllLines(Outbox).OrderBy(l => l));
@@ -130,23 +133,44 @@ namespace EasyAccPlusServer.Tests
             Field<ComboBox>(form, "groupComboBox").SelectedItem = "مشتریان";
             Field<TextBox>(form, "textBox").Text = "{0} گرامی، سلام";
 
-            string said = WithDialogs(() => ((Button)form.Controls.Find("sendButton", false)[0]).PerformClick(), Accept);
+            string said = WithDialogs(() => Named<Button>(form, "sendButton").PerformClick(), Accept);
             Assert.Contains("1 پیامک ارسال شد.", said);
             Assert.Equal(new[] { "09121111111\tعلی رضایی گرامی، سلام" }, File.ReadAllLines(Outbox));
         }
 
         [Fact]
-        public void AnEmptyTextIsNotSentAndAValueThatIsNoNumberIsNotConverted()
+        public void TheHistoryListsTheUpdateCheckUtilsRecordedAndTheAboutAndUpdateWindowsTellTheVersion()
+        {
+            Utils.OpenConnection();
+            Utils.CheckUpdates();
+            DatabaseHelper.MainConnection.Close();
+            string version = typeof(MainToolsForm).Assembly.GetName().Version.ToString();
+
+            HistoryForm history = Open(new HistoryForm());
+            Assert.Equal("TableList", Named<ListView>(history, "traceList").Items[0].SubItems[1].Text);
+            Assert.EndsWith("نسخه پایگاه داده: " + version, history.Controls[1].Text);
+            Assert.Contains("وضعیت مجوز: ثبت نشده", Named<Label>(new AboutForm(), "textLabel").Text);
+            Assert.Equal("نسخه برنامه: " + version + "\nبرنامه به روز است: نسخه جدیدتری منتشر نشده است.", Named<Label>(new UpdateForm(false), "textLabel").Text);
+        }
+
+        [Fact]
+        public void EmptyTextsAreRefusedACommentTheVendorRefusesIsKeptUnsentAndNoNumberIsNotConverted()
         {
             SMSGroupSendForm group = Open(new SMSGroupSendForm());
             Field<TextBox>(group, "textBox").Text = " ";
-            string said = WithDialogs(() => ((Button)group.Controls.Find("sendButton", false)[0]).PerformClick(), Accept);
+            string said = WithDialogs(() => Named<Button>(group, "sendButton").PerformClick(), Accept);
             Assert.Contains(SMSSendingForm.EmptyText, said);
 
             SMSSendingForm sending = Open(new SMSSendingForm(new System.Collections.Generic.List<SMSMessage> { new SMSMessage("شرکت نمونه", "021-1234", "") }));
-            ((Button)sending.Controls.Find("sendButton", false)[0]).PerformClick();
+            Named<Button>(sending, "sendButton").PerformClick();
             Assert.Equal(SMSSendingForm.EmptyText, Field<ListView>(sending, "messageList").Items[0].SubItems[3].Text);
             Assert.False(File.Exists(Outbox));
+
+            CommentListForm comments = Open(new CommentListForm());
+            Named<TextBox>(comments, "commentTextBox").Text = "گزارش سود ماهانه اضافه شود";
+            said = WithDialogs(() => Named<Button>(comments, "sendButton").PerformClick(), Accept);
+            Assert.Contains("ارسال نشد", said);
+            Assert.Equal(new[] { "گزارش سود ماهانه اضافه شود", "ارسال نشد" }, Named<ListView>(comments, "commentList").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(c => c.Text));
 
             MainToolsForm tools = Open(new MainToolsForm());
             Field<TextBox>(tools, "valueTextBox").Text = "دو";

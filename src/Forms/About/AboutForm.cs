@@ -1,16 +1,23 @@
-using System.Drawing;
-using System.Windows.Forms;
+using System;
+using System.Reflection;
+using App.Licensing;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.About;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class AboutForm : Form
+// The program, its version, and the customer number and licence state that LicenseManager holds.
+public class AboutForm : InfoForm
 {
-    public AboutForm()
+    public AboutForm() : base("درباره برنامه", AppState.ProgramSettings.LookupTextTwo, AppState.ProgramSettings.LookupTextThree,
+        "نسخه: " + Assembly.GetExecutingAssembly().GetName().Version,
+        "شماره مشتری: " + AppContext.LicenseInfo.LicenseState.ProductRegCode,
+        "وضعیت مجوز: " + LicenceState(AppContext.LicenseInfo.LicenseState))
     {
-        Text = "درباره برنامه";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(450, 300);
+    }
+
+    private static string LicenceState(LicenseManager licence)
+    {
+        int daysLeft = (licence.ExpiryDate - DateTime.Now).Days;
+        return licence.IsRegistered ? "ثبت شده" : daysLeft > 0 ? "آزمایشی، " + daysLeft + " روز مانده" : "ثبت نشده";
     }
 }

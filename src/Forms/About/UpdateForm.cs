@@ -1,16 +1,17 @@
-using System.Drawing;
-using System.Windows.Forms;
+using System;
+using System.Reflection;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.About;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class UpdateForm : Form
+// The program's version and whether the vendor publishes a newer one (Versioning's update check; auto: the check
+// that opened this window already found one).
+public class UpdateForm : InfoForm
 {
-    public UpdateForm(bool auto)
+    private static readonly Version version = Assembly.GetExecutingAssembly().GetName().Version;
+
+    public UpdateForm(bool auto) : base("به‌روزرسانی برنامه", "نسخه برنامه: " + version,
+        auto || Versioning.UpdateVersionChecker.IsNewerVersion(version) ? "نسخه جدیدتری از برنامه منتشر شده است." : "برنامه به روز است: نسخه جدیدتری منتشر نشده است.")
     {
-        Text = "به‌روزرسانی برنامه";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(450, 300);
     }
 }

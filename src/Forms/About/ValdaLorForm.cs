@@ -1,16 +1,11 @@
-using System.Drawing;
-using System.Windows.Forms;
+using ValdaLor.Forms;
 
 namespace EasyAccPlusServer.About;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class ValdaLorForm : Form
+// The maker of the program, as the string table names it.
+public class ValdaLorForm : InfoForm
 {
-    public ValdaLorForm()
+    public ValdaLorForm() : base("درباره سازنده", AppState.ProgramSettings.LookupTextFour, "سازنده " + AppState.ProgramSettings.LookupTextThree)
     {
-        Text = "درباره سازنده";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(450, 300);
     }
 }

@@ -1,16 +1,10 @@
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace ValdaLor.Forms;
 
-// An empty window for now: MainForm opens it; a later issue makes it work.
-public class PdfPrinterForm : Form
+// Utils.ExportPdf found none of the PDF printers it prints through.
+public class PdfPrinterForm : InfoForm
 {
-    public PdfPrinterForm()
+    public PdfPrinterForm() : base("چاپگر PDF", "برای ذخیره به صورت PDF یکی از این چاپگرها لازم است که روی این سیستم نصب نیست:",
+        "Microsoft Print to PDF, Foxit Reader PDF Printer, PrimoPDF, doPDF", "یکی از آنها را نصب کنید و دوباره امتحان کنید.")
     {
-        Text = "چاپگر PDF";
-        RightToLeft = RightToLeft.Yes;
-        RightToLeftLayout = true;
-        Size = new Size(450, 300);
     }
 }
