@@ -313,3 +313,7 @@ CREATE TABLE Transfer (TransferID INT PRIMARY KEY, TransferDate DATETIME, FromBa
   TransferDesc TEXT(255));
 CREATE TABLE Dealing (DealingID INT PRIMARY KEY, DealingDate DATETIME, PersonID INT, DealingTitle TEXT(255), DealingTotal DOUBLE DEFAULT 0,
   DealingDesc TEXT(255));
+-- Issue 16: the trace the program keeps (Utils.CheckUpdates' daily update check, which HistoryForm lists) and the
+-- user's comments to the vendor (CommentListForm; Sent once the vendor took one).
+CREATE TABLE TblTrace (CreateDate TEXT(20), Query_to_Execute MEMO, QueryResult MEMO);
+CREATE TABLE Comments (ID INT PRIMARY KEY, CommentDate DATETIME, [Text] MEMO, Sent BIT);
