@@ -18,11 +18,7 @@ namespace EasyAccPlusServer.Tests
     {
         public BackupTests()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            Assert.True(DatabaseHelper.CheckAppVersion());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             User.CurrentUser.ID = 1;
         }
 

@@ -20,11 +20,7 @@ namespace EasyAccPlusServer.Tests
     {
         public BaseDataTests()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            Assert.True(DatabaseHelper.CheckAppVersion());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             User.CurrentUser = new User(1, "admin");
         }
 

@@ -13,11 +13,7 @@ namespace EasyAccPlusServer.Tests
     {
         private static void Start()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            Assert.True(DatabaseHelper.CheckAppVersion());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
         }
 
         private static string Snapshot()

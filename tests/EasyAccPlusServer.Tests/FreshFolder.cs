@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Database.Maintenance;
+using Xunit;
 
 namespace EasyAccPlusServer.Tests
 {
@@ -17,6 +18,17 @@ namespace EasyAccPlusServer.Tests
             LicenceKey = AppState.ProgramSettings.LoadSettings();
             AppState.ProgramSettings.AppDirectory = _folder;
             AppDomain.CurrentDomain.SetData("DataDirectory", _folder);
+        }
+
+        // The start's database steps, as Program.Main takes them: this folder's new database made, checked and upgraded,
+        // and the settings read from it.
+        protected static void StartDatabase()
+        {
+            Assert.True(DatabaseHelper.InitializeConnection());
+            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
+            Assert.True(DatabaseHelper.CheckAppVersion());
+            App.Lookup.AccessDatabaseTasks.RunStartupMigrations();
+            ValdaLor.Code.Utils.InitValues();
         }
 
         public virtual void Dispose()

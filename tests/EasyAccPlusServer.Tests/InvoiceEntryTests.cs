@@ -19,10 +19,7 @@ namespace EasyAccPlusServer.Tests
         public InvoiceEntryTests()
         {
             global::AppContext.LicenseInfo.LicenseState = new App.Licensing.LicenseManager(LicenceKey);
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             ValdaLor.Classes.User.CurrentUser = new ValdaLor.Classes.User(1, "admin");
             Run("INSERT INTO Persons (ID, Name) VALUES (1, 'علی رضایی'), (2, 'شرکت نمونه')");
             Run("INSERT INTO Products (ProductId, ProductName, BarcodeNumber, BuyingPrice, SellingPrice, Unit) VALUES (1, 'پیچ', '6260001', 800, 1000, 'عدد'), (2, 'مهره', '', 300, 500, 'عدد')");

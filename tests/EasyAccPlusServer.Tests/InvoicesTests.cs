@@ -23,10 +23,7 @@ namespace EasyAccPlusServer.Tests
         // Apart from the constructor: DatabaseHelper builds its connection from the settings loaded above.
         private static void Start()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             Utils.OpenConnection();
             Run("INSERT INTO Persons (ID, Name, Title, Mobile, Tel, Address) VALUES (1, 'علی رضایی', 'آقای', '09120000000', '021-1234', 'تهران')");
             Run("INSERT INTO Persons (ID, Name) VALUES (2, 'شرکت نمونه')");

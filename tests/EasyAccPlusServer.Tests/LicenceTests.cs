@@ -20,11 +20,7 @@ namespace EasyAccPlusServer.Tests
         [Fact]
         public void AFreshDatabaseIsNotRegisteredAndTheStartRefusesAMadeUpCode()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            Assert.True(DatabaseHelper.CheckAppVersion());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             var licence = new LicenseManager(AppState.ProgramSettings.LookupTextEight);
             bool formShown = false, refused = false;
             var timer = new Timer { Interval = 200 };

@@ -16,10 +16,7 @@ namespace EasyAccPlusServer.Tests
     {
         public PosTests()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
         }
 
         private static Pos Terminal(string name, int device, string ip)

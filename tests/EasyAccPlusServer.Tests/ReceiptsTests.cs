@@ -23,11 +23,7 @@ namespace EasyAccPlusServer.Tests
         // settings loaded above), then the print fonts of the settings (8pt to 22pt, one a kind) and Latin digits
         private static void Start()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            Assert.True(DatabaseHelper.CheckAppVersion());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             string fonts = "";
             for (int i = 0; i < 15; i++)
                 fonts += "Tahoma;" + (8 + i) + "pt#";

@@ -25,10 +25,7 @@ namespace EasyAccPlusServer.Tests
         // licence state is the unregistered one the start leaves.
         private static void Start()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             AppContext.LicenseInfo.LicenseState = new App.Licensing.LicenseManager("");
         }
 

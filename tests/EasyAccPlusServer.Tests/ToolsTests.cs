@@ -30,10 +30,7 @@ namespace EasyAccPlusServer.Tests
         // Apart from the constructor: DatabaseHelper builds its connection from the settings loaded above.
         private static void Start()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             Utils.OpenConnection();
             DatabaseHelper.ExecuteNonQuery2("INSERT INTO Persons (ID, Name, Title, Mobile, GROUP_ID) VALUES (1, 'علی رضایی', 'آقای', '09121111111', 1), " +
                 "(2, 'مینا کریمی', 'خانم', '09122222222', 2), (3, 'شرکت نمونه', '', '', 1)");

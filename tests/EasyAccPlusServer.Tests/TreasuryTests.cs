@@ -23,11 +23,7 @@ namespace EasyAccPlusServer.Tests
 
         public TreasuryTests()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            Assert.True(DatabaseHelper.CheckAppVersion());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             User.CurrentUser.ID = 1;
             AppContext.LicenseInfo.LicenseState = new App.Licensing.LicenseManager("");
             // the people that the documents' SMS and lookups join (their table comes with the invoices' schema)

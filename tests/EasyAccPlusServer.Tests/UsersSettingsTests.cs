@@ -19,11 +19,7 @@ namespace EasyAccPlusServer.Tests
     {
         public UsersSettingsTests()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            Assert.True(DatabaseHelper.CheckAppVersion());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             User.CurrentUser = new User(1, "admin");
             AppContext.LicenseInfo.LicenseState = new App.Licensing.LicenseManager("");
         }

@@ -19,10 +19,7 @@ namespace EasyAccPlusServer.Tests
     {
         public WarehouseTests()
         {
-            Assert.True(DatabaseHelper.InitializeConnection());
-            Assert.True(DatabaseHelper.ValidateDatabaseAccess());
-            AccessDatabaseTasks.RunStartupMigrations();
-            Utils.InitValues();
+            StartDatabase();
             User.CurrentUser.ID = 1;
             Run("INSERT INTO Products (ProductId, ProductName) VALUES (1, 'الف'), (2, 'ب'), (3, 'پ')");
             Run("INSERT INTO Stores VALUES (1, 'انبار اصلی'), (2, 'انبار دوم')");
