@@ -22,21 +22,8 @@ namespace EasyAccPlusServer.Tests
             User.CurrentUser.ID = 1;
         }
 
-        private static object Scalar(string sql)
-        {
-            Utils.OpenConnection();
-            object value = DatabaseHelper.ExecuteScalar2(sql);
-            DatabaseHelper.MainConnection.Close();
-            return value;
-        }
-
-        private static void Run(string sql) => Scalar(sql);
-
         private static object Call(object form, string name, params object[] args) =>
             form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
-
-        private static T Field<T>(Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 
         private static TextBox Box(Form form, string name) => Field<TextBox>(form, name);
 

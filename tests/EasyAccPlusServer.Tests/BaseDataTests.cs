@@ -32,11 +32,6 @@ namespace EasyAccPlusServer.Tests
             base.Dispose();
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         private static void Call(object form, string name, params object[] args)
         {
             form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
@@ -47,14 +42,6 @@ namespace EasyAccPlusServer.Tests
             Utils.OpenConnection();
             DatabaseHelper.ExecuteNonQuery2(sql);
             DatabaseHelper.MainConnection.Close();
-        }
-
-        private static object Scalar(string sql)
-        {
-            Utils.OpenConnection();
-            object value = DatabaseHelper.ExecuteScalar2(sql);
-            DatabaseHelper.MainConnection.Close();
-            return value;
         }
 
         private static Timer answering;

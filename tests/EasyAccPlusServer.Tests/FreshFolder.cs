@@ -31,6 +31,32 @@ namespace EasyAccPlusServer.Tests
             ValdaLor.Code.Utils.InitValues();
         }
 
+        // One statement on the database, and one value read from it, each on its own open and close of the connection.
+        protected static void Run(string sql)
+        {
+            ValdaLor.Code.Utils.OpenConnection();
+            DatabaseHelper.ExecuteNonQuery2(sql);
+            DatabaseHelper.MainConnection.Close();
+        }
+
+        protected static object Scalar(string sql)
+        {
+            ValdaLor.Code.Utils.OpenConnection();
+            object value = DatabaseHelper.ExecuteScalar2(sql);
+            DatabaseHelper.MainConnection.Close();
+            return value;
+        }
+
+        // A window's field, declared on its own class or on one it derives from.
+        protected static T Field<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); ; type = type.BaseType)
+            {
+                System.Reflection.FieldInfo field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+                if (field != null) return (T)field.GetValue(form);
+            }
+        }
+
         public virtual void Dispose()
         {
             DatabaseHelper.MainConnection.Close();

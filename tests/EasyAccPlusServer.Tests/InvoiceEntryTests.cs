@@ -25,24 +25,12 @@ namespace EasyAccPlusServer.Tests
             Run("INSERT INTO Products (ProductId, ProductName, BarcodeNumber, BuyingPrice, SellingPrice, Unit) VALUES (1, 'پیچ', '6260001', 800, 1000, 'عدد'), (2, 'مهره', '', 300, 500, 'عدد')");
         }
 
-        private static void Run(string sql)
-        {
-            Utils.OpenConnection();
-            DatabaseHelper.ExecuteNonQuery2(sql);
-            DatabaseHelper.MainConnection.Close();
-        }
-
         private static double Sql(string sql)
         {
             Utils.OpenConnection();
             double value = Convert.ToDouble(DatabaseHelper.ExecuteScalar2(sql));
             DatabaseHelper.MainConnection.Close();
             return value;
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)typeof(FactorAddForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
         private static void Call(object form, string method, params object[] args)

@@ -37,7 +37,7 @@ namespace EasyAccPlusServer.Tests
             DatabaseHelper.MainConnection.Close();
         }
 
-        private static void Run(string sql)
+        private static new void Run(string sql)
         {
             DatabaseHelper.ExecuteNonQuery2(sql);
         }
@@ -52,11 +52,6 @@ namespace EasyAccPlusServer.Tests
             Run("INSERT INTO Sell (SellID, SellNumber, SellDate, PersonID, PersonName, SellTotal, SellPre, Sent) VALUES (" + id + ", '" + number + "', "
                 + Date(date) + ", " + person + ", '" + (person == 1 ? "علی رضایی" : "شرکت نمونه") + "', " + total + ", " + pre + ", " + sent + ")");
             Run("INSERT INTO Sellgoods (ID, SellID, ProductID, ProductName, Unit, Quantity, Price) VALUES (" + id + ", " + id + ", 7, 'پیچ', 'عدد', 1, " + total + ")");
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)typeof(FactorListForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
         private static FactorListForm OpenList(DocTypes type)

@@ -38,9 +38,6 @@ namespace EasyAccPlusServer.Tests
             DatabaseHelper.MainConnection.Close();
         }
 
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
         private static T Open<T>(T form) where T : Form
         {
             form.Show();

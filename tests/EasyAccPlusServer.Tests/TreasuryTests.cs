@@ -44,17 +44,6 @@ namespace EasyAccPlusServer.Tests
             DatabaseHelper.MainConnection.Close();
         }
 
-        private static object Scalar(string sql)
-        {
-            Utils.OpenConnection();
-            object value = DatabaseHelper.ExecuteScalar2(sql);
-            DatabaseHelper.MainConnection.Close();
-            return value;
-        }
-
-        private static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-
         private static void Call(object form, string name) =>
             form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
 

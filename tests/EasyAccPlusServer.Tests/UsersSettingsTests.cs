@@ -35,16 +35,8 @@ namespace EasyAccPlusServer.Tests
 
         private static void Click(object form, string name) => Call(form, name, null, EventArgs.Empty);
 
-        private static T Field<T>(object form, string name) where T : Control =>
+        private static new T Field<T>(object form, string name) where T : Control =>
             (T)((Control)form).Controls.Find(name, true)[0];
-
-        private static object Scalar(string sql)
-        {
-            Utils.OpenConnection();
-            object value = DatabaseHelper.ExecuteScalar2(sql);
-            DatabaseHelper.MainConnection.Close();
-            return value;
-        }
 
         // Runs the action; the newest dialog it opens goes to answer, a message is accepted and its text returned.
         private static List<string> Dialogs(Action action, Action<Form> answer = null)

@@ -25,14 +25,7 @@ namespace EasyAccPlusServer.Tests
             Run("INSERT INTO Stores VALUES (1, 'انبار اصلی'), (2, 'انبار دوم')");
         }
 
-        private static void Run(string sql)
-        {
-            Utils.OpenConnection();
-            DatabaseHelper.ExecuteNonQuery2(sql);
-            DatabaseHelper.MainConnection.Close();
-        }
-
-        private static double Scalar(string sql)
+        private static new double Scalar(string sql)
         {
             Utils.OpenConnection();
             object value = DatabaseHelper.ExecuteScalar2(sql);
@@ -41,15 +34,6 @@ namespace EasyAccPlusServer.Tests
         }
 
         private static double Stock(int product, int store) => Scalar("SELECT SUM(Qty1) FROM Stock WHERE ProCode=" + product + " AND StoreID=" + store);
-
-        private static T Field<T>(object form, string name)
-        {
-            for (Type t = form.GetType(); ; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (field != null) return (T)field.GetValue(form);
-            }
-        }
 
         // Runs the action while a timer hands each dialog it opens to handle (texts of its labels, the dialog).
         private static void WithDialogs(Action action, Action<Form> handle)
