@@ -1,20 +1,12 @@
+using ValdaLor.Code;
+
 namespace ValdaLor.Classes
 {
     // A kind of card terminal that Pos can talk to (Pos.PosDeviceList): its number (Pos.DeviceID) and name.
-    public class PosDevice
+    public class PosDevice : Entity
     {
-        public readonly int ID;
-        public readonly string Name;
-
-        public PosDevice(int id, string name)
+        public PosDevice(int id, string name) : base(id, name)
         {
-            ID = id;
-            Name = name;
-        }
-
-        public override string ToString()
-        {
-            return Name;
         }
     }
 }

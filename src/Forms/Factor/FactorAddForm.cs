@@ -38,13 +38,6 @@ namespace EasyAccPlusServer.Factor
             public override string ToString() { return Name; }
         }
 
-        private class Party
-        {
-            public int Id;
-            public string Name;
-            public override string ToString() { return Name; }
-        }
-
         private static readonly string[] Kinds = { "Buy", "Sell", "Back", "Return" };
         private static readonly string[] StoreTables = { "Enter", "Exit", "OutBack", "InBack" };
         private static readonly int[] StorePatterns = { 4, 5, 9, 8 };
@@ -79,7 +72,7 @@ namespace EasyAccPlusServer.Factor
             Utils.OpenConnection();
             OleDbDataReader Dr = new OleDbCommand("SELECT ID, Name FROM Persons ORDER BY Name", DatabaseHelper.MainConnection).ExecuteReader();
             while (Dr.Read())
-                personCombo.Items.Add(new Party { Id = (int)Dr["ID"], Name = Dr["Name"].ToString() });
+                personCombo.Items.Add(new Entity((int)Dr["ID"], Dr["Name"].ToString()));
             Dr.Close();
             Dr = new OleDbCommand("SELECT ProductId, ProductName, Unit, BarcodeNumber, BuyingPrice, SellingPrice FROM Products ORDER BY ProductName", DatabaseHelper.MainConnection).ExecuteReader();
             while (Dr.Read())
@@ -88,7 +81,7 @@ namespace EasyAccPlusServer.Factor
             Dr.Close();
             Dr = new OleDbCommand("SELECT ID, Name FROM Banks WHERE ID > 0 ORDER BY ID", DatabaseHelper.MainConnection).ExecuteReader();
             while (Dr.Read())
-                bankCombo.Items.Add(new Party { Id = (int)Dr["ID"], Name = Dr["Name"].ToString() });
+                bankCombo.Items.Add(new Entity((int)Dr["ID"], Dr["Name"].ToString()));
             Dr.Close();
             if (factorId > 0)
                 LoadFactor();
@@ -108,8 +101,8 @@ namespace EasyAccPlusServer.Factor
                 numberBox.Text = Dr[kind + "Number"].ToString();
                 dateBox.Value = (DateTime)Dr[kind + "Date"];
                 int person = int.Parse(Dr["PersonID"].ToString());
-                foreach (Party p in personCombo.Items)
-                    if (p.Id == person) personCombo.SelectedItem = p;
+                foreach (Entity p in personCombo.Items)
+                    if (p.ID == person) personCombo.SelectedItem = p;
                 descBox.Text = Dr[kind + "Desc"].ToString();
                 factorDiscountBox.Text = Dr[kind + "Discount"].ToString();
                 taxBox.Text = Dr[kind + "Tax"].ToString();
@@ -127,8 +120,8 @@ namespace EasyAccPlusServer.Factor
             {
                 TextBox box = f.FinanceType == "BuyFin3" ? checkBox : f.FinanceType == "BuyFin2" ? bankBox : cashBox;
                 box.Text = (Number(box) + f.FinancePrice).ToString();
-                foreach (Party b in bankCombo.Items)
-                    if (f.FinanceType == "BuyFin2" && b.Id == f.BankID) bankCombo.SelectedItem = b;
+                foreach (Entity b in bankCombo.Items)
+                    if (f.FinanceType == "BuyFin2" && b.ID == f.BankID) bankCombo.SelectedItem = b;
                 if (f.CheckList != null && f.CheckList.Count > 0)
                 {
                     checkNumberBox.Text = f.CheckList[0].CheckNumber;
@@ -210,7 +203,7 @@ namespace EasyAccPlusServer.Factor
 
         private void OnSaveClick(object sender, EventArgs e)
         {
-            Party party = personCombo.SelectedItem as Party;
+            Entity party = personCombo.SelectedItem as Entity;
             if (party == null)
             {
                 MessageBoxFa.Show("طرف حساب فاکتور را انتخاب کنید.", "خطا", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -242,7 +235,7 @@ namespace EasyAccPlusServer.Factor
             double paid = cash + bank + check;
             OleDbCommand Cmd = new OleDbCommand("INSERT INTO [" + kind + "] (" + kind + "ID, " + kind + "Number, " + kind + "Date, PersonID, PersonName, " + kind + "Desc, " + kind + "Discount, "
                 + kind + "Tax, " + kind + "Total, " + kind + "Star, " + kind + "Pre, FactorCommitment, Send1, Send2, Send3, FactorProject, Sent, UserID) VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)", DatabaseHelper.MainConnection);
-            foreach (object value in new object[] { factorId, numberBox.Text.Trim(), date, party.Id, party.Name, descBox.Text, Number(factorDiscountBox), Number(taxBox), total, star && !copy, pre,
+            foreach (object value in new object[] { factorId, numberBox.Text.Trim(), date, party.ID, party.Name, descBox.Text, Number(factorDiscountBox), Number(taxBox), total, star && !copy, pre,
                 paid > 0 ? 1 : 0, paid, total, check > 0 ? 1 : bank > 0 ? -1 : 0, check > 0 ? checkNumberBox.Text : "", autoStore || sent && !copy, User.CurrentUser.ID })
                 Cmd.Parameters.AddWithValue("", value);
             Cmd.ExecuteNonQuery();
@@ -256,9 +249,9 @@ namespace EasyAccPlusServer.Factor
                 Cmd.ExecuteNonQuery();
             }
             List<Finance> payments = new List<Finance>();
-            Party bankAccount = bankCombo.SelectedItem as Party;
+            Entity bankAccount = bankCombo.SelectedItem as Entity;
             if (cash > 0) payments.Add(new Finance { FinanceType = "BuyFin1", FinancePrice = cash, BankID = -1, BankName = "" });
-            if (bank > 0) payments.Add(new Finance { FinanceType = "BuyFin2", FinancePrice = bank, BankID = bankAccount == null ? 0 : bankAccount.Id, BankName = bankAccount == null ? "" : bankAccount.Name });
+            if (bank > 0) payments.Add(new Finance { FinanceType = "BuyFin2", FinancePrice = bank, BankID = bankAccount == null ? 0 : bankAccount.ID, BankName = bankAccount == null ? "" : bankAccount.Name });
             if (check > 0)
                 payments.Add(new Finance { FinanceType = "BuyFin3", FinancePrice = check, BankID = -1, BankName = "", CheckList = new List<Check> { new Check { CheckNumber = checkNumberBox.Text.Trim(),
                     CheckDate = checkDatePicker.Value.Date, CheckPrice = check, CheckStatus = SellSide ? "1" : "0", CheckType = "", CheckDesc = "", CheckTo = "", BankName = "" } } });
@@ -267,9 +260,9 @@ namespace EasyAccPlusServer.Factor
                 payment.FinanceDate = date;
                 payment.FinanceDesc = payment.FinancePeygiri = "";
             }
-            Finance.FinanceAdd(kind, factorId, payments, party.Id, party.Name);
+            Finance.FinanceAdd(kind, factorId, payments, party.ID, party.Name);
             if (autoStore)
-                WriteStoreDoc(storeTable, StorePatterns[Array.IndexOf(Kinds, kind)], factorId, party.Id, party.Name, date, lines);
+                WriteStoreDoc(storeTable, StorePatterns[Array.IndexOf(Kinds, kind)], factorId, party.ID, party.Name, date, lines);
             DatabaseHelper.MainConnection.Close();
             DialogResult = DialogResult.OK;
             Close();

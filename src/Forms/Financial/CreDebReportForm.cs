@@ -6,27 +6,17 @@ using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor.Forms;
 using Database.Maintenance;
+using EasyAccPlusServer.Report;
 
 namespace EasyAccPlusServer.Financial;
 
 // The summary of the creditors' or debtors' documents (FinancialListForm's summary button): each party's total and
 // the grand total, as an HTML report to print or preview, after ProductPrintForm.
-public class CreDebReportForm : LocalForm
+public class CreDebReportForm : ReportPageForm
 {
-    private readonly WebBrowser reportBrowser = new WebBrowser { Dock = DockStyle.Fill };
-
-    public CreDebReportForm(DocTypes docType)
+    public CreDebReportForm(DocTypes docType) : base(docType == DocTypes.Creditor ? "خلاصه بستانکاران" : "خلاصه بدهکاران", new Size(600, 450))
     {
         string table = docType == DocTypes.Creditor ? "Creditor" : "Debtor";
-        Text = docType == DocTypes.Creditor ? "خلاصه بستانکاران" : "خلاصه بدهکاران";
-        ToolStrip tools = new ToolStrip();
-        tools.Items.Add("چاپ", null, (s, e) => reportBrowser.ShowPrintDialog());
-        tools.Items.Add("پیش نمایش", null, (s, e) => reportBrowser.ShowPrintPreviewDialog());
-        Controls.Add(reportBrowser);
-        Controls.Add(tools);
-        ClientSize = new Size(600, 450);
-        ControlTools.SetFormFont(this);
-
         List<string[]> rows = new List<string[]>();
         double total = 0;
         Utils.OpenConnection();

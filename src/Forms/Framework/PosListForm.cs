@@ -111,9 +111,9 @@ namespace EasyAccPlusServer.Framework
         private void OnFormLoad(object sender, EventArgs e)
         {
             Utils.OpenConnection();
-            bankComboBox.Items.Add(new ComboItem(0, ""));
+            bankComboBox.Items.Add(new Entity(0, ""));
             foreach (var bank in TableListForm.ChoiceNames("SELECT ID, Name FROM Banks WHERE BankKind = 2 ORDER BY Name"))
-                bankComboBox.Items.Add(new ComboItem(int.Parse(bank.Key), bank.Value));
+                bankComboBox.Items.Add(new Entity(int.Parse(bank.Key), bank.Value));
             DatabaseHelper.MainConnection.Close();
             Pos pos = editingId == -1 ? new Pos { DeviceID = 1, MethodID = 1, ConType = 1 } : Pos.Get(editingId);
             nameTextBox.Text = pos.Name;
@@ -125,7 +125,7 @@ namespace EasyAccPlusServer.Framework
             terminalTextBox.Text = pos.Terminal;
             bankComboBox.SelectedIndex = 0;
             for (int i = 0; i < bankComboBox.Items.Count; i++)
-                if (((ComboItem)bankComboBox.Items[i]).ID == pos.BankID) bankComboBox.SelectedIndex = i;
+                if (((Entity)bankComboBox.Items[i]).ID == pos.BankID) bankComboBox.SelectedIndex = i;
         }
 
         private void SaveBtn_Click(object sender, EventArgs e)
@@ -150,7 +150,7 @@ namespace EasyAccPlusServer.Framework
                 ConType = conTypeComboBox.SelectedIndex + 1,
                 IP = ipTextBox.Text,
                 Com = comTextBox.Text,
-                BankID = ((ComboItem)bankComboBox.SelectedItem).ID,
+                BankID = ((Entity)bankComboBox.SelectedItem).ID,
                 Terminal = terminalTextBox.Text,
                 Status = true
             };
@@ -158,14 +158,6 @@ namespace EasyAccPlusServer.Framework
             else Pos.Update(pos);
             DialogResult = DialogResult.OK;
             Close();
-        }
-
-        private class ComboItem
-        {
-            public readonly int ID;
-            private readonly string name;
-            public ComboItem(int id, string name) { ID = id; this.name = name; }
-            public override string ToString() { return name; }
         }
     }
 }

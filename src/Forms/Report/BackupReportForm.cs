@@ -10,21 +10,10 @@ namespace EasyAccPlusServer.Report
 {
     // The backups that were made (the log's rows of type 1 that the backup code writes, newest first): when, which
     // kind and where, with their count, as an HTML report to print or preview.
-    public class BackupReportForm : LocalForm
+    public class BackupReportForm : ReportPageForm
     {
-        private readonly WebBrowser reportBrowser = new WebBrowser { Dock = DockStyle.Fill };
-
-        public BackupReportForm()
+        public BackupReportForm() : base("گزارش پشتیبان ها", new Size(800, 500))
         {
-            ToolStrip tools = new ToolStrip();
-            tools.Items.Add("چاپ", null, (s, e) => reportBrowser.ShowPrintDialog());
-            tools.Items.Add("پیش نمایش", null, (s, e) => reportBrowser.ShowPrintPreviewDialog());
-            Controls.Add(reportBrowser);
-            Controls.Add(tools);
-            ClientSize = new Size(800, 500);
-            Text = "گزارش پشتیبان ها";
-            ControlTools.SetFormFont(this);
-
             List<string[]> rows = Log.GetList().Where(log => log.Type == 1).Select((log, i) => new[] { (i + 1).ToString(),
                 PersianDateHelper.FormatPersianDateNumeric(log.DateAndTime) + " " + log.DateAndTime.ToString("HH:mm"), log.Name, log.Desc }).ToList();
             rows.Add(new[] { "", "تعداد", rows.Count.ToString(), "" });

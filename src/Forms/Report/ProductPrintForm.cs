@@ -12,21 +12,10 @@ namespace EasyAccPlusServer.Report
 {
     // Print of the product list (ProductListForm's print button): every product, or the one whose code it is given,
     // with its stock and prices and the total stock, as an HTML report to print or preview.
-    public class ProductPrintForm : LocalForm
+    public class ProductPrintForm : ReportPageForm
     {
-        private readonly WebBrowser reportBrowser = new WebBrowser { Dock = DockStyle.Fill };
-
-        public ProductPrintForm(int code)
+        public ProductPrintForm(int code) : base("چاپ کالا و خدمات", new Size(800, 500))
         {
-            ToolStrip tools = new ToolStrip();
-            tools.Items.Add("چاپ", null, (s, e) => reportBrowser.ShowPrintDialog());
-            tools.Items.Add("پیش نمایش", null, (s, e) => reportBrowser.ShowPrintPreviewDialog());
-            Controls.Add(reportBrowser);
-            Controls.Add(tools);
-            ClientSize = new Size(800, 500);
-            Text = "چاپ کالا و خدمات";
-            ControlTools.SetFormFont(this);
-
             List<string> headers = new List<string> { "کد", "نام کالا", "واحد شمارش", "تعداد موجودی", "قیمت خرید", "قیمت فروش" };
             List<string[]> rows = new List<string[]>();
             double quantity = 0;

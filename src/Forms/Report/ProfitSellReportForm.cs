@@ -11,21 +11,10 @@ namespace EasyAccPlusServer.Report
 {
     // The profit of one sell invoice (FactorListForm's profit button): each line's sell amount less its discount and
     // the product's buy price times the count, and their total, as an HTML report to print or preview.
-    public class ProfitSellReportForm : LocalForm
+    public class ProfitSellReportForm : ReportPageForm
     {
-        private readonly WebBrowser reportBrowser = new WebBrowser { Dock = DockStyle.Fill };
-
-        public ProfitSellReportForm(int id, string number)
+        public ProfitSellReportForm(int id, string number) : base("گزارش سود فاکتور " + number, new Size(800, 500))
         {
-            ToolStrip tools = new ToolStrip();
-            tools.Items.Add("چاپ", null, (s, e) => reportBrowser.ShowPrintDialog());
-            tools.Items.Add("پیش نمایش", null, (s, e) => reportBrowser.ShowPrintPreviewDialog());
-            Controls.Add(reportBrowser);
-            Controls.Add(tools);
-            ClientSize = new Size(800, 500);
-            Text = "گزارش سود فاکتور " + number;
-            ControlTools.SetFormFont(this);
-
             List<string> headers = new List<string> { "ردیف", "کد کالا", "نام کالا", "تعداد", "قیمت فروش", "تخفیف", "قیمت خرید", "سود" };
             List<string[]> rows = new List<string[]>();
             double total = 0;
