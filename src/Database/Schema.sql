@@ -143,7 +143,6 @@ CREATE TABLE Checksheet (ChecksheetID INT PRIMARY KEY, CheckbookID INT, Checkshe
 ALTER TABLE Reminder ADD COLUMN ReminderNumber INT DEFAULT 0;
 ALTER TABLE Reminder ADD COLUMN BltID INT DEFAULT 0;
 CREATE TABLE Crd (ID INT PRIMARY KEY, Code TEXT(50), FullName TEXT(100), MobileNo TEXT(50), Tell1 TEXT(50));
-CREATE TABLE Account (Code INT PRIMARY KEY, Name TEXT(100), Type INT);
 CREATE TABLE Receive (ReceiveID INT PRIMARY KEY, ReceiveDate DATETIME, ReceiveTotal DOUBLE, ReceiveDesc TEXT(255), AccTitle TEXT(100),
   AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
   dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
@@ -185,6 +184,29 @@ CREATE VIEW پرداخت_ها AS SELECT PayID AS شماره_پرداخت, PayDat
 CREATE VIEW جزئيات_پرداخت_ها AS SELECT PayID AS شماره_پرداخت, 0 AS شماره_صندوق, 0 AS واحد_پول, PersonName AS نام, '' AS نام_خانوادگي,
   '' AS آدرس, '' AS تلفن, PayID AS [نام_نرم_افزار.شماره], AccType AS [جزئيات_پرداخت_ها.نوع_شخص], PayTotal AS [جزئيات_پرداخت_ها.هزینه],
   PayDate AS [جزئيات_پرداخت_ها.تاريخ], PayDesc AS [جزئيات_پرداخت_ها.توضيحات], cheq_id AS [جزئيات_پرداخت_ها.شماره_فاکتور], PayDate AS تاريخ_ثبت FROM Pay;
+-- Cost, income, harvest and fund documents under the names the same print reads for them, one row a document with the
+-- columns its reader reads (a cost's or income's kind as its group, a harvest's or fund's party), and the issued and
+-- received cheques under the name that the cheque lists' prints read (BuyCheck by شماره_خريد, SellCheck by شماره_فروش).
+CREATE VIEW هزینه AS SELECT CostID AS شماره_هزینه, 0 AS واحد_پول, AccType AS نوع_شخص, CostID AS شماره, CostDate AS تاريخ,
+  CostTotal AS هزینه, CostDesc AS توضيحات, cheq_id AS شماره_فاکتور, (SELECT Name FROM CostTypes WHERE ID = CostTypeID) AS نام_گروه,
+  (SELECT Name FROM tbl_Users WHERE tbl_Users.ID = Cost.UserID) AS کاربر FROM Cost;
+CREATE VIEW درآمد AS SELECT IncomeID AS شماره_درآمد, 0 AS واحد_پول, AccType AS نوع_شخص, IncomeID AS شماره, IncomeDate AS تاريخ,
+  IncomeTotal AS هزینه, IncomeDesc AS توضيحات, cheq_id AS شماره_فاکتور, (SELECT Name FROM IncomeTypes WHERE ID = IncomeTypeID) AS نام_گروه,
+  (SELECT Name FROM tbl_Users WHERE tbl_Users.ID = Income.UserID) AS کاربر FROM Income;
+CREATE VIEW برداشت_ها AS SELECT HarvestID AS شماره_برداشت, 0 AS واحد_پول, AccType AS نوع_شخص, HarvestID AS شماره, HarvestDate AS تاريخ,
+  HarvestTotal AS هزینه, HarvestDesc AS توضيحات, cheq_id AS شماره_فاکتور, PersonName AS نام, '' AS نام_خانوادگي, '' AS آدرس, '' AS تلفن
+  FROM Harvest;
+CREATE VIEW سرمایه_ها AS SELECT FundID AS شماره_سرمایه, 0 AS واحد_پول, AccType AS نوع_شخص, FundID AS شماره, FundDate AS تاريخ,
+  FundTotal AS هزینه, FundDesc AS توضيحات, cheq_id AS شماره_فاکتور, PersonName AS نام, '' AS نام_خانوادگي, '' AS آدرس, '' AS تلفن
+  FROM Fund;
+CREATE VIEW فاکتورها_خريد_و_فروش AS SELECT BltID AS شماره_خريد, NULL AS شماره_فروش, 0 AS واحد_پول, cn AS شماره, ChDate AS تاريخ,
+  Amount AS هزینه, AccRefNo AS شماره_فاکتور, AccDate AS تاريخ_فاکتور, AccDate AS تاريخ_ثبت, Name AS نام, '' AS نام_خانوادگي,
+  '' AS آدرس, '' AS تلفن, (SELECT Name FROM tbl_Users WHERE tbl_Users.ID = BuyCheck.UserID) AS کاربر FROM BuyCheck
+  UNION ALL SELECT NULL, SellCheckID, 0, SellCheckNumber, CheckDate, CheckPrice, AccRefNo, CheckDate2, CheckDate2, PersonName, '', '', '',
+  (SELECT Name FROM tbl_Users WHERE tbl_Users.ID = SellCheck.UserID) FROM SellCheck;
+-- The accounts in which the cheque imports look a bank up by its code and whose Type 7 the issued cheques' filter
+-- lists: the bank accounts of Banks.
+CREATE VIEW Account AS SELECT ID AS Code, Name, 7 AS Type FROM Banks WHERE BankKind = 2;
 CREATE TABLE AccountingDoc (CounterTitle TEXT(100), CounterAddress TEXT(255), DocDate DATETIME, Amount DOUBLE,
   FactorNumber TEXT(50), CodeKind INT, CodeNumber INT, Title TEXT(100), Address TEXT(255), Regarding TEXT(255), Total DOUBLE,
   ID INT PRIMARY KEY, PreFactorId INT, DocId INT, SubjectTypeId INT, SubjectId INT, DocTypeId INT, CheckId INT, FundId INT,

@@ -161,7 +161,7 @@ namespace EasyAccPlusServer.Tests
         public void AnExcelFileOfTwoReceivedChequesIsImportedAndItsBadRowsAreNamed()
         {
             Run("INSERT INTO Persons (ID, Name, PERSON_CODE) VALUES (7, 'علی رضایی', 101)");
-            Run("INSERT INTO Account (Code, Name, Type) VALUES (5, 'ملت', 7)");
+            Run("INSERT INTO Banks (ID, Name, BankKind) VALUES (5, 'ملت', 2)");
             string file = Path.Combine(_folder, "cheques.xlsx");
             using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
             {
@@ -173,6 +173,7 @@ namespace EasyAccPlusServer.Tests
                     new object[] { "1002", "101", "1405/09/01", "5", "1405/11/01", 2500000.0 },
                     new object[] { "1003", "999", "1405/09/01", "5", "1405/11/01", 100.0 },
                     new object[] { "1004", "101", "1405/09/01", "5", "1405/11/01", "صد" },
+                    new object[] { "1005", "101", "1405/09/01", "0", "1405/11/01", 100.0 },
                 };
                 for (int r = 0; r < cells.Length; r++)
                     for (int c = 0; c < cells[r].Length; c++)
@@ -204,7 +205,7 @@ namespace EasyAccPlusServer.Tests
             }
             timer.Dispose();
 
-            Assert.Equal(new[] { "اضافه شد", "اضافه شد", "ناموفق: کد شخص یافت نشد", "«مبلغ» نادرست است" }, results);
+            Assert.Equal(new[] { "اضافه شد", "اضافه شد", "ناموفق: کد شخص یافت نشد", "«مبلغ» نادرست است", "ناموفق: حساب یافت نشد" }, results);
             Assert.Equal(4000000.0, Scalar("SELECT SUM(CheckPrice) FROM SellCheck WHERE PersonID=7 AND BankName='ملت'"));
         }
     }

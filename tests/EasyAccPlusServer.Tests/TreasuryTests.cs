@@ -98,18 +98,30 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
-        public void TheFinancialPrintOfAReceiptShowsItsPartyAmountAndNumber()
+        public void TheFinancialPrintShowsTheReceiptAndTheFundDocumentOfOneNumberEachWithItsOwnPartyAndAmount()
         {
-            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, ReceiveDesc, PersonName, AccType, UserID) VALUES (4, ?, 250000, 'بابت فاکتور 12', 'علی رضایی', 1, 1)", Today);
+            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, ReceiveDesc, PersonName, AccType, UserID) VALUES (1, ?, 250000, 'بابت فاکتور 12', 'علی رضایی', 1, 1)", Today);
+            Run("INSERT INTO Persons (ID, Name) VALUES (7, 'مریم احمدی')");
+            using (var form = new FundAddForm(0, "fpfp"))
+                Save(form, ("personComboBox", "1"), ("amountTextBox", "5000000"), ("descTextBox", "سرمایه اول"));
 
-            using (var form = new FinancialPrintForm(4, PrintTypes.A5, FinanceTypes.Received))
+            string receipt = PrintText(1, FinanceTypes.Received), fund = PrintText(1, FinanceTypes.Fund);
+            Assert.Contains("علی رضایی", receipt);
+            Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay("بابت فاکتور 12"), receipt);
+            Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(250000, true)), receipt);
+            Assert.Contains("مریم احمدی", fund);
+            Assert.Contains("سرمایه اول", fund);
+            Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(5000000, true)), fund);
+            Assert.DoesNotContain("علی رضایی", fund);
+        }
+
+        private static string PrintText(int id, FinanceTypes kind)
+        {
+            using (var form = new FinancialPrintForm(id, PrintTypes.A5, kind))
             {
                 form.Show();
                 Control browser = Field<Control>(form, "WebBr_Print");
-                string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
-                Assert.Contains("علی رضایی", html);
-                Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay("بابت فاکتور 12"), html);
-                Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(250000, true)), html);
+                return (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
             }
         }
     }
