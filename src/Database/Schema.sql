@@ -100,29 +100,13 @@ CREATE VIEW P_Products AS SELECT P.*, P.ProductName AS ProName, P.CurrName AS Se
 CREATE TABLE PRICEHISTORY (ID INT PRIMARY KEY, ProductId INT, P_Buy_Before DOUBLE DEFAULT 0, P_Buy_Now DOUBLE DEFAULT 0,
   P_Buy_Change DOUBLE DEFAULT 0, P_Buy_Change_DateTime DATETIME, P_Sale_Before DOUBLE DEFAULT 0, P_Sale_Now DOUBLE DEFAULT 0,
   P_Sale_Change DOUBLE DEFAULT 0, P_Sale_Change_DateTime DATETIME);
--- Reports (branch reports): the lists the invoice and warehouse report filters read (person groups, cash boxes), the
--- tables of the journal and subsidiary ledger reports, and the branch cash list of FullEXReportForm. The invoice and
--- warehouse tables, Persons, Products and ProCategory are those of the invoices and base blocks; Persons also needs
--- the three columns AllFactorReportForm reads: ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1; ALTER TABLE Persons
--- ADD PERSON_CODE INT DEFAULT 0; ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0 (after the invoices block).
+-- Reports (branch reports): the lists the invoice and warehouse report filters read (person groups, cash boxes). The
+-- invoice and warehouse tables, Persons, Products and ProCategory are those of the invoices and base blocks; Persons
+-- also needs the three columns AllFactorReportForm reads: ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1; ALTER TABLE
+-- Persons ADD PERSON_CODE INT DEFAULT 0; ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0 (after the invoices block).
+-- The tables of the journal, the subsidiary ledger and the cash list are views over the ledger (at the end).
 CREATE TABLE PERSONGROUPS (ID INT PRIMARY KEY, NAME TEXT(100));
 CREATE TABLE CASHES (ID INT PRIMARY KEY, NAME TEXT(100), ISPERSON INT);
-CREATE TABLE Moein (MoeenID INT PRIMARY KEY, MoeenName TEXT(100), OtherPrice INT, Tel TEXT(50), Moein TEXT(20));
-CREATE TABLE Haml (VoucherID INT PRIMARY KEY, VoucherNo INT, VoucherType INT, VDate DATETIME, Sharh MEMO);
-CREATE TABLE Detail (ID INT PRIMARY KEY, VoucherID INT, MoeenCode INT, PersonID INT, Remark TEXT(255), Mablagh DOUBLE,
-  Kind INT);
-CREATE TABLE DFCODETAIL (ID INT PRIMARY KEY, TITLE TEXT(100), DETAILTITLE TEXT(100), MOINTITLE TEXT(100),
-  [TYPE] INT DEFAULT 0);
-CREATE TABLE DFCOMAINDETAIL (ID INT PRIMARY KEY, CODETAILID INT, DOCDATE DATETIME, HESABID INT, DETAILNO INT, MOIN INT,
-  descr MEMO, SANADLabel TEXT(50), CHECKLabel TEXT(50), MASHKEKHARID TEXT(50), BEDEHKAR DOUBLE DEFAULT 0,
-  BSTANKAR DOUBLE DEFAULT 0, OPT INT DEFAULT 0, ACTIVE INT DEFAULT 3, USR TEXT(50), bscheck BIT DEFAULT TRUE,
-  ACCKIND TEXT(50), TAFSILITYPE INT);
-CREATE TABLE Cash_View (id INT PRIMARY KEY, empName TEXT(100), Date_ DATETIME, Time_ TEXT(10), TypeTxt TEXT(50),
-  discription MEMO, refCode TEXT(50), attach TEXT(50), attachTxt TEXT(100), E_efficiencyDateTime DATETIME,
-  E_exchangeDateTime DATETIME, avgCash DOUBLE DEFAULT 0, fitType INT DEFAULT 0, fitTypeTxt TEXT(50), branchTxt TEXT(50),
-  branchName TEXT(100), AmountLetter TEXT(255), [date] TEXT(20), PcName TEXT(50), Server TEXT(50),
-  endExpertName TEXT(100), estFValueTxt TEXT(50), MinusCharge DOUBLE DEFAULT 0, PluseCharge DOUBLE DEFAULT 0,
-  [dateTime] DATETIME, Amount DOUBLE DEFAULT 0);
 
 
 -- Treasury: issued (BuyCheck) and received (SellCheck) cheques, the sheets of cheque books, the cheque reminders, the
@@ -185,10 +169,6 @@ CREATE VIEW پرداخت_ها AS SELECT PayID AS شماره_پرداخت, PayDat
 CREATE VIEW جزئيات_پرداخت_ها AS SELECT PayID AS شماره_پرداخت, 0 AS شماره_صندوق, 0 AS واحد_پول, PersonName AS نام, '' AS نام_خانوادگي,
   '' AS آدرس, '' AS تلفن, PayID AS [نام_نرم_افزار.شماره], AccType AS [جزئيات_پرداخت_ها.نوع_شخص], PayTotal AS [جزئيات_پرداخت_ها.هزینه],
   PayDate AS [جزئيات_پرداخت_ها.تاريخ], PayDesc AS [جزئيات_پرداخت_ها.توضيحات], cheq_id AS [جزئيات_پرداخت_ها.شماره_فاکتور], PayDate AS تاريخ_ثبت FROM Pay;
-CREATE TABLE AccountingDoc (CounterTitle TEXT(100), CounterAddress TEXT(255), DocDate DATETIME, Amount DOUBLE,
-  FactorNumber TEXT(50), CodeKind INT, CodeNumber INT, Title TEXT(100), Address TEXT(255), Regarding TEXT(255), Total DOUBLE,
-  ID INT PRIMARY KEY, PreFactorId INT, DocId INT, SubjectTypeId INT, SubjectId INT, DocTypeId INT, CheckId INT, FundId INT,
-  BargahId INT, ReturnFactorId INT);
 
 -- Invoices (branch invoices). One table a kind of invoice, named as FactorListForm's DocumentNo (Buy, Sell, Return =
 -- back from a sale, Back = back to a supplier) with the columns the invoice print reads as <table><name>; Sell also
@@ -317,3 +297,50 @@ CREATE TABLE Dealing (DealingID INT PRIMARY KEY, DealingDate DATETIME, PersonID 
 -- user's comments to the vendor (CommentListForm; Sent once the vendor took one).
 CREATE TABLE TblTrace (CreateDate TEXT(20), Query_to_Execute MEMO, QueryResult MEMO);
 CREATE TABLE Comments (ID INT PRIMARY KEY, CommentDate DATETIME, [Text] MEMO, Sent BIT);
+-- The ledger: one row (DFCOMAINDETAIL) a document of the invoices (pre-invoices left out), their payments, the
+-- financial documents and the transfers between bank accounts and cash boxes, with its debit (Dr) and its credit (Cr)
+-- account: G the account's kind (P person, B bank or cash box, S the others), A the account. CODETAILID the document's
+-- kind: its DocTypes number, the invoices' payments 31 to 34; K its title; ID its key in its table; MOIN its number.
+-- The journal (DaftarRooznamehReportForm) reads it with its kinds (DFCODETAIL) and the columns its filter names (the
+-- company type USR as DisplayInfo reads it). Haml holds its entries, two a document (VoucherType 1 debit, 2 credit),
+-- numbered in date order, each account numbered from 1001 (MoeenCode): the subsidiary ledger (DaftarMoeenReportForm)
+-- reads them with Detail and its accounts (Moein), ReportForm.Entries (the other ledgers and reports) reads them too,
+-- the cash list (FullEXReportForm) those of the bank accounts and cash boxes. DocPrintForm's voucher (AccountingDoc) is
+-- a document's two entries, found by its kind (DocTypeId) and key.
+CREATE VIEW DFCOMAINDETAIL AS SELECT *, CODETAILID AS HESABID, CODETAILID AS DETAILNO, MOIN AS SANADLabel, '' AS CHECKLabel,
+  'بدهکار: ' || DrA || '، بستانکار: ' || CrA AS MASHKEKHARID, BEDEHKAR AS BSTANKAR, 0 AS OPT, 3 AS ACTIVE,
+  'Ssp.MstGcrd7r7f' AS USR, TRUE AS bscheck, '' AS ACCKIND, 101 AS TAFSILITYPE FROM (
+  SELECT 3 AS CODETAILID, SellID AS ID, SellDate AS DOCDATE, SellNumber AS MOIN, SellDesc AS descr, 'فاکتور فروش' AS K, 'P' AS DrG, PersonName AS DrA, 'S' AS CrG, 'فروش' AS CrA, SellTotal AS BEDEHKAR FROM [Sell] WHERE SellPre = FALSE
+  UNION ALL SELECT 2, BuyID, BuyDate, BuyNumber, BuyDesc, 'فاکتور خرید', 'S', 'خرید', 'P', PersonName, BuyTotal FROM [Buy] WHERE BuyPre = FALSE
+  UNION ALL SELECT 5, ReturnID, ReturnDate, ReturnNumber, ReturnDesc, 'برگشت از فروش', 'S', 'برگشت از فروش', 'P', PersonName, ReturnTotal FROM [Return] WHERE ReturnPre = FALSE
+  UNION ALL SELECT 6, BackID, BackDate, BackNumber, BackDesc, 'برگشت از خرید', 'P', PersonName, 'S', 'برگشت از خرید', BackTotal FROM [Back] WHERE BackPre = FALSE
+  UNION ALL SELECT 31, OrderFinanceID, OrderFinanceDate, FactorID, OrderFinanceDesc, 'دریافت وجه فاکتور فروش', 'B', iif(OrderFinanceType = 'BuyFin3', 'چک ها', iif(BankName IS NULL OR BankName = '', 'نقد', BankName)), 'P', PersonName, OrderFinancePrice FROM [OrderFinance] WHERE FactorType = 1
+  UNION ALL SELECT 32, OrderFinanceID, OrderFinanceDate, FactorID, OrderFinanceDesc, 'پرداخت وجه برگشت از فروش', 'P', PersonName, 'B', iif(OrderFinanceType = 'BuyFin3', 'چک ها', iif(BankName IS NULL OR BankName = '', 'نقد', BankName)), OrderFinancePrice FROM [OrderFinance] WHERE FactorType = 3
+  UNION ALL SELECT 33, BuyFinanceID, BuyFinanceDate, FactorID, BuyFinanceDesc, 'پرداخت وجه فاکتور خرید', 'P', PersonName, 'B', iif(BuyFinanceType = 'BuyFin3', 'چک ها', iif(BankName IS NULL OR BankName = '', 'نقد', BankName)), BuyFinancePrice FROM [BuyFinance] WHERE FactorType = 2
+  UNION ALL SELECT 34, BuyFinanceID, BuyFinanceDate, FactorID, BuyFinanceDesc, 'دریافت وجه برگشت از خرید', 'B', iif(BuyFinanceType = 'BuyFin3', 'چک ها', iif(BankName IS NULL OR BankName = '', 'نقد', BankName)), 'P', PersonName, BuyFinancePrice FROM [BuyFinance] WHERE FactorType = 4
+  UNION ALL SELECT 11, ReceiveID, ReceiveDate, ReceiveID, ReceiveDesc, 'دریافت', 'B', iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle), 'P', iif(PersonName IS NULL OR PersonName = '', CounterTitle, PersonName), ReceiveTotal FROM [Receive]
+  UNION ALL SELECT 12, PayID, PayDate, PayID, PayDesc, 'پرداخت', 'P', iif(PersonName IS NULL OR PersonName = '', CounterTitle, PersonName), 'B', iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle), PayTotal FROM [Pay]
+  UNION ALL SELECT 15, IncomeID, IncomeDate, IncomeID, IncomeDesc, 'درآمد', 'B', iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle), 'S', 'درآمد', IncomeTotal FROM [Income]
+  UNION ALL SELECT 16, CostID, CostDate, CostID, CostDesc, 'هزینه', 'S', 'هزینه', 'B', iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle), CostTotal FROM [Cost]
+  UNION ALL SELECT 17, WageID, WageDate, WageID, WageDesc, 'دستمزد', 'S', 'دستمزد', 'B', iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle), WageTotal FROM [Wage]
+  UNION ALL SELECT 13, FundID, FundDate, FundID, FundDesc, 'سرمایه', 'B', iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle), 'S', 'سرمایه', FundTotal FROM [Fund]
+  UNION ALL SELECT 14, HarvestID, HarvestDate, HarvestID, HarvestDesc, 'برداشت', 'S', 'برداشت', 'B', iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle), HarvestTotal FROM [Harvest]
+  UNION ALL SELECT 18, CreditorID, CreditorDate, CreditorID, CreditorDesc, 'سند بستانکاری', 'S', 'اسناد بستانکاری', 'P', iif(PersonName IS NULL OR PersonName = '', CounterTitle, PersonName), CreditorTotal FROM [Creditor]
+  UNION ALL SELECT 19, DebtorID, DebtorDate, DebtorID, DebtorDesc, 'سند بدهکاری', 'P', iif(PersonName IS NULL OR PersonName = '', CounterTitle, PersonName), 'S', 'اسناد بدهکاری', DebtorTotal FROM [Debtor]
+  UNION ALL SELECT 22, TransferID, TransferDate, TransferID, TransferDesc, 'انتقال وجه', 'B', (SELECT Name FROM Banks WHERE Banks.ID = ToBankID), 'B', (SELECT Name FROM Banks WHERE Banks.ID = FromBankID), TransferTotal FROM [Transfer]);
+CREATE VIEW DFCODETAIL AS SELECT DISTINCT CODETAILID AS ID, K AS TITLE, '' AS DETAILTITLE, '' AS MOINTITLE, 0 AS [TYPE] FROM DFCOMAINDETAIL;
+CREATE VIEW Haml AS SELECT row_number() OVER (ORDER BY DOCDATE, CODETAILID, ID, VoucherType) AS VoucherID, MOIN AS VoucherNo,
+  VoucherType, DOCDATE AS VDate, K AS Sharh, 1000 + dense_rank() OVER (ORDER BY A) AS MoeenCode, NULL AS PersonID,
+  descr AS Remark, Mablagh, 0 AS Kind, G, A FROM (SELECT *, 1 AS VoucherType, DrG AS G, DrA AS A, BEDEHKAR AS Mablagh FROM DFCOMAINDETAIL
+  UNION ALL SELECT *, 2, CrG, CrA, BSTANKAR FROM DFCOMAINDETAIL);
+CREATE VIEW Detail AS SELECT VoucherID, MoeenCode, PersonID, Remark, Mablagh, Kind FROM Haml;
+CREATE VIEW Moein AS SELECT DISTINCT MoeenCode AS MoeenID, A AS MoeenName, 0 AS OtherPrice, '' AS Tel FROM Haml;
+CREATE VIEW Cash_View AS SELECT VoucherID AS id, A AS empName, VDate AS Date_, '' AS Time_, Sharh AS TypeTxt, Remark AS discription,
+  VoucherNo AS refCode, '' AS attach, '' AS attachTxt, VDate AS E_efficiencyDateTime, VDate AS E_exchangeDateTime, 0 AS avgCash,
+  0 AS fitType, '' AS fitTypeTxt, '' AS branchTxt, '' AS branchName, '' AS AmountLetter, '' AS [date], '' AS PcName, '' AS Server,
+  '' AS endExpertName, '' AS estFValueTxt, iif(VoucherType = 2, Mablagh, 0) AS MinusCharge, iif(VoucherType = 1, Mablagh, 0) AS PluseCharge,
+  VDate AS [dateTime], Mablagh AS Amount FROM Haml WHERE G = 'B';
+CREATE VIEW AccountingDoc AS SELECT DrA AS CounterTitle, '' AS CounterAddress, DOCDATE AS DocDate, BEDEHKAR AS Amount, '' AS FactorNumber,
+  CODETAILID AS CodeKind, MOIN AS CodeNumber, CrA AS Title, '' AS Address, descr AS Regarding, BSTANKAR AS Total, ID AS PreFactorId,
+  ID AS DocId, NULL AS SubjectTypeId, ID AS SubjectId, CODETAILID AS DocTypeId, ID AS CheckId, ID AS FundId, ID AS BargahId,
+  ID AS ReturnFactorId FROM DFCOMAINDETAIL;

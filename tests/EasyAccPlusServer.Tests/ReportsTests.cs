@@ -69,12 +69,10 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
-        public void FullReportListsTheCashRowsOfTheRangeWithARunningBalance()
+        public void FullReportListsTheCashMovementsOfTheRangeWithARunningBalance()
         {
-            string row = "INSERT INTO Cash_View (id, empName, Date_, Time_, E_efficiencyDateTime, E_exchangeDateTime, MinusCharge, PluseCharge, [dateTime]) VALUES (?, 'صندوق یک', ?, '10:00', ?, ?, ?, ?, ?)";
-            Insert(row, 1, Today.AddDays(-5), Today, Today, 0, 50000, Today.AddDays(-5));
-            Insert(row, 2, Today.AddDays(-2), Today, Today, 20000, 0, Today.AddDays(-2));
-            Insert(row, 3, Today.AddDays(-90), Today, Today, 0, 70000, Today.AddDays(-90));
+            BuyAndSell();
+            Insert("INSERT INTO Cost (CostID, CostDate, CostTotal, AccTitle) VALUES (1, ?, 2000, 'نقد'), (2, ?, 700, 'نقد')", Today.AddDays(-1), Today.AddDays(-90));
             using (FullEXReportForm form = new FullEXReportForm(0))
             {
                 form.Show();
@@ -82,32 +80,32 @@ namespace EasyAccPlusServer.Tests
                 List<string[]> rows = Get<List<string[]>>(form, "reportRows");
 
                 Assert.Equal(2, rows.Count);
-                Assert.Equal(Utils.ToNumberString(50000, false), rows[0][25]);
-                Assert.Equal(Utils.ToNumberString(30000, false), rows[1][25]);
-                Assert.Contains(Utils.ToNumberString(20000, false), Html(form, "reportBrowser"));
+                Assert.Equal(Utils.ToNumberString(5000, false), rows[0][25]);
+                Assert.Equal(Utils.ToNumberString(3000, false), rows[1][25]);
+                Assert.Contains(Utils.ToNumberString(2000, false), Html(form, "reportBrowser"));
             }
         }
 
         [Fact]
-        public void JournalListsBothSidesOfEachLineOfTheRangeAndTheirTotal()
+        public void JournalListsBothEntriesOfEachDocumentOfTheRangeAndTheirTotals()
         {
-            Insert("INSERT INTO DFCODETAIL (ID, TITLE, DETAILTITLE, MOINTITLE) VALUES (1, 'صندوق', 'فروش نقدی', 'دارایی جاری')");
-            string line = "INSERT INTO DFCOMAINDETAIL (ID, CODETAILID, DOCDATE, HESABID, DETAILNO, MOIN, SANADLabel, BEDEHKAR, BSTANKAR, USR, TAFSILITYPE) VALUES (?, 1, ?, ?, 5, 7, ?, ?, ?, '" + Utils.DisplayData.CompanyType + "', 101)";
-            Insert(line, 1, Today.AddDays(-3), 1, "11", 120000, 0);
-            Insert(line, 2, Today.AddDays(-1), 2, "12", 0, 45000);
-            Insert(line, 3, Today.AddDays(-80), 1, "13", 99000, 0);
+            BuyAndSell();
+            Insert("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, AccTitle, PersonName) VALUES (1, ?, 1000, 'ملت', 'رضا'), (2, ?, 99000, 'ملت', 'رضا')", Today.AddDays(-1), Today.AddDays(-80));
             using (DaftarRooznamehReportForm form = new DaftarRooznamehReportForm())
             {
                 form.Show();
                 Call(form, "miReport_Click");
                 List<string[]> rows = Get<List<string[]>>(form, "rows");
 
-                Assert.Equal(4, rows.Count);
-                Assert.Equal(Money(120000), rows[0][6]);
-                Assert.Equal(Money(120000), rows[1][5]);
-                Assert.Equal(Money(45000), rows[2][5]);
-                Assert.Equal(Money(45000), rows[3][6]);
-                Assert.Equal(LedgerServiceCode(1, 7), rows[0][2]);
+                Assert.Equal(8, rows.Count);
+                string[][] sell = rows.FindAll(r => r[2] == LedgerServiceCode(3, 8)).ToArray();
+                Assert.Equal(2, sell.Length);
+                Assert.Equal(new[] { Money(0), Money(6000) }, new[] { sell[0][5], sell[0][6] });
+                Assert.Equal(new[] { Money(6000), Money(0) }, new[] { sell[1][5], sell[1][6] });
+                Assert.Contains("بدهکار: رضا، بستانکار: فروش", sell[0][4]);
+                Assert.Equal("دریافت", rows.Find(r => r[2] == LedgerServiceCode(11, 1))[3]);
+                Assert.Contains(Money(22000), Html(form, "wbReport"));
+                Assert.DoesNotContain(Money(99000), Html(form, "wbReport"));
             }
         }
 

@@ -112,10 +112,10 @@ namespace EasyAccPlusServer.Tests
             }
         }
         [Fact]
-        public void TheVoucherPrintOfADocumentListsItsRowsWithTheGrandTotal()
+        public void TheVoucherPrintOfADocumentListsItsTwoEntriesWithTheGrandTotal()
         {
-            Run("INSERT INTO AccountingDoc (ID, DocId, DocDate, Amount, Total, CodeKind, CodeNumber, Title, CounterTitle, Regarding) VALUES (1, 4, ?, 250000, 250000, 1, 3, 'صندوق', 'علی رضایی', 'دریافت')", Today);
-            Run("INSERT INTO AccountingDoc (ID, DocId, DocDate, Amount, Total, CodeKind, CodeNumber, Title, CounterTitle, Regarding) VALUES (2, 5, ?, 1, 1, 1, 3, 'صندوق', 'دیگری', '')", Today);
+            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, ReceiveDesc, AccTitle, PersonName) VALUES (4, ?, 250000, 'دریافت', 'ملت', 'علی رضایی')", Today);
+            Run("INSERT INTO Cost (CostID, CostDate, CostTotal, CostDesc, AccTitle) VALUES (4, ?, 3200000, 'کرایه', 'نقد')", Today);
 
             using (var form = new DocPrintForm(4, DocTypes.Received, PrintTypes.A5))
             {
@@ -123,8 +123,9 @@ namespace EasyAccPlusServer.Tests
                 Call(form, "frmDocPrint_Activated");
                 Control browser = Field<Control>(form, "wbDocPrint");
                 string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                Assert.Contains("ملت", html);
                 Assert.Contains("علی رضایی", html);
-                Assert.DoesNotContain("دیگری", html);
+                Assert.DoesNotContain("کرایه", html);
                 Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(250000, true)), html);
             }
         }

@@ -121,7 +121,7 @@ private void frmDocPrint_Load(object sender, EventArgs e)
 
             string[] TotalItems = new string[] { "جمع کل", "", "" };
             Utils.OpenConnection();
-            OleDbDataReader dr = new OleDbCommand("SELECT * FROM AccountingDoc WHERE " + GetSQLStr(), DatabaseHelper.MainConnection).ExecuteReader();
+            OleDbDataReader dr = new OleDbCommand("SELECT * FROM AccountingDoc WHERE DocTypeId=" + (int)DocType + " AND " + GetSQLStr(), DatabaseHelper.MainConnection).ExecuteReader();
             double Total = 0;
             Columns.Add("شماره سند");
             Columns.Add("تاریخ");

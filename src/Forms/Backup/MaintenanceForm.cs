@@ -41,13 +41,13 @@ namespace EasyAccPlusServer.Backup
         }
 
         // Empties the documents of the year: invoices, their payments and warehouse documents, financial documents,
-        // cheques, vouchers, transits, requests and productions.
+        // cheques, transits, requests and productions.
         protected static void ClearDocuments()
         {
             foreach (string table in new[] { "Buy", "Buygoods", "Sell", "Sellgoods", "[Return]", "Returngoods", "Back", "Backgoods",
                 "OrderFinance", "BuyFinance", "[Enter]", "Entergoods", "[Exit]", "Exitgoods", "InBack", "InBackgoods", "OutBack", "OutBackgoods",
                 "Receive", "Pay", "Fund", "Harvest", "Income", "Cost", "Creditor", "Debtor", "Wage", "BuyCheck", "BuyCheckImages", "SellCheck",
-                "AccountingDoc", "Haml", "Detail", "MoadianFactors", "Transit", "Request", "Manufacture" })
+                "MoadianFactors", "Transit", "Request", "Manufacture" })
                 DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + table);
         }
     }

@@ -141,39 +141,11 @@ namespace EasyAccPlusServer.Report
             new[] { "Buy", "فاکتور خرید", "G.Quantity", "0.0" }, new[] { "Return", "برگشت از فروش", "G.Quantity", "0.0" },
             new[] { "Sell", "فاکتور فروش", "0.0", "G.Quantity" }, new[] { "Back", "برگشت از خرید", "0.0", "G.Quantity" });
 
-        private const string Person = "iif(PersonName IS NULL OR PersonName = '', CounterTitle, PersonName)";
-        private const string Cash = "iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle)";
-        private static readonly string OrderBank = Bank("OrderFinance"), BuyBank = Bank("BuyFinance");
-
-        // An invoice payment's account: its bank, cash when none, the cheques (BuyFin3) by themselves.
-        private static string Bank(string table)
-        {
-            return "iif(" + table + "Type = 'BuyFin3', 'چک ها', iif(BankName IS NULL OR BankName = '', 'نقد', BankName))";
-        }
-
-        // The ledger: two entries (debit and credit) a document of the invoices, their payments, the financial documents and
-        // the transfers between bank accounts and cash boxes.
+        // The ledger: the entries (Haml in Schema.sql), two a document (debit and credit) of the invoices, their payments,
+        // the financial documents and the transfers between bank accounts and cash boxes.
         // D date, K kind, N number, S description, G the account's kind (P person, B bank or cash box, S the others), A the
         // account, Dr and Cr the amounts.
-        public static readonly string Entries = Union("SELECT {1}Date AS D, '{3}' AS K, {2} AS N, {1}Desc AS S, '{4}' AS G, {5} AS A, {1}{8} AS Dr, 0.0 AS Cr FROM [{0}] WHERE {9} UNION ALL SELECT {1}Date, '{3}', {2}, {1}Desc, '{6}', {7}, 0.0, {1}{8} FROM [{0}] WHERE {9}",
-            new[] { "Sell", "Sell", "SellNumber", "فاکتور فروش", "P", "PersonName", "S", "'فروش'", "Total", "SellPre = FALSE" },
-            new[] { "Buy", "Buy", "BuyNumber", "فاکتور خرید", "S", "'خرید'", "P", "PersonName", "Total", "BuyPre = FALSE" },
-            new[] { "Return", "Return", "ReturnNumber", "برگشت از فروش", "S", "'برگشت از فروش'", "P", "PersonName", "Total", "ReturnPre = FALSE" },
-            new[] { "Back", "Back", "BackNumber", "برگشت از خرید", "P", "PersonName", "S", "'برگشت از خرید'", "Total", "BackPre = FALSE" },
-            new[] { "OrderFinance", "OrderFinance", "FactorID", "دریافت وجه فاکتور فروش", "B", OrderBank, "P", "PersonName", "Price", "FactorType = 1" },
-            new[] { "OrderFinance", "OrderFinance", "FactorID", "پرداخت وجه برگشت از فروش", "P", "PersonName", "B", OrderBank, "Price", "FactorType = 3" },
-            new[] { "BuyFinance", "BuyFinance", "FactorID", "پرداخت وجه فاکتور خرید", "P", "PersonName", "B", BuyBank, "Price", "FactorType = 2" },
-            new[] { "BuyFinance", "BuyFinance", "FactorID", "دریافت وجه برگشت از خرید", "B", BuyBank, "P", "PersonName", "Price", "FactorType = 4" },
-            new[] { "Receive", "Receive", "ReceiveID", "دریافت", "B", Cash, "P", Person, "Total", "1 = 1" },
-            new[] { "Pay", "Pay", "PayID", "پرداخت", "P", Person, "B", Cash, "Total", "1 = 1" },
-            new[] { "Income", "Income", "IncomeID", "درآمد", "B", Cash, "S", "'درآمد'", "Total", "1 = 1" },
-            new[] { "Cost", "Cost", "CostID", "هزینه", "S", "'هزینه'", "B", Cash, "Total", "1 = 1" },
-            new[] { "Wage", "Wage", "WageID", "دستمزد", "S", "'دستمزد'", "B", Cash, "Total", "1 = 1" },
-            new[] { "Fund", "Fund", "FundID", "سرمایه", "B", Cash, "S", "'سرمایه'", "Total", "1 = 1" },
-            new[] { "Harvest", "Harvest", "HarvestID", "برداشت", "S", "'برداشت'", "B", Cash, "Total", "1 = 1" },
-            new[] { "Creditor", "Creditor", "CreditorID", "سند بستانکاری", "S", "'اسناد بستانکاری'", "P", Person, "Total", "1 = 1" },
-            new[] { "Debtor", "Debtor", "DebtorID", "سند بدهکاری", "P", Person, "S", "'اسناد بدهکاری'", "Total", "1 = 1" },
-            new[] { "Transfer", "Transfer", "TransferID", "انتقال وجه", "B", "(SELECT Name FROM Banks WHERE Banks.ID = ToBankID)", "B", "(SELECT Name FROM Banks WHERE Banks.ID = FromBankID)", "Total", "1 = 1" });
+        public const string Entries = "SELECT VDate AS D, Sharh AS K, VoucherNo AS N, Remark AS S, G, A, iif(VoucherType = 1, Mablagh, 0.0) AS Dr, iif(VoucherType = 2, Mablagh, 0.0) AS Cr FROM Haml";
 
         protected static string Literal(DateTime date)
         {
