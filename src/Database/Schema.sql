@@ -306,7 +306,7 @@ CREATE TABLE Comments (ID INT PRIMARY KEY, CommentDate DATETIME, [Text] MEMO, Se
 -- numbered in date order, each account numbered from 1001 (MoeenCode): the subsidiary ledger (DaftarMoeenReportForm)
 -- reads them with Detail and its accounts (Moein), ReportForm.Entries (the other ledgers and reports) reads them too,
 -- the cash list (FullEXReportForm) those of the bank accounts and cash boxes. DocPrintForm's voucher (AccountingDoc) is
--- a document's two entries, found by its kind (DocTypeId) and key.
+-- a document's two entries, found by its kind (DocTypeId), key and, for a party's document, the company type.
 CREATE VIEW DFCOMAINDETAIL AS SELECT *, CODETAILID AS HESABID, CODETAILID AS DETAILNO, MOIN AS SANADLabel, '' AS CHECKLabel,
   'بدهکار: ' || DrA || '، بستانکار: ' || CrA AS MASHKEKHARID, BEDEHKAR AS BSTANKAR, 0 AS OPT, 3 AS ACTIVE,
   'Ssp.MstGcrd7r7f' AS USR, TRUE AS bscheck, '' AS ACCKIND, 101 AS TAFSILITYPE FROM (
@@ -342,5 +342,5 @@ CREATE VIEW Cash_View AS SELECT VoucherID AS id, A AS empName, VDate AS Date_, '
   VDate AS [dateTime], Mablagh AS Amount FROM Haml WHERE G = 'B';
 CREATE VIEW AccountingDoc AS SELECT DrA AS CounterTitle, '' AS CounterAddress, DOCDATE AS DocDate, BEDEHKAR AS Amount, '' AS FactorNumber,
   CODETAILID AS CodeKind, MOIN AS CodeNumber, CrA AS Title, '' AS Address, descr AS Regarding, BSTANKAR AS Total, ID AS PreFactorId,
-  ID AS DocId, NULL AS SubjectTypeId, ID AS SubjectId, CODETAILID AS DocTypeId, ID AS CheckId, ID AS FundId, ID AS BargahId,
+  ID AS DocId, USR AS SubjectTypeId, ID AS SubjectId, CODETAILID AS DocTypeId, ID AS CheckId, ID AS FundId, ID AS BargahId,
   ID AS ReturnFactorId FROM DFCOMAINDETAIL;

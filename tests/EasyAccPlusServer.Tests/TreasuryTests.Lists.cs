@@ -128,6 +128,14 @@ namespace EasyAccPlusServer.Tests
                 Assert.DoesNotContain("کرایه", html);
                 Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(250000, true)), html);
             }
+            // a party's document is found by the company type too
+            Run("INSERT INTO Creditor (CreditorID, CreditorDate, CreditorTotal, PersonName) VALUES (4, ?, 40000, 'شرکت نمونه')", Today);
+            using (var form = new DocPrintForm(4, DocTypes.Creditor, PrintTypes.A5))
+            {
+                form.Show();
+                Control browser = Field<Control>(form, "wbDocPrint");
+                Assert.Contains("شرکت نمونه", (string)browser.GetType().GetProperty("DocumentText").GetValue(browser));
+            }
         }
     }
 }

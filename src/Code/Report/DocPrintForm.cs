@@ -227,10 +227,10 @@ private void frmDocPrint_Load(object sender, EventArgs e)
                     s = "DocId=" + ReferenceID.ToString();
                     break;
                 case DocTypes.Creditor:
-                    s = "SubjectTypeId=" + Utils.DisplayData.CompanyType + " AND SubjectId=" + ReferenceID.ToString();
+                    s = "SubjectTypeId='" + Utils.DisplayData.CompanyType + "' AND SubjectId=" + ReferenceID.ToString();
                     break;
                 case DocTypes.Debtor:
-                    s = "SubjectTypeId=" + Utils.DisplayData.CompanyType + " AND SubjectId=" + ReferenceID.ToString();
+                    s = "SubjectTypeId='" + Utils.DisplayData.CompanyType + "' AND SubjectId=" + ReferenceID.ToString();
                     break;
                 case DocTypes.Income:
                     s = "DocId=" + ReferenceID.ToString();
