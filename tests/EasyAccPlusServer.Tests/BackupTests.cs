@@ -132,6 +132,7 @@ namespace EasyAccPlusServer.Tests
 
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Sell"));
             Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Receive"));
+            Assert.Equal(0, Scalar("SELECT COUNT(*) FROM Haml"));
             Assert.Equal(0.0, Scalar("SELECT Quantity FROM P_Products WHERE ProCode=1"));
             Assert.Equal("علی", Scalar("SELECT Name FROM Persons WHERE ID=1"));
             Assert.Equal("قند", Scalar("SELECT ProName FROM P_Products WHERE ProCode=1"));

@@ -41,13 +41,13 @@ namespace EasyAccPlusServer.Backup
         }
 
         // Empties the documents of the year: invoices, their payments and warehouse documents, financial documents,
-        // cheques, transits, requests and productions.
+        // cheques, transfers, transits, requests and productions.
         protected static void ClearDocuments()
         {
             foreach (string table in new[] { "Buy", "Buygoods", "Sell", "Sellgoods", "[Return]", "Returngoods", "Back", "Backgoods",
                 "OrderFinance", "BuyFinance", "[Enter]", "Entergoods", "[Exit]", "Exitgoods", "InBack", "InBackgoods", "OutBack", "OutBackgoods",
                 "Receive", "Pay", "Fund", "Harvest", "Income", "Cost", "Creditor", "Debtor", "Wage", "BuyCheck", "BuyCheckImages", "SellCheck",
-                "MoadianFactors", "Transit", "Request", "Manufacture" })
+                "MoadianFactors", "Transfer", "Transit", "Request", "Manufacture" })
                 DatabaseHelper.ExecuteNonQuery2("DELETE FROM " + table);
         }
     }
