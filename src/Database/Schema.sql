@@ -246,6 +246,7 @@ CREATE TABLE [OutBack] (OutBackID INT PRIMARY KEY, OutBackNumber TEXT(50), OutBa
 CREATE TABLE OutBackgoods (ID INT PRIMARY KEY, OutBackID INT, ProductID INT, ProductName TEXT(255), Quantity DOUBLE DEFAULT 0,
   StoreID INT, StoreName TEXT(100), Description TEXT(255));
 CREATE TABLE Stores (ID INT PRIMARY KEY, Name TEXT(100));
+INSERT INTO Stores VALUES (1, 'انبار اصلی');
 -- The parties of the invoices, with what the invoice print, the post label and the SMS to parties read.
 CREATE TABLE Persons (ID INT PRIMARY KEY, Name TEXT(255), Title TEXT(50), Tel TEXT(50), Fax TEXT(50), Mobile TEXT(50),
   BankName TEXT(100), Address MEMO, PostalCode TEXT(20), EconomicCode TEXT(20), NationalCode TEXT(20),

@@ -7,6 +7,7 @@ using App.Lookup;
 using Database.Maintenance;
 using EasyAccPlusServer.Factor;
 using EasyAccPlusServer.Report;
+using PersianDateUtilities;
 using ValdaLor.Code;
 using Xunit;
 
@@ -153,7 +154,6 @@ namespace EasyAccPlusServer.Tests
         [Fact]
         public void APreSellInvoiceHasNoPaymentsNorStockUntilTheListTurnsItIntoASale()
         {
-            Run("INSERT INTO Stores (ID, Name) VALUES (1, 'انبار اصلی')");
             Assert.Null(Enter(new PreSellAddForm(0, "prepdocsell"), 0, 1000, 1, 4, 1000));
             Assert.Equal(0.0, Sql("SELECT COUNT(*) FROM OrderFinance") + Sql("SELECT COUNT(*) FROM Stock"));
 
@@ -164,6 +164,24 @@ namespace EasyAccPlusServer.Tests
             list.Close();
             Assert.Equal(0.0, Sql("SELECT COUNT(*) FROM Sell WHERE SellPre = TRUE"));
             Assert.Equal(-4.0, Sql("SELECT Quantity FROM P_Products WHERE ProCode = 1"));
+            // the new database's store takes the exit document, and the sale shows it issued
+            Assert.Equal(4.0, Sql("SELECT SUM(Quantity) FROM Exitgoods WHERE StoreID = 1 AND StoreName = 'انبار اصلی'"));
+            Assert.Equal(1.0, Sql("SELECT COUNT(*) FROM Sell WHERE Sent = TRUE"));
+        }
+
+        [Fact]
+        public void AnInvoicesProfitIsItsSaleLessItsDiscountsAndTheBuyPrice()
+        {
+            // پیچ (index 1): 3 x 1000, bought at 800; مهره (index 0): 1 x 500, bought at 300; the invoice's discount 200
+            SellAddForm form = new SellAddForm(0, "docsells");
+            Field<TextBox>(form, "factorDiscountBox").Text = "200";
+            Assert.Null(Enter(form, 0, 0, 1, 3, 1000, 0, 1, 500));
+            using (ProfitSellReportForm report = new ProfitSellReportForm(1, "1"))
+            {
+                Control browser = Field<Control>(report, "reportBrowser");
+                string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberStringList(600, true)), html.Split(new[] { "جمع" }, StringSplitOptions.None).Last());
+            }
         }
 
         [Fact]

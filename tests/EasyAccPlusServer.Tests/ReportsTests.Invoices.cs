@@ -13,7 +13,7 @@ namespace EasyAccPlusServer.Tests
         {
             Insert("INSERT INTO PERSONGROUPS VALUES (1, 'مشتریان')");
             Insert("INSERT INTO Persons (ID, Name, ISPERSON, PERSON_CODE, GROUP_ID, Tel) VALUES (1, 'علی رضایی', 1, 101, 1, '021'), (2, 'شرکت آرمان', 3, 102, 0, '')");
-            Insert("INSERT INTO Stores VALUES (1, 'انبار 1'), (2, 'انبار 2')");
+            Insert("INSERT INTO Stores VALUES (2, 'انبار 2')");
             Insert("INSERT INTO Products (ProductId, ProductName, Barcode, Unit, CategoryId) VALUES (11, 'کتری', 'B11', 'عدد', 2), (12, 'لیوان', 'B12', 'عدد', 2)");
         }
 

@@ -64,7 +64,7 @@ namespace EasyAccPlusServer.Tests
         public void StoreStockCountsTheWarehouseDocumentsTransitsAndProductions()
         {
             Insert("INSERT INTO Products (ProductId, ProductName) VALUES (1, 'قند'), (2, 'شربت')");
-            Insert("INSERT INTO Stores (ID, Name) VALUES (1, 'اصلی'), (2, 'فرعی')");
+            Insert("INSERT INTO Stores (ID, Name) VALUES (2, 'فرعی')");
             Insert("INSERT INTO Enter (EnterID, EnterDate) VALUES (1, ?)", Today.AddDays(-3));
             Insert("INSERT INTO Entergoods (ID, EnterID, ProductID, Quantity, StoreID) VALUES (1, 1, 1, 20, 1)");
             Insert("INSERT INTO Transit (ID, TransitDate, ProductID, FromStoreID, ToStoreID, Quantity) VALUES (1, ?, 1, 1, 2, 5)", Today.AddDays(-2));
@@ -73,8 +73,8 @@ namespace EasyAccPlusServer.Tests
             using (ProductStoreReportForm form = new ProductStoreReportForm())
             {
                 string[] lines = Lines(form);
-                Assert.Contains(Row("اصلی", "قند", 20.0, 13.0, 7.0), lines);
-                Assert.Contains(Row("اصلی", "شربت", 4.0, 0.0, 4.0), lines);
+                Assert.Contains(Row("انبار اصلی", "قند", 20.0, 13.0, 7.0), lines);
+                Assert.Contains(Row("انبار اصلی", "شربت", 4.0, 0.0, 4.0), lines);
                 Assert.Contains(Row("فرعی", "قند", 5.0, 0.0, 5.0), lines);
             }
         }

@@ -22,7 +22,7 @@ namespace EasyAccPlusServer.Tests
             StartDatabase();
             User.CurrentUser.ID = 1;
             Run("INSERT INTO Products (ProductId, ProductName) VALUES (1, 'الف'), (2, 'ب'), (3, 'پ')");
-            Run("INSERT INTO Stores VALUES (1, 'انبار اصلی'), (2, 'انبار دوم')");
+            Run("INSERT INTO Stores VALUES (2, 'انبار دوم')");
         }
 
         private static new double Scalar(string sql)

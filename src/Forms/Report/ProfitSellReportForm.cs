@@ -10,7 +10,8 @@ using ValdaLor.Forms;
 namespace EasyAccPlusServer.Report
 {
     // The profit of one sell invoice (FactorListForm's profit button): each line's sell amount less its discount and
-    // the product's buy price times the count, and their total, as an HTML report to print or preview.
+    // the product's buy price times the count, the invoice's own discount, and their total, as an HTML report to print
+    // or preview.
     public class ProfitSellReportForm : ReportPageForm
     {
         public ProfitSellReportForm(int id, string number) : base("گزارش سود فاکتور " + number, new Size(800, 500))
@@ -31,6 +32,9 @@ namespace EasyAccPlusServer.Report
                     Utils.ToNumberStringList(price, true), Utils.ToNumberStringList(discount, true), Utils.ToNumberStringList(buy, true), Utils.ToNumberStringList(profit, true) });
             }
             Dr.Close();
+            double factorDiscount = double.Parse(DatabaseHelper.ExecuteScalar2("SELECT SellDiscount FROM Sell WHERE SellID=" + id).ToString());
+            total -= factorDiscount;
+            rows.Add(new[] { "", "", "تخفیف فاکتور", "", "", Utils.ToNumberStringList(factorDiscount, true), "", Utils.ToNumberStringList(-factorDiscount, true, true) });
             DatabaseHelper.MainConnection.Close();
             rows.Add(new[] { "", "", "جمع", "", "", "", "", Utils.ToNumberStringList(total, true) });
             reportBrowser.DocumentText = ReceiptPrinting.ReceiptBuilder.BuildReport(Text, headers, rows, null, false);

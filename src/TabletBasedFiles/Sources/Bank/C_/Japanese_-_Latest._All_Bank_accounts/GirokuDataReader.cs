@@ -298,6 +298,7 @@ namespace EasyAccPlusServer.Factor
 						Thread.Sleep(10);
 					}
 					Storehouse.WarehouseAddForm.MoveLines("Exit", exitId, 1);
+					DatabaseHelper.ExecuteNonQuery2(StringTable2.StringTable.Lookup2(491623126 - -305845115 ^ 797887449) + DocumentNo + StringTable2.StringTable.Lookup2(348852848 ^ 349828904) + DocumentNo + StringTable2.StringTable.Lookup2(-464329321 + 1110244882 ^ 645502317) + factorId.ToString());
 				}
 			}
 		}
