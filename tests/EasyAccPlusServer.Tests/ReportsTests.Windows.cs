@@ -117,8 +117,15 @@ namespace EasyAccPlusServer.Tests
                 Assert.Contains(Row("رضا", 6000.0, 6000.0, 0.0, 0.0), lines);
                 Assert.Contains(Row("جمع", 22300.0, 22300.0, 16000.0, 16000.0), lines);
             }
+            // the stock left (6000 at its buy price) is an asset, the profit the profit and loss report's
+            using (ProfitReportForm form = new ProfitReportForm())
+                Assert.Contains(Row("سود (زیان) خالص", 1700.0), Lines(form));
             using (TaraznamehReportForm form = new TaraznamehReportForm())
-                Assert.Contains(Row("جمع دارایی ها", 5700.0, "جمع بدهی ها و سرمایه", 5700.0), Lines(form));
+            {
+                string[] lines = Lines(form);
+                Assert.Contains(lines, l => l.EndsWith(Row("سود (زیان)", 1700.0)));
+                Assert.Contains(Row("جمع دارایی ها", 11700.0, "جمع بدهی ها و سرمایه", 11700.0), lines);
+            }
         }
 
         [Fact]
