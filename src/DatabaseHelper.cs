@@ -379,7 +379,7 @@ internal partial class DatabaseHelper
 		value.TempNumber = value.MaxNumber;
 		if (AppState.ProgramSettings.BarcodePatterns[num].MaxNumber < 0)
 		{
-			OleDbCommand dateCmd = Utils.GetDateCmd(StringTable2.StringTable.Lookup2(437700) + table + StringTable2.StringTable.Lookup2(437474) + typeColumn + (fromDate.HasValue || toDate.HasValue ? StringTable2.StringTable.Lookup2(437280) : "") + StringTable2.StringTable.Lookup2(437730), dateColumn, fromDate, toDate);
+			OleDbCommand dateCmd = Utils.GetDateCmd(StringTable2.StringTable.Lookup2(437700) + table + StringTable2.StringTable.Lookup2(437474) + typeColumn + StringTable2.StringTable.Lookup2(437280) + StringTable2.StringTable.Lookup2(437730), dateColumn, fromDate, toDate);
 			try
 			{
 				num2 = (int)dateCmd.ExecuteScalar();

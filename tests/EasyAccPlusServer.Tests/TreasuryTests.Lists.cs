@@ -112,6 +112,20 @@ namespace EasyAccPlusServer.Tests
             }
         }
         [Fact]
+        public void AnInvoicesPaymentDocumentsAreListedWhateverTheirDate()
+        {
+            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, AccTitle, dr_cr_cost, cheq_id) VALUES (1, ?, 120000, 'صندوق', 1, 7)", Today.AddDays(-40));
+            Run("INSERT INTO Receive (ReceiveID, ReceiveDate, ReceiveTotal, AccTitle) VALUES (2, ?, 80000, 'صندوق')", Today);
+
+            // the sell list's payment documents of invoice 7: a range with no dates
+            using (var form = new FinancialListForm(DocTypes.Received, 7, "Sell"))
+            {
+                form.Show();
+                Call(form, "FinancialListForm_Activated");
+                Assert.Equal(new[] { "1" }, Column(Field<ListView>(form, "documentsListView"), 0));
+            }
+        }
+        [Fact]
         public void TheVoucherPrintOfADocumentListsItsRowsWithTheGrandTotal()
         {
             Run("INSERT INTO AccountingDoc (ID, DocId, DocDate, Amount, Total, CodeKind, CodeNumber, Title, CounterTitle, Regarding) VALUES (1, 4, ?, 250000, 250000, 1, 3, 'صندوق', 'علی رضایی', 'دریافت')", Today);

@@ -90,7 +90,7 @@ namespace EasyAccPlusServer.Report
 						+ ", D.ProductID AS ItemID, D.ProductName AS ItemName, CASE WHEN R.ProductId IS NULL THEN 1 ELSE 0 END AS IsService";
 				else
 					text += ", F." + t + "Desc AS " + Col(611202) + ", IFNULL(S.GoodsPrice, 0) AS " + Col(611216) + ", IFNULL(S.GoodsDiscount, 0) AS " + Col(611250) + ", IFNULL(S.GoodsTax, 0) AS " + Col(611290)
-						+ ", F.Send1+F.Send2 AS " + Col(611320) + ", F." + t + "Discount AS " + Col(611336) + ", F." + t + "Tax AS " + Col(611358) + ", F." + t + "Total AS " + Col(611370);
+						+ ", 0.0 AS " + Col(611320) + ", F." + t + "Discount AS " + Col(611336) + ", F." + t + "Tax AS " + Col(611358) + ", F." + t + "Total AS " + Col(611370);
 				if (payments)
 					text += ", IFNULL(Y.PayCount, 0) AS " + Col(611386) + ", IFNULL(Y.Paid, 0) AS " + Col(611414) + ", IFNULL(Y.PayKind, -1) AS " + Col(611438) + ", IFNULL(Y.PayRef, '') AS " + Col(611464)
 						+ ", CASE WHEN Y.PayCount IS NULL THEN 4 ELSE F.FactorCommitment END AS " + Col(611494);

@@ -235,7 +235,7 @@ namespace ValdaLor.Code
 
         public static OleDbCommand GetDateCmd(string query, string field, DateTime? date1, DateTime? date2)
         {
-            string tmp = "";
+            string tmp = "1=1";
             if (date2.HasValue)
                 date2 = date2.Value.AddDays(1);
 
