@@ -115,8 +115,8 @@ namespace EasyAccPlusServer.Tests
             WithDialogs(() => typeof(FactorListForm).GetMethod("SendSmsClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty }),
                 dialog => { Named<Button>(dialog, "sendButton").PerformClick(); dialog.Close(); });
 
-            string text = Array.Find(AppState.ProgramSettings.SmsSections, s => s.ID == (int)SMS.SMSSections.FactorBuy).Text;
-            Assert.Equal(new[] { "09121111111\t" + text, "09122222222\t" + text }, File.ReadAllLines(Outbox).OrderBy(l => l));
+            // the buy invoice's text with each invoice's number and amount
+            Assert.Equal(new[] { "09121111111\tفاکتور 501: ۹۹۰۰", "09122222222\tفاکتور 502: ۵۰۰۰" }, File.ReadAllLines(Outbox).OrderBy(l => l));
             list.Close();
         }
 
