@@ -117,14 +117,16 @@ namespace EasyAccPlusServer.Tests
                 Assert.Contains(Row("رضا", 6000.0, 6000.0, 0.0, 0.0), lines);
                 Assert.Contains(Row("جمع", 22300.0, 22300.0, 16000.0, 16000.0), lines);
             }
-            // the stock left (6000 at its buy price) is an asset, the profit the profit and loss report's
+            // the stock left (6000 at its buy price) is an asset, the profit the profit and loss report's, a party's
+            // debit document no profit
+            Insert("INSERT INTO Debtor (DebtorID, DebtorDate, DebtorTotal, PersonName) VALUES (1, ?, 500, 'رضا')", Today.AddDays(-1));
             using (ProfitReportForm form = new ProfitReportForm())
                 Assert.Contains(Row("سود (زیان) خالص", 1700.0), Lines(form));
             using (TaraznamehReportForm form = new TaraznamehReportForm())
             {
                 string[] lines = Lines(form);
                 Assert.Contains(lines, l => l.EndsWith(Row("سود (زیان)", 1700.0)));
-                Assert.Contains(Row("جمع دارایی ها", 11700.0, "جمع بدهی ها و سرمایه", 11700.0), lines);
+                Assert.Contains(Row("جمع دارایی ها", 12200.0, "جمع بدهی ها و سرمایه", 12200.0), lines);
             }
         }
 

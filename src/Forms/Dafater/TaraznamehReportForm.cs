@@ -6,7 +6,7 @@ namespace EasyAccPlusServer.Dafater;
 
 // The balance sheet at the last day: the parties, bank accounts and cash boxes that owe (assets) and the stock (purchases
 // less the buy price of the goods sold, as the profit and loss report counts it) beside those owed, the capital less
-// withdrawals and the profit or loss to that day; both sides agree.
+// withdrawals (with the parties' debit and credit documents) and the profit or loss to that day; both sides agree.
 public class TaraznamehReportForm : ReportForm
 {
     private double assets, liabilities;
@@ -32,7 +32,7 @@ public class TaraznamehReportForm : ReportForm
             }
             else if (row[0].ToString() != "S")
                 (balance >= 0 ? left : right).Add(new[] { row[1], (object)Math.Abs(balance) });
-            else if (row[1].ToString() == "سرمایه" || row[1].ToString() == "برداشت")
+            else if (row[1].ToString() == "سرمایه" || row[1].ToString() == "برداشت" || row[1].ToString().StartsWith("اسناد "))
                 capital -= balance;
             else if (row[1].ToString() == "خرید" || row[1].ToString() == "برگشت از خرید")
                 stock += balance;
