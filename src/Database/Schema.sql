@@ -126,7 +126,8 @@ CREATE TABLE SellCheck (SellCheckID INT PRIMARY KEY, SellCheckNumber TEXT(50), P
 CREATE TABLE Checksheet (ChecksheetID INT PRIMARY KEY, CheckbookID INT, ChecksheetNo TEXT(50), ChecksheetUsed BIT DEFAULT FALSE);
 ALTER TABLE Reminder ADD COLUMN ReminderNumber INT DEFAULT 0;
 ALTER TABLE Reminder ADD COLUMN BltID INT DEFAULT 0;
-CREATE TABLE Crd (ID INT PRIMARY KEY, Code TEXT(50), FullName TEXT(100), MobileNo TEXT(50), Tell1 TEXT(50));
+-- Crd: the persons under another version's name, with what the issued cheques' SMS reads.
+CREATE VIEW Crd AS SELECT ID, Mobile AS MobileNo, Tel AS Tell1 FROM Persons;
 CREATE TABLE Receive (ReceiveID INT PRIMARY KEY, ReceiveDate DATETIME, ReceiveTotal DOUBLE, ReceiveDesc TEXT(255), AccTitle TEXT(100),
   AccType INT DEFAULT 1, CounterTitle TEXT(100), CheckTitle TEXT(100), PersonID INT DEFAULT 0, PersonName TEXT(100),
   dr_cr_cost INT DEFAULT 0, cheq_id INT DEFAULT 0, UserID INT);
@@ -321,7 +322,8 @@ CREATE TABLE Dealing (DealingID INT PRIMARY KEY, DealingDate DATETIME, PersonID 
 CREATE TABLE TblTrace (CreateDate TEXT(20), Query_to_Execute MEMO, QueryResult MEMO);
 CREATE TABLE Comments (ID INT PRIMARY KEY, CommentDate DATETIME, [Text] MEMO, Sent BIT);
 -- The ledger: one row (DFCOMAINDETAIL) a document of the invoices (pre-invoices left out), their payments, the
--- financial documents and the transfers between bank accounts and cash boxes, with its debit (Dr) and its credit (Cr)
+-- financial documents, the cheques entered in the cheque lists (those of a payment or a document, AccRefNo, are in
+-- them already) and the transfers between bank accounts and cash boxes, with its debit (Dr) and its credit (Cr)
 -- account: G the account's kind (P person, B bank or cash box, S the others), A the account. CODETAILID the document's
 -- kind: its DocTypes number, the invoices' payments 31 to 34; K its title; ID its key in its table; MOIN its number.
 -- The journal (DaftarRooznamehReportForm) reads it with its kinds (DFCODETAIL) and the columns its filter names (the
@@ -350,6 +352,8 @@ CREATE VIEW DFCOMAINDETAIL AS SELECT *, CODETAILID AS HESABID, CODETAILID AS DET
   UNION ALL SELECT 14, HarvestID, HarvestDate, HarvestID, HarvestDesc, 'برداشت', 'S', 'برداشت', 'B', iif(AccTitle IS NULL OR AccTitle = '', 'نقد', AccTitle), HarvestTotal FROM [Harvest]
   UNION ALL SELECT 18, CreditorID, CreditorDate, CreditorID, CreditorDesc, 'سند بستانکاری', 'S', 'اسناد بستانکاری', 'P', iif(PersonName IS NULL OR PersonName = '', CounterTitle, PersonName), CreditorTotal FROM [Creditor]
   UNION ALL SELECT 19, DebtorID, DebtorDate, DebtorID, DebtorDesc, 'سند بدهکاری', 'P', iif(PersonName IS NULL OR PersonName = '', CounterTitle, PersonName), 'S', 'اسناد بدهکاری', DebtorTotal FROM [Debtor]
+  UNION ALL SELECT 20, BltID, AccDate, BltID, BlnDetails, 'چک پرداختی', 'P', Name, 'B', 'چک ها', Amount FROM [BuyCheck] WHERE AccRefNo = 0
+  UNION ALL SELECT 21, SellCheckID, CheckDate2, SellCheckID, CheckDesc, 'چک دریافتی', 'B', 'چک ها', 'P', PersonName, CheckPrice FROM [SellCheck] WHERE AccRefNo = 0
   UNION ALL SELECT 22, TransferID, TransferDate, TransferID, TransferDesc, 'انتقال وجه', 'B', (SELECT Name FROM Banks WHERE Banks.ID = ToBankID), 'B', (SELECT Name FROM Banks WHERE Banks.ID = FromBankID), TransferTotal FROM [Transfer]);
 CREATE VIEW DFCODETAIL AS SELECT DISTINCT CODETAILID AS ID, K AS TITLE, '' AS DETAILTITLE, '' AS MOINTITLE, 0 AS [TYPE] FROM DFCOMAINDETAIL;
 CREATE VIEW Haml AS SELECT row_number() OVER (ORDER BY DOCDATE, CODETAILID, ID, VoucherType) AS VoucherID, MOIN AS VoucherNo,

@@ -53,11 +53,22 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
-        public void InvoiceProfitIsTheSellAmountLessTheBuyPrice()
+        public void InvoiceProfitIsTheSellAmountLessItsShareOfTheInvoiceDiscountLessTheBuyPrice()
         {
             BuyAndSell();
             using (ProfitFactorReportForm form = new ProfitFactorReportForm(1))
                 Assert.Contains(Row(Today.AddDays(-2), 8, "رضا", "قند", 4.0, 6000.0, 4000.0, 2000.0), Lines(form));
+
+            // the invoice's own discount (800) shared by the lines' amounts (6000 and 2000)
+            Insert("INSERT INTO Products (ProductId, ProductName, BuyingPrice) VALUES (2, 'چای', 1000)");
+            Insert("INSERT INTO Sellgoods (ID, SellID, ProductID, ProductName, Quantity, Price) VALUES (2, 1, 2, 'چای', 1, 2000)");
+            Insert("UPDATE Sell SET SellDiscount = 800, SellTotal = 7200");
+            using (ProfitFactorReportForm form = new ProfitFactorReportForm(1))
+            {
+                Assert.Contains(Row(Today.AddDays(-2), 8, "رضا", "قند", 4.0, 5400.0, 4000.0, 1400.0), Lines(form));
+                form.Filter.SelectedIndex = 0;
+                Assert.Contains(Row("جمع", 5.0, 7200.0, 5000.0, 2200.0), Lines(form));
+            }
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using App.Lookup;
 using Database.Maintenance;
 using EasyAccPlusServer.About;
+using EasyAccPlusServer.Evidence;
 using EasyAccPlusServer.Factor;
 using EasyAccPlusServer.Tools;
 using ValdaLor.Classes;
@@ -117,6 +118,23 @@ namespace EasyAccPlusServer.Tests
 
             // the buy invoice's text with each invoice's number and amount
             Assert.Equal(new[] { "09121111111\tفاکتور 501: ۹۹۰۰", "09122222222\tفاکتور 502: ۵۰۰۰" }, File.ReadAllLines(Outbox).OrderBy(l => l));
+            list.Close();
+        }
+
+        [Fact]
+        public void AnIssuedChequesTextReachesItsPayeesMobileWithItsFigures()
+        {
+            string day = "#" + DateTime.Today.AddDays(3).ToString("yyyy-MM-dd") + "#";
+            Utils.OpenConnection();
+            DatabaseHelper.ExecuteNonQuery2("INSERT INTO BuyCheck (BltID, cn, Name, drclaccead, BankTitle, ChDate, AccDate, Amount, Status) VALUES (1, '123456', 'علی رضایی', 1, 'ملت', " + day + ", " + day + ", 120000, 1)");
+            DatabaseHelper.MainConnection.Close();
+            BuyCheckListForm list = Open(new BuyCheckListForm(0, ""));
+            typeof(BuyCheckListForm).GetMethod("BuyCheckListForm_Activated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty });
+            Field<ListView>(list, "ListView").Items[0].Selected = true;
+
+            WithDialogs(() => typeof(BuyCheckListForm).GetMethod("SmsButton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { null, EventArgs.Empty }),
+                dialog => { Named<Button>(dialog, "sendButton").PerformClick(); dialog.Close(); });
+            Assert.Equal(new[] { "09121111111\tچک ملت مبلغ " + Utils.ToNumberString(120000, true) + " سررسید " + PersianDateUtilities.PersianDateHelper.FormatDateForDisplay(DateTime.Today.AddDays(3)) }, File.ReadAllLines(Outbox));
             list.Close();
         }
 

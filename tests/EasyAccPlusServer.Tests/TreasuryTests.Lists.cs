@@ -142,6 +142,27 @@ namespace EasyAccPlusServer.Tests
                 Assert.DoesNotContain("کرایه", html);
                 Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(250000, true)), html);
             }
+            // an issued cheque of the register debits its payee and credits the cheques
+            Run("INSERT INTO Persons (ID, Name) VALUES (7, 'مینا کریمی')");
+            using (var form = new BuyCheckAddForm(0, "0"))
+                Save(form, ("numberTextBox", "123456"), ("personComboBox", "1"), ("amountTextBox", "120000"), ("dateTextBox", PersianDateHelper.FormatPersianDateNumeric(Today.AddDays(3))));
+            using (var form = new DocPrintForm(1, DocTypes.BuyCheck, PrintTypes.A5))
+            {
+                form.Show();
+                Control browser = Field<Control>(form, "wbDocPrint");
+                string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+                Assert.Contains("مینا کریمی", html);
+                Assert.Contains("چک ها", html);
+                Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(120000, true)), html);
+            }
+            // a cheque of an invoice's payment counts once, through the payment, in the ledger and in the party's balance
+            Utils.OpenConnection();
+            Finance.FinanceAdd("Sell", 1, new List<Finance> { new Finance { FinanceDate = Today, FinancePrice = 50000, FinanceType = "BuyFin3", FinanceDesc = "", FinancePeygiri = "", BankName = "",
+                CheckList = new List<Check> { new Check { CheckNumber = "88", CheckDate = Today, CheckPrice = 50000, CheckStatus = "1", CheckDesc = "", BankName = "", CheckTo = "", CheckType = "", CheckSayyad = "", CheckBank = "", CheckBranch = "", CheckAccountNumber = "" } } } }, 7, "مینا کریمی");
+            Assert.Equal(-70000, Amounts.ItemCodes.GetAccountBalance(7));
+            DatabaseHelper.MainConnection.Close();
+            Assert.Equal(70000.0, Scalar("SELECT SUM(iif(VoucherType = 1, Mablagh, -Mablagh)) FROM Haml WHERE A = 'مینا کریمی'"));
+
             // a party's document is found by the company type too
             Run("INSERT INTO Creditor (CreditorID, CreditorDate, CreditorTotal, PersonName) VALUES (4, ?, 40000, 'شرکت نمونه')", Today);
             using (var form = new DocPrintForm(4, DocTypes.Creditor, PrintTypes.A5))
