@@ -389,11 +389,11 @@ namespace EasyAccPlusServer.Report
 
             int Location = Order1.IndexOf(" -");
             if (Location > 0)
-                Order1 = Order1.Substring(0, Location - 1);
+                Order1 = Order1.Substring(0, Location);
 
             Location = Order2.IndexOf(" -");
             if (Location > 0)
-                Order2 = Order2.Substring(0, Location - 1);
+                Order2 = Order2.Substring(0, Location);
 
             string fld1 = Fieldsname(Order1);
             string fld2 = Fieldsname(Order2);
