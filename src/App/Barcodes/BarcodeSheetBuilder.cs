@@ -123,7 +123,7 @@ namespace App.Barcodes
 			bool rroff = false;
 			foreach (string[] data in datas)
 			{
-				if (rows < NUM & rroff)
+				if (rows < NUM & !rroff)
 				{
 					sb.Append(StringTable.Lookup2(324725232 ^ -1191572174 ^ -1415556362));
 					rroff = true;
@@ -225,7 +225,7 @@ namespace App.Barcodes
 			bool rroff = false;
 			foreach (string[] data in datas)
 			{
-				if (rows < NUM & rroff)
+				if (rows < NUM & !rroff)
 				{
 					sb.Append(StringTable.Lookup2(-794325316 ^ -794347384));
 					rroff = true;

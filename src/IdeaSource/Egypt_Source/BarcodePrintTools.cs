@@ -104,7 +104,7 @@ namespace BarcodeLabels
             bool f = false;
             foreach (string[] s in BarcodeV)
             {
-                if (i < BarcodeItemsInRow & f)
+                if (i < BarcodeItemsInRow & !f)
                 {
                     BarcodeData.Append("<CrLf/>");
                     f = true;
@@ -217,7 +217,7 @@ namespace BarcodeLabels
             bool f = false;
             foreach (string[] s in BarcodeV)
             {
-                if (i < BarcodeItemsInRow & f)
+                if (i < BarcodeItemsInRow & !f)
                 {
                     BarcodeData.Append("<CrLf/>");
                     f = true;
