@@ -62,7 +62,7 @@ namespace App.Lookup
 		private static string BuildStatement(string fieldName, string filterText)
 		{
 			string safeFilterText = (filterText ?? "").Replace("'", "''");
-			return string.Concat(new[] { " SELECT Farmerslist.RowID, Farmerslist.FarmerID, Farmerslist.EsfahanFishNumber, FarmerSubSub.SubSubTitle, FarmerSub.SubTitle, '", fieldName, "='+CSTR(FarmersList.", fieldName, ") AS ", fieldName, "Click FROM Farmerslist, FarmerSubSub, FarmerSub  WHERE FarmerslistSubSubID=FarmerSub.SubSubID AND FarmerslistSubID=FarmerSub.SubID AND ((((FarmerSubSub.SubSubTitle)='", fieldName, "' Or '", fieldName, "'='')AND ((FarmerSub.SubTitle)='", fieldName, "' Or '", safeFilterText, "'=''))AND((((Farmerslist.", fieldName, "))=0)))", fieldName, "", fieldName, "" });
+			return string.Concat(new[] { " SELECT Farmerslist.RowID, Farmerslist.FarmerID, Farmerslist.EsfahanFishNumber, FarmerSubSub.SubSubTitle, FarmerSub.SubTitle, '", fieldName, "='+CSTR(FarmersList.", fieldName, ") AS ", fieldName, "Click FROM Farmerslist, FarmerSubSub, FarmerSub  WHERE FarmerslistSubSubID=FarmerSub.SubSubID AND FarmerslistSubID=FarmerSub.SubID AND ((((FarmerSubSub.SubSubTitle)='", safeFilterText, "' Or '", safeFilterText, "'='')AND ((FarmerSub.SubTitle)='", safeFilterText, "' Or '", safeFilterText, "'=''))AND((((Farmerslist.", fieldName, "))=0)))" });
 		}
 
 		private class AccessFormRow
