@@ -77,7 +77,7 @@ namespace App.Maintenance
 			{
 				OleDbDataReader reader2;
 				List<WeightedEntry> list2 = new List<WeightedEntry>();
-				command = new OleDbCommand("SELECT YearID, JarCount FROM Jar ORDER BY YearID", MainConnection);
+				command = new OleDbCommand("SELECT YearID, JarCount FROM Jar WHERE FarmerID=@FarmerID AND [Date]<@EsfahanFishDate ORDER BY YearID", MainConnection);
 				command.Parameters.AddWithValue("@FarmerID", FarmerID);
 				command.Parameters.AddWithValue("@EsfahanFishDate", EsfahanFishDate);
 				reader2 = command.ExecuteReader();
@@ -93,6 +93,7 @@ namespace App.Maintenance
 				}
 				reader2.Close();
 				command = new OleDbCommand("SELECT Count(*) FROM Jar WHERE FarmerID=@FarmerID AND YearID<0", MainConnection);
+				command.Parameters.AddWithValue("@FarmerID", FarmerID);
 				int num = 0;
 				try
 				{
@@ -114,7 +115,8 @@ namespace App.Maintenance
 						command.Parameters.AddWithValue("@YearID", num);
 						command.Parameters.AddWithValue("@FarmerID", FarmerID);
 						command.Parameters.AddWithValue("@Text", JarData.ItemId);
-						command.Parameters.AddWithValue("@Date", JarData.Weight);
+						command.Parameters.AddWithValue("@Date", EsfahanFishDate);
+						command.Parameters.AddWithValue("@JarCount", JarData.Weight);
 						command.ExecuteNonQuery();
 					}
 				}
