@@ -339,7 +339,7 @@ namespace EasyAccPlusServer.Evidence {
                                  .Tag.ToString().Split('#');
             int bltid = int.Parse(SelTag[0]);
             int cn = int.Parse(SelTag[1]);
-            string dp = "";
+            string dp = "1";
             if(ListView.SelectedItems[i].SubItems[9].Text == "معوق")
                dp = "1";
             if(ListView.SelectedItems[i].SubItems[9].Text ==
@@ -388,7 +388,7 @@ namespace EasyAccPlusServer.Evidence {
                                  .Tag.ToString().Split('#');
             int bltid = int.Parse(SelTag[0]);
             int cn = int.Parse(SelTag[1]);
-            string dd = "";
+            string dd = "2";
             if(ListView.SelectedItems[i].SubItems[9].Text ==
                "معوق") dd = "2";
             if(ListView.SelectedItems[i].SubItems[9].Text ==
@@ -424,7 +424,7 @@ namespace EasyAccPlusServer.Evidence {
                                  .Tag.ToString().Split('#');
             int bltid = int.Parse(SelTag[0]);
             int cn = int.Parse(SelTag[1]);
-            string dd = "";
+            string dd = "4";
             if(ListView.SelectedItems[i].SubItems[9].Text ==
                "معوق")
                dd = "4";
@@ -556,7 +556,7 @@ namespace EasyAccPlusServer.Evidence {
                   double.Parse(dr["Amount"].ToString()), true));
                s = s.Replace("~BName~", dr["BankTitle"].ToString());
                s = s.Replace("~BkNo~", dr["XbxNo"].ToString());
-               s = s.Replace("~ChDate~", PersianDateHelper.FormatDateForDisplay(
+               s = s.Replace("~ChDate~", dr["ChDate"] == DBNull.Value ? "" : PersianDateHelper.FormatDateForDisplay(
                   (DateTime)dr["ChDate"]));
                s = s.Replace("~BnDate~", PersianDateHelper.FormatDateForDisplay(
                   (DateTime)dr["AccDate"]));
