@@ -141,8 +141,8 @@ namespace ValdaLor.Classes
         {
             List<User> list = new List<User>();
             Utils.OpenConnection();
-            OleDbCommand cmd = new OleDbCommand("SELECT * FROM [tbl_Users]" + 
-                (useNetwork ? " WHERE ([GroupName]<>'pc')" : "") +
+            OleDbCommand cmd = new OleDbCommand("SELECT * FROM [tbl_Users] WHERE ([Visible] IS NULL OR [Visible]<>0)" + 
+                (useNetwork ? " AND ([GroupName]<>'pc')" : "") +
                 " ORDER BY ID DESC", DatabaseHelper.MainConnection);
             OleDbDataReader dr = cmd.ExecuteReader();
             while (dr.Read())
