@@ -176,13 +176,13 @@ private void frmDocPrint_Load(object sender, EventArgs e)
                                 ""};
                 if (HasMinus)
                 {
-                    val[4] = Utils.ToNumberString(double.Parse(dr[3].ToString()), true);
+                    val[4] = Utils.ToNumberString(double.Parse(dr[10].ToString()), true);
                     val[5] = Utils.ToNumberString(0, true);
                 }
                 else
                 {
                     val[4] = Utils.ToNumberString(0, true);
-                    val[5] = Utils.ToNumberString(double.Parse(dr[3].ToString()), true);
+                    val[5] = Utils.ToNumberString(double.Parse(dr[10].ToString()), true);
                 }
                 SingleItems = new string[6];
                 for (int i = 0; i < 6; i++)
@@ -240,7 +240,7 @@ private void frmDocPrint_Load(object sender, EventArgs e)
                     break;
                 case DocTypes.LoanDetail:
                     s = "DocId=" + ReferenceID.ToString();
-                    s += " And DocTypeId=" + Utils.DisplayData.CompanyType + " AND SubjectId=" + ReferenceID.ToString();
+                    s += " And SubjectTypeId='" + Utils.DisplayData.CompanyType + "' AND SubjectId=" + ReferenceID.ToString();
                     break;
                 case DocTypes.Transfer:
                     s = "DocId=" + ReferenceID.ToString();
