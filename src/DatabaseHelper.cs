@@ -689,12 +689,18 @@ internal partial class DatabaseHelper
 
 	private static void TestDatabaseRead()
 	{
-		ValdaLor.Code.Utils.OpenConnection();
-		OleDbCommand oleDbCommand = new OleDbCommand(StringTable2.StringTable.Lookup2(439934), MainConnection);
-		OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
-		oleDbDataReader.Read();
-		oleDbDataReader.Close();
-		MainConnection.Close();
+		try
+		{
+			ValdaLor.Code.Utils.OpenConnection();
+			OleDbCommand oleDbCommand = new OleDbCommand(StringTable2.StringTable.Lookup2(439934), MainConnection);
+			OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
+			oleDbDataReader.Read();
+			oleDbDataReader.Close();
+		}
+		finally
+		{
+			MainConnection.Close();
+		}
 	}
 
 	public static bool ValidateDatabaseAccess()
