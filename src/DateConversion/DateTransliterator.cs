@@ -24,7 +24,7 @@ namespace DateConversion
         {
             string r = "";
             if (a.Length == 0) { return ""; }
-            if (a.Length == 1) { a = "۰" + a; }
+            if (a.Length == 1) { a = "0" + a; }
             switch (a)
             {
                 case "00": r = ""; break;
@@ -133,57 +133,57 @@ namespace DateConversion
         public string ConvertTriplet(string a)
         {
             if (a.Length == 0) { return ""; }
-            if (a.Length == 1) { a = "۰" + a; }
-            if (a.Length == 2) { a = "۰" + a; }
-            if (a == "۰۰۰") { return ""; }
+            if (a.Length == 1) { a = "0" + a; }
+            if (a.Length == 2) { a = "0" + a; }
+            if (a == "000") { return ""; }
             string r = "";
-            if (a.Substring(1, 2) != "۰۰" && a.Substring(0, 1) != "۰") { r = " و "; }
+            if (a.Substring(1, 2) != "00" && a.Substring(0, 1) != "0") { r = " و "; }
             return ConvertLetter(a.Substring(0, 1))+ r + ConvertPair(a.Substring(1, 2));
         }
         public string ConvertWord(string a)
         {
             string p="";
             if (a.Length == 0) { return "صفر"; }
-            if (a.Length == 1) { a = "۰۰۰۰۰۰۰۰۰۰۰۰۰" + a; }
-            if (a.Length == 2) { a = "۰۰۰۰۰۰۰۰۰۰۰۰" + a; }
-            if (a.Length == 3) { a = "۰۰۰۰۰۰۰۰۰۰۰" + a; }
-            if (a.Length == 4) { a = "۰۰۰۰۰۰۰۰۰۰" + a; }
-            if (a.Length == 5) { a = "۰۰۰۰۰۰۰۰۰" + a; }
-            if (a.Length == 6) { a = "۰۰۰۰۰۰۰۰" + a; }
-            if (a.Length == 7) { a = "۰۰۰۰۰۰۰" + a; }
-            if (a.Length == 8) { a = "۰۰۰۰۰۰" + a; }
-            if (a.Length == 9) { a = "۰۰۰۰۰" + a; }
-            if (a.Length == 10) { a = "۰۰۰۰" + a; }
-            if (a.Length == 11) { a = "۰۰۰" + a; }
-            if (a.Length == 12) { a = "۰۰" + a; }
-            if (a.Length == 13) { a = "۰" + a; }
-            if (a.Length == 14) { a = "۰" + a; }
-            if (a == "۰۰۰۰۰۰۰۰۰۰۰۰۰۰۰") { return "صفر"; }
-            if (a.Substring(0, 3) != "۰۰۰")
+            if (a.Length == 1) { a = "0000000000000" + a; }
+            if (a.Length == 2) { a = "000000000000" + a; }
+            if (a.Length == 3) { a = "00000000000" + a; }
+            if (a.Length == 4) { a = "0000000000" + a; }
+            if (a.Length == 5) { a = "000000000" + a; }
+            if (a.Length == 6) { a = "00000000" + a; }
+            if (a.Length == 7) { a = "0000000" + a; }
+            if (a.Length == 8) { a = "000000" + a; }
+            if (a.Length == 9) { a = "00000" + a; }
+            if (a.Length == 10) { a = "0000" + a; }
+            if (a.Length == 11) { a = "000" + a; }
+            if (a.Length == 12) { a = "00" + a; }
+            if (a.Length == 13) { a = "0" + a; }
+            if (a.Length == 14) { a = "0" + a; }
+            if (a == "000000000000000") { return "صفر"; }
+            if (a.Substring(0, 3) != "000")
             {
                 p = p + ConvertTriplet(a.Substring(0, 3)) + " تریلیون";
-                if (a.Substring(3, 12) != "۰۰۰۰۰۰۰۰۰۰۰۰" && a.Substring(3, 3) != "۰۰۰") { p = p + " و"; }
+                if (a.Substring(3, 12) != "000000000000" && a.Substring(3, 3) != "000") { p = p + " و"; }
             }
-            if (a.Substring(3, 3) != "۰۰۰")
+            if (a.Substring(3, 3) != "000")
             {
                 p = p + ConvertTriplet(a.Substring(3, 3)) + " بیلیون";
-                if (a.Substring(6, 9) != "۰۰۰۰۰۰۰۰۰") { p = p + " و"; }
+                if (a.Substring(6, 9) != "000000000") { p = p + " و"; }
             }
             else
             {
-                if (a.Substring(0, 3) != "۰۰۰") { p = p + " و"; }
+                if (a.Substring(0, 3) != "000") { p = p + " و"; }
             }
-            if (a.Substring(6, 3) != "۰۰۰")
+            if (a.Substring(6, 3) != "000")
             {
                 p = p + ConvertTriplet(a.Substring(6, 3)) + " میلیون";
-                if (a.Substring(9, 6) != "۰۰۰۰۰۰") { p = p + " و"; }
+                if (a.Substring(9, 6) != "000000") { p = p + " و"; }
             }
-            if (a.Substring(9, 3) != "۰۰۰")
+            if (a.Substring(9, 3) != "000")
             {
                 p = p + ConvertTriplet(a.Substring(9, 3)) + " هزار";
-                if (a.Substring(12, 3) != "۰۰۰") { p = p + " و"; }
+                if (a.Substring(12, 3) != "000") { p = p + " و"; }
             }
-            if (a.Substring(12, 3) != "۰۰۰") { p = p + ConvertTriplet(a.Substring(12, 3)); }
+            if (a.Substring(12, 3) != "000") { p = p + ConvertTriplet(a.Substring(12, 3)); }
             if(p.EndsWith(" و")) { return p.Substring(0, p.Length - 2); }
             return p;
         }
