@@ -259,7 +259,7 @@ namespace ValdaLor.Classes
 
             Process p = new Process();
             p.StartInfo.FileName = b;
-            p.StartInfo.Arguments = String.Format(@"""{0}"" ""{1}"" ""{2}"" ""{3}"" ""{4}"" ""{5}"" ""{6}""", PSPID, DeviceID, Terminal, ConType, IP, Com, a, OutputFile);
+            p.StartInfo.Arguments = String.Format(@"""{0}"" ""{1}"" ""{2}"" ""{3}"" ""{4}"" ""{5}"" ""{6}"" ""{7}""", PSPID, DeviceID, Terminal, ConType, IP, Com, a, OutputFile);
             p.StartInfo.UseShellExecute = false;
             p.StartInfo.CreateNoWindow = true;
 
