@@ -303,7 +303,7 @@ namespace EasyAccPlusServer.Financial
           sQLSelectCommand = " SELECT  انتقال_پول.* , صندوق.نام_صندوق , صندوق_1.نام_صندوق AS نام_صندوق1  FROM  انتقال_پول  INNER  JOIN     صندوق ON انتقال_پول.از_صندوق = صندوق.شماره_صندوق  INNER  JOIN     صندوق AS صندوق_1 ON انتقال_پول.به_صندوق = صندوق_1.شماره_صندوق WHERE  انتقال_پول.شماره_انتقال=" + _number;
           break;
         case FinanceTypes.Dealing :
-          sQLSelectCommand = " SELECT  طرف_حساب_ها.* , " + text + " , " + str2 + "  FROM  طرف_حساب_ها WHERE  طرف_حساب_ها.شماره_طرف_حساب=" + _number;
+          sQLSelectCommand = " SELECT  طرف_حساب_ها.* , " + text + " , '" + str2 + "'  FROM  طرف_حساب_ها WHERE  طرف_حساب_ها.شماره_طرف_حساب=" + _number;
           break;
         case FinanceTypes.BuyCheck :
           sQLSelectCommand = " SELECT  فاکتورها_خريد_و_فروش.* , " + text + "  FROM فاکتورها_خريد_و_فروش   LEFT OUTER JOIN واحد_پول ON واحد_پول.شماره = فاکتورها_خريد_و_فروش.واحد_پول WHERE  فاکتورها_خريد_و_فروش.شماره_خريد=" + _number;
@@ -339,8 +339,10 @@ namespace EasyAccPlusServer.Financial
         case FinanceTypes.SellCheck :
         case FinanceTypes.Fund :
         case FinanceTypes.Harvest :
-        case FinanceTypes.Wage :
           text2 = ReceiptBuilder.FormatAddress(sqlDataReader["نام"].ToString() , sqlDataReader["نام_خانوادگي"].ToString() , sqlDataReader["آدرس"].ToString() , sqlDataReader["تلفن"].ToString() , _typenow == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.A5);
+          break;
+        case FinanceTypes.Wage :
+          text2 = ReceiptBuilder.FormatAddress(sqlDataReader["نام"].ToString() , sqlDataReader["نام_خانوادگي"].ToString() , "" , "" , _typenow == PrintTypes.Thermal ? PrintTypes.Thermal : PrintTypes.A5);
           break;
         case FinanceTypes.Cost :
           text2 = sqlDataReader["نام_گروه"].ToString();
