@@ -162,6 +162,8 @@ namespace AccountingRules
                 StringTable.Lookup2(227547877 >> 5 ^ 7160949), id.ToString()
             });
             OleDbDataReader reader = new OleDbCommand(sql, DatabaseHelper.MainConnection).ExecuteReader();
+            CurrentBalance = 0;
+            PreviousBalance = 0;
             if (reader.HasRows)
             {
                 reader.Read();
