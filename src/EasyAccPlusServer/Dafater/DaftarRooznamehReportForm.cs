@@ -275,7 +275,7 @@ namespace EasyAccPlusServer.Dafater
 				}
 				this.rows.Add(rowCells);
 				this.excelRows.Add(excelCells);
-				total += double.Parse(reader["BEDEHKAR"].ToString());
+				total += double.Parse(hesabFlag ? reader["BEDEHKAR"].ToString() : reader["BSTANKAR"].ToString());
 			}
 			reader.Close();
 			DatabaseHelper.MainConnection.Close();
