@@ -92,7 +92,10 @@ namespace PrintReports
             stringBuilder.Append(StringTable2.StringTable.Lookup2(-1246767378 << 1 ^ 1801394262) + ReportBuilder.DescribeFont(fonts[4]) + StringTable2.StringTable.Lookup2(unchecked(-(1326812496)) ^ -1326790824));
             stringBuilder.Append(StringTable2.StringTable.Lookup2(-1896047627 >> 3 ^ -237033840) + count.ToString() + StringTable2.StringTable.Lookup2(-1457249936 ^ -1457375586) + ReportBuilder.WrapWithFont(fonts[3], PersianDateHelper.LocalizeDigitsForDisplay(title)) + StringTable2.StringTable.Lookup2(-466206838 ^ -466187882));
             stringBuilder.Append(StringTable2.StringTable.Lookup2(unchecked(1992409283 + 810777029) ^ -1491759890));
-            stringBuilder.Append(ReportBuilder.BuildChartMarkup(columns, chartData, chartModel, period, isA4));
+            if (chartData.Count > 0)
+            {
+                stringBuilder.Append(ReportBuilder.BuildChartMarkup(columns, chartData, chartModel, period, isA4));
+            }
             displayData.Read();
             if (displayData.Tel == 3 || displayData.Address == 3)
             {
