@@ -12,7 +12,7 @@ namespace ValdaLor.Classes
             if (parts.Length > 2) return false;
             
             string ipPart = parts[0];
-            string portPart = "-1";
+            string portPart = "0";
             if (parts.Length == 2) portPart = parts[1];
 
             if (ipPart.Split('.').Length != 4) return false;
