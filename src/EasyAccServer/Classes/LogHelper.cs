@@ -83,9 +83,9 @@ namespace ValdaLor.Classes
             int year = int.Parse(fileName.Substring(0, 4));
             int month = int.Parse(fileName.Substring(4, 2));
             int day = int.Parse(fileName.Substring(6, 2));
-            int hr = int.Parse(fileName.Substring(9, 2));
-            int mi = int.Parse(fileName.Substring(11, 2));
-            int sec = int.Parse(fileName.Substring(13, 2));
+            int hr, mi, sec;
+            if (!int.TryParse(fileName.Substring(9, 2), out hr) || !int.TryParse(fileName.Substring(11, 2), out mi) || !int.TryParse(fileName.Substring(13, 2), out sec))
+            { hr = 0; mi = 0; sec = 0; }
             return new DateTime(year, month, day, hr, mi, sec);
         }
 
