@@ -70,6 +70,9 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal("یک میلیون و دویست و سی و پنج هزار", PersianDateHelper.NumberToWords(1234567));
             Utils.DisplayData = new DisplayInfo { FormatMoney = 0 };
             Assert.Equal("منفی دو هزار و پانصد", PersianDateHelper.NumberToWords(-2500));
+            // money shown with decimals keeps them in words, in the place of their last digit
+            Utils.DisplayData = new DisplayInfo { FormatMoney = -2 };
+            Assert.Equal("دوازده ممیز پنج صدم", PersianDateHelper.NumberToWords(12.05));
         }
 
         [Fact]

@@ -850,7 +850,7 @@ namespace PersianDateUtilities
 
         public static string NumberToWords(double amount)
         {
-            amount = (long)Math.Round(amount);
+            amount = ValdaLor.Code.Utils.DisplayData.FormatMoney < 0 ? amount : (long)Math.Round(amount);
 
             string result = "";
             int precision = ValdaLor.Code.Utils.DisplayData.FormatMoney;
@@ -873,7 +873,7 @@ namespace PersianDateUtilities
                 if (fractionPart > 0)
                 {
                     result = result + StringTable2.StringTable.Lookup2(~1660557078 ^ -1660732013) + NumberToWords(fractionPart.ToString());
-                    switch (fractionPart.ToString().Length)
+                    switch (-precision)
                     {
                         case 1: result += StringTable2.StringTable.Lookup2(-764666117 ^ -764753039);
                             break;
