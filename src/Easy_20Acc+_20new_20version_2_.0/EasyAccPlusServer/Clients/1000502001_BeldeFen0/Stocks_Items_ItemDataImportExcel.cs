@@ -69,12 +69,12 @@ namespace ExcelImport {
             Utils.OpenConnection();
             OleDbDataReader DR;
             int ICnt=0;
-            OleDbCommand CMD=new OleDbCommand("SELECT MAX(ID) from PTP WHERE MasterType=10",DatabaseHelper.MainConnection);
+            OleDbCommand CMD=new OleDbCommand("SELECT MAX(CNdx) from Stocks_Items_Data WHERE NOT (CCode LIKE '0%')",DatabaseHelper.MainConnection);
             try {
                 ICnt=(int)CMD.ExecuteScalar();
             }catch{}
             int n=0;
-            CMD=new OleDbCommand("SELECT MAX(CNdx) from Stocks_Items_Data WHERE NOT (CCode LIKE '0%')",DatabaseHelper.MainConnection);
+            CMD=new OleDbCommand("SELECT MAX(ID) from PTP WHERE MasterType=10",DatabaseHelper.MainConnection);
             try {
                 n=(int)CMD.ExecuteScalar();
             }catch{}
@@ -126,7 +126,7 @@ namespace ExcelImport {
                             RS[i].AddResult=AddDBResult.Ignored;
                         }else if(ID==0)  {
                             ICnt++;
-                            CMD=new OleDbCommand("INSERT INTO Stocks_Items_Data (CNdx,CCode,IName,MU,CP,MaxLimit,MinLimit,MNdx,IDesc,Gheir_Mohalah,Gheir_Mostahlal,UserID,StockII) VALUES (@ICnt,@Code,@Name,@IU,@CP,@ML,@SL,@PKN,@Desc,@SM,@SR,@UID,@Stock)",DatabaseHelper.MainConnection);
+                            CMD=new OleDbCommand("INSERT INTO Stocks_Items_Data (CNdx,CCode,IName,MaxLimit,MinLimit,MU,MNdx,CP,IDesc,Gheir_Mohalah,Gheir_Mostahlal,UserID,StockII) VALUES (@ICnt,@Code,@Name,@ML,@MaxLimit,@IU,@SL,@CP,@PKN,@ML2,@OL,@UID,@Stock)",DatabaseHelper.MainConnection);
                             CMD.Parameters.AddWithValue("@ICnt",ICnt);
                             CMD.Parameters.AddWithValue("@Code",(string)RS[i].Values[0]);
                             CMD.Parameters.AddWithValue("@Name",(string)RS[i].Values[1]);
@@ -139,7 +139,6 @@ namespace ExcelImport {
                             CMD.Parameters.AddWithValue("@ML",(double)RS[i].Values[7]);
                             CMD.Parameters.AddWithValue("@OL",(double)RS[i].Values[7]);
                             CMD.Parameters.AddWithValue("@UID",User.CurrentUser.ID);
-                            CMD.Parameters.AddWithValue("@Desc",(string)RS[i].Values[8]);
                             CMD.Parameters.AddWithValue("@Stock",(double)RS[i].Values[9]);
                             CMD.ExecuteNonQuery();
 
@@ -157,7 +156,6 @@ namespace ExcelImport {
                             CMD.Parameters.AddWithValue("@MaxLimit",(double)RS[i].Values[7]);
                             CMD.Parameters.AddWithValue("@OrderLimit",(double)RS[i].Values[7]);
                             CMD.Parameters.AddWithValue("@UID",User.CurrentUser.ID);
-                            CMD.Parameters.AddWithValue("@Desc",(string)RS[i].Values[8]);
                             CMD.Parameters.AddWithValue("@Stock",(double)RS[i].Values[9]);
                             CMD.Parameters.AddWithValue("@ID",ID);
                             CMD.ExecuteNonQuery();
@@ -181,12 +179,12 @@ namespace ExcelImport {
             Utils.OpenConnection();
             OleDbDataReader DR;
             int ICnt=0;
-            OleDbCommand CMD=new OleDbCommand("SELECT MAX(ID) from PTP WHERE MasterType=10",DatabaseHelper.MainConnection);
+            OleDbCommand CMD=new OleDbCommand("SELECT MAX(CNdx) from Stocks_Items_Data WHERE NOT (CCode LIKE '0%')",DatabaseHelper.MainConnection);
             try {
                 ICnt=(int)CMD.ExecuteScalar();
             }catch{}
             int n=0;
-            CMD=new OleDbCommand("SELECT MAX(CNdx) from Stocks_Items_Data WHERE NOT (CCode LIKE '0%')",DatabaseHelper.MainConnection);
+            CMD=new OleDbCommand("SELECT MAX(ID) from PTP WHERE MasterType=10",DatabaseHelper.MainConnection);
             try {
                 n=(int)CMD.ExecuteScalar();
             }catch{}
@@ -238,7 +236,7 @@ namespace ExcelImport {
                             RS[i].AddResult=AddDBResult.Ignored;
                         }else if(ID==0)  {
                             ICnt++;
-                            CMD=new OleDbCommand("INSERT INTO Stocks_Items_Data (CNdx,CCode,IName,MU,CP,MaxLimit,MinLimit,MNdx,IDesc,Gheir_Mohalah,Gheir_Mostahlal,UserID,StockII) VALUES (@ICnt,@Code,@Name,@IU,@CP,@ML,@SL,@PKN,@Desc,@SM,@SR,@UID,@Stock)",DatabaseHelper.MainConnection);
+                            CMD=new OleDbCommand("INSERT INTO Stocks_Items_Data (CNdx,CCode,IName,MaxLimit,MinLimit,MU,MNdx,CP,IDesc,Gheir_Mohalah,Gheir_Mostahlal,UserID,StockII) VALUES (@ICnt,@Code,@Name,@ML,@MaxLimit,@IU,@SL,@CP,@PKN,@ML2,@OL,@UID,@Stock)",DatabaseHelper.MainConnection);
                             CMD.Parameters.AddWithValue("@ICnt",ICnt);
                             CMD.Parameters.AddWithValue("@Code",(string)RS[i].Values[0]);
                             CMD.Parameters.AddWithValue("@Name",(string)RS[i].Values[1]);
@@ -251,7 +249,6 @@ namespace ExcelImport {
                             CMD.Parameters.AddWithValue("@ML",(double)RS[i].Values[7]);
                             CMD.Parameters.AddWithValue("@OL",(double)RS[i].Values[7]);
                             CMD.Parameters.AddWithValue("@UID",User.CurrentUser.ID);
-                            CMD.Parameters.AddWithValue("@Desc",(string)RS[i].Values[8]);
                             CMD.Parameters.AddWithValue("@Stock",(double)RS[i].Values[9]);
                             CMD.ExecuteNonQuery();
 
@@ -269,7 +266,6 @@ namespace ExcelImport {
                             CMD.Parameters.AddWithValue("@MaxLimit",(double)RS[i].Values[7]);
                             CMD.Parameters.AddWithValue("@OrderLimit",(double)RS[i].Values[7]);
                             CMD.Parameters.AddWithValue("@UID",User.CurrentUser.ID);
-                            CMD.Parameters.AddWithValue("@Desc",(string)RS[i].Values[8]);
                             CMD.Parameters.AddWithValue("@Stock",(double)RS[i].Values[9]);
                             CMD.Parameters.AddWithValue("@ID",ID);
                             CMD.ExecuteNonQuery();
@@ -293,12 +289,12 @@ namespace ExcelImport {
             Utils.OpenConnection();
             OleDbDataReader DR;
             int ICnt=0;
-            OleDbCommand CMD=new OleDbCommand("SELECT MAX(ID) from PTP WHERE MasterType=10",DatabaseHelper.MainConnection);
+            OleDbCommand CMD=new OleDbCommand("SELECT MAX(CNdx) from Stocks_Items_Data WHERE NOT (CCode LIKE '0%')",DatabaseHelper.MainConnection);
             try {
                 ICnt=(int)CMD.ExecuteScalar();
             }catch{}
             int n=0;
-            CMD=new OleDbCommand("SELECT MAX(CNdx) from Stocks_Items_Data WHERE NOT (CCode LIKE '0%')",DatabaseHelper.MainConnection);
+            CMD=new OleDbCommand("SELECT MAX(ID) from PTP WHERE MasterType=10",DatabaseHelper.MainConnection);
             try {
                 n=(int)CMD.ExecuteScalar();
             }catch{}
@@ -350,7 +346,7 @@ namespace ExcelImport {
                             RS[i].AddResult=AddDBResult.Ignored;
                         }else if(ID==0)  {
                             ICnt++;
-                            CMD=new OleDbCommand("INSERT INTO Stocks_Items_Data (CNdx,CCode,IName,MU,CP,MaxLimit,MinLimit,MNdx,IDesc,Gheir_Mohalah,Gheir_Mostahlal,UserID,StockII) VALUES (@ICnt,@Code,@Name,@IU,@CP,@ML,@SL,@PKN,@Desc,@SM,@SR,@UID,@Stock)",DatabaseHelper.MainConnection);
+                            CMD=new OleDbCommand("INSERT INTO Stocks_Items_Data (CNdx,CCode,IName,MaxLimit,MU,MNdx,CP,IDesc,Gheir_Mohalah,UserID) VALUES (@ICnt,@Code,@Name,@ML,@IU,@SL,@CP,@PKN,@ML2,@UID)",DatabaseHelper.MainConnection);
                             CMD.Parameters.AddWithValue("@ICnt",ICnt);
                             CMD.Parameters.AddWithValue("@Code",(string)RS[i].Values[0]);
                             CMD.Parameters.AddWithValue("@Name",(string)RS[i].Values[3]);
@@ -365,7 +361,7 @@ namespace ExcelImport {
 
                             RS[i].AddResult=AddDBResult.Insert;
                         }else if(AddOnly) {
-                            CMD=new OleDbCommand("UPDATE Stocks_Items_Data SET CCode=@Code,IName=@Name,MaxLimit=@ML,MinLimit=@OL,MU=@IU,MNdx=@SL,CP=@CP,IDesc=@PKN,Gheir_Mohalah=@MaxLimit,Gheir_Mostahlal=@OrderLimit,UserID=@UID,StockII=@Stock WHERE CNdx=@ID",DatabaseHelper.MainConnection);
+                            CMD=new OleDbCommand("UPDATE Stocks_Items_Data SET CCode=@Code,IName=@Name,MaxLimit=@ML,MU=@IU,MNdx=@SL,CP=@CP,IDesc=@PKN,Gheir_Mohalah=@MaxLimit,UserID=@UID WHERE CNdx=@ID",DatabaseHelper.MainConnection);
                             CMD.Parameters.AddWithValue("@Code",(string)RS[i].Values[0]);
                             CMD.Parameters.AddWithValue("@Name",(string)RS[i].Values[3]);
                             CMD.Parameters.AddWithValue("@ML",(double)RS[i].Values[2]);
