@@ -16,7 +16,7 @@ namespace ReceiptPrinting
         {
             string result =
                 "<span style='font-family:" + PFont.FontFamily.Name;
-            result += "; font-size:" + PFont.Size.ToString() + "pt;";
+            result += "; font-size:" + PFont.Size.ToString(CultureInfo.InvariantCulture) + "pt;";
             result += " text-align:" + tAlign + ";'>";
             if (PFont.Bold)
                 result += "<b>" ;
@@ -35,7 +35,7 @@ namespace ReceiptPrinting
         {
             string result =
                 "<span style='font-family:" + PFont.FontFamily.Name;
-            result += "; font-size:" + PFont.Size.ToString() + "pt;'>";
+            result += "; font-size:" + PFont.Size.ToString(CultureInfo.InvariantCulture) + "pt;'>";
             if (PFont.Bold)
                 result += "<b>";
             if (PFont.Italic)
@@ -52,7 +52,7 @@ namespace ReceiptPrinting
         public static string DescribeFont(Font PFont)
         {
             string result =
-                " style='font-family:" + PFont.FontFamily.Name + "; font-size:" + PFont.Size.ToString() + "pt;";
+                " style='font-family:" + PFont.FontFamily.Name + "; font-size:" + PFont.Size.ToString(CultureInfo.InvariantCulture) + "pt;";
             if (PFont.Bold)
                 result += " font-weight:bold;";
             if (PFont.Italic)
@@ -63,7 +63,7 @@ namespace ReceiptPrinting
         public static string DescribeFontWithPosition(Font PFont, int Left, int Right, int Top)
         {
             string result =
-            " style='font-family:" + PFont.FontFamily.Name + "; font-size:" + PFont.Size.ToString() + "pt;";
+            " style='font-family:" + PFont.FontFamily.Name + "; font-size:" + PFont.Size.ToString(CultureInfo.InvariantCulture) + "pt;";
             if (PFont.Bold)
                 result += " font-weight:bold;";
             if (PFont.Italic)
@@ -81,7 +81,7 @@ namespace ReceiptPrinting
         public static string DescribeFontWithCount(Font PFont, int Left)
         {
             string result =
-                " style='font-family:" + PFont.FontFamily.Name + "; font-size:" + PFont.Size.ToString() + "pt;" +
+                " style='font-family:" + PFont.FontFamily.Name + "; font-size:" + PFont.Size.ToString(CultureInfo.InvariantCulture) + "pt;" +
                 " margin-right:" + Left.ToString() + "mm; margin-top:" + Left.ToString() + "mm;";
             if (PFont.Bold)
                 result += " font-weight:bold;";

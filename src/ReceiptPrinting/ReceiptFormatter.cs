@@ -11,7 +11,7 @@ namespace ReceiptPrinting
 		public static string WrapFontText(Font fontInfo, string value, string color)
 		{
 			string text = StringTable.Literals.nKvTua4y7B8(1822044661 ^ 1822201407) + fontInfo.FontFamily.Name;
-			text = text + StringTable.Literals.nKvTua4y7B8(unchecked(811761672 + -946589947) ^ -135264497) + fontInfo.Size.ToString() + StringTable.Literals.nKvTua4y7B8(-1522859101 ^ -1522685053);
+			text = text + StringTable.Literals.nKvTua4y7B8(unchecked(811761672 + -946589947) ^ -135264497) + fontInfo.Size.ToString(CultureInfo.InvariantCulture) + StringTable.Literals.nKvTua4y7B8(-1522859101 ^ -1522685053);
 			text = text + StringTable.Literals.nKvTua4y7B8(unchecked(-(-1770598810)) ^ 1771018724) + color + StringTable.Literals.nKvTua4y7B8(520918053 << 4 ^ -255210154);
 			bool bold = fontInfo.Bold;
 			if (bold)
@@ -41,7 +41,7 @@ namespace ReceiptPrinting
 		public static string FormatFontText(Font fontInfo, string value)
 		{
 			string text = StringTable.Literals.nKvTua4y7B8(-1606368053 >> 1 ^ -802765393) + fontInfo.FontFamily.Name;
-			text = text + StringTable.Literals.nKvTua4y7B8(unchecked(1488790501 - 649727995) ^ 839236584) + fontInfo.Size.ToString() + StringTable.Literals.nKvTua4y7B8(1158672739 ^ 1158240691);
+			text = text + StringTable.Literals.nKvTua4y7B8(unchecked(1488790501 - 649727995) ^ 839236584) + fontInfo.Size.ToString(CultureInfo.InvariantCulture) + StringTable.Literals.nKvTua4y7B8(1158672739 ^ 1158240691);
 			bool bold = fontInfo.Bold;
 			if (bold)
 			{
@@ -69,7 +69,7 @@ namespace ReceiptPrinting
 
 		public static string DescribeFont(Font fontInfo)
 		{
-			string text = StringTable.Literals.nKvTua4y7B8(-618777728 ^ -619144528) + fontInfo.FontFamily.Name + StringTable.Literals.nKvTua4y7B8(974587590 ^ 974237380) + fontInfo.Size.ToString() + StringTable.Literals.nKvTua4y7B8(unchecked(-861511294 - -1999717393) ^ 1137773775);
+			string text = StringTable.Literals.nKvTua4y7B8(-618777728 ^ -619144528) + fontInfo.FontFamily.Name + StringTable.Literals.nKvTua4y7B8(974587590 ^ 974237380) + fontInfo.Size.ToString(CultureInfo.InvariantCulture) + StringTable.Literals.nKvTua4y7B8(unchecked(-861511294 - -1999717393) ^ 1137773775);
 			bool bold = fontInfo.Bold;
 			if (bold)
 			{
@@ -86,7 +86,7 @@ namespace ReceiptPrinting
 
 		public static string DescribeFontWithGeometry(Font fontInfo, int left, int right, int top)
 		{
-			string text = StringTable.Literals.nKvTua4y7B8(1049157790 ^ 1049512366) + fontInfo.FontFamily.Name + StringTable.Literals.nKvTua4y7B8(1683565423 ^ 1683981165) + fontInfo.Size.ToString() + StringTable.Literals.nKvTua4y7B8(2075286905 ^ 2075456549);
+			string text = StringTable.Literals.nKvTua4y7B8(1049157790 ^ 1049512366) + fontInfo.FontFamily.Name + StringTable.Literals.nKvTua4y7B8(1683565423 ^ 1683981165) + fontInfo.Size.ToString(CultureInfo.InvariantCulture) + StringTable.Literals.nKvTua4y7B8(2075286905 ^ 2075456549);
 			bool bold = fontInfo.Bold;
 			if (bold)
 			{
@@ -110,7 +110,7 @@ namespace ReceiptPrinting
 
 		public static string DescribeFontWithRepeat(Font fontInfo, int offset)
 		{
-			string text = StringTable.Literals.nKvTua4y7B8(520918053 << 4 ^ -254809248) + fontInfo.FontFamily.Name + StringTable.Literals.nKvTua4y7B8(unchecked(-1709031939 + 1764918371) ^ 55732834) + fontInfo.Size.ToString() + StringTable.Literals.nKvTua4y7B8(-2035171570 >> 2 ^ -508901995) + offset.ToString() + StringTable.Literals.nKvTua4y7B8(-1934388672 ^ -1934280466) + offset.ToString() + StringTable.Literals.nKvTua4y7B8(-1330129165 >> 2 ^ -332701776);
+			string text = StringTable.Literals.nKvTua4y7B8(520918053 << 4 ^ -254809248) + fontInfo.FontFamily.Name + StringTable.Literals.nKvTua4y7B8(unchecked(-1709031939 + 1764918371) ^ 55732834) + fontInfo.Size.ToString(CultureInfo.InvariantCulture) + StringTable.Literals.nKvTua4y7B8(-2035171570 >> 2 ^ -508901995) + offset.ToString() + StringTable.Literals.nKvTua4y7B8(-1934388672 ^ -1934280466) + offset.ToString() + StringTable.Literals.nKvTua4y7B8(-1330129165 >> 2 ^ -332701776);
 			bool bold = fontInfo.Bold;
 			if (bold)
 			{

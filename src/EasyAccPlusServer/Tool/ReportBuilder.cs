@@ -278,10 +278,10 @@ namespace PrintReports
                 pieOptions = StringTable2.StringTable.Lookup2(691132387 ^ 691523379);
                 chartModel = ChartModel.Pie;
             }
-            string fontStyle = StringTable2.StringTable.Lookup2(1334450061 ^ 1334579041) + Utils.DisplayData.Fonts[4].Size.ToString() + StringTable2.StringTable.Lookup2(380356943 ^ 380489801) + Utils.DisplayData.Fonts[4].Name + StringTable2.StringTable.Lookup2(unchecked(555039978 + 1117945169) ^ 1672586015);
+            string fontStyle = StringTable2.StringTable.Lookup2(1334450061 ^ 1334579041) + Utils.DisplayData.Fonts[4].Size.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable2.StringTable.Lookup2(380356943 ^ 380489801) + Utils.DisplayData.Fonts[4].Name + StringTable2.StringTable.Lookup2(unchecked(555039978 + 1117945169) ^ 1672586015);
             if (!isA4)
             {
-                fontStyle = StringTable2.StringTable.Lookup2(-1834888706 ^ -1834497774) + Utils.DisplayData.Fonts[9].Size.ToString() + StringTable2.StringTable.Lookup2(1728190951 ^ 1728315617) + Utils.DisplayData.Fonts[9].Name + StringTable2.StringTable.Lookup2(unchecked(-(1149881379)) ^ -1150276871);
+                fontStyle = StringTable2.StringTable.Lookup2(-1834888706 ^ -1834497774) + Utils.DisplayData.Fonts[9].Size.ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable2.StringTable.Lookup2(1728190951 ^ 1728315617) + Utils.DisplayData.Fonts[9].Name + StringTable2.StringTable.Lookup2(unchecked(-(1149881379)) ^ -1150276871);
             }
             string chartOptions = StringTable2.StringTable.Lookup2(unchecked(555039978 + 1117945169) ^ 1672586007) + pieOptions + StringTable2.StringTable.Lookup2(1038698295 ^ 1039097447) + fontStyle + StringTable2.StringTable.Lookup2(-1761139742 ^ -1761527200) + fontStyle + StringTable2.StringTable.Lookup2(228443958 ^ 228318856) + fontStyle + StringTable2.StringTable.Lookup2(1348571757 ^ 1348963219) + fontStyle + StringTable2.StringTable.Lookup2(-1627274707 << 2 ^ 2080445064);
             return StringTable2.StringTable.Lookup2(742088190 ^ 742213550) + chartHeader + StringTable2.StringTable.Lookup2(1728190951 ^ 1728316235) + chartOptions + StringTable2.StringTable.Lookup2(-1627274707 << 2 ^ 2080445036) + series + StringTable2.StringTable.Lookup2(334087815 << 3 ^ -1622661106) + chartModel.ToString() + StringTable2.StringTable.Lookup2(1818851914 >> 1 ^ 909287853);
