@@ -54,6 +54,7 @@ public class SMSSendingForm : LocalForm
     {
         if (message.Text.Trim() == "")
             return EmptyText;
-        return new SmsWebService().SendSms(message.Number, message.Text) ? null : "ارسال نشد";
+        try { return new SmsWebService().SendSms(message.Number, message.Text) ? null : "ارسال نشد"; }
+        catch (Exception) { return "ارسال نشد"; }
     }
 }
