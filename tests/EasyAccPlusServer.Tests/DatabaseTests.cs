@@ -88,6 +88,16 @@ namespace EasyAccPlusServer.Tests
 
             Assert.Equal("1001", first);
             Assert.Equal("1002", next);
+
+            // the settings tab keeps each kind's numbering under its own kind, however its list is sorted
+            var settings = new ValdaLor.SettingsUC.PatternSettings();
+            settings.Init();
+            var grid = Field<System.Windows.Forms.DataGridView>(settings, "grid");
+            grid.Sort(grid.Columns[0], System.ComponentModel.ListSortDirection.Ascending);
+            grid.Rows[0].Cells[3].Value = 5000;
+            settings.GetType().GetMethod("Save", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(settings, null);
+            int id = Array.Find(AppState.ProgramSettings.BarcodePatterns, p => p.Name == (string)grid.Rows[0].Cells[0].Value).ID;
+            Assert.Equal(5000, Convert.ToInt32(Scalar("SELECT Start FROM Patterns WHERE ID=" + id)));
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace ValdaLor.SettingsUC
         {
             grid.Rows.Clear();
             foreach (Pattern pattern in ProgramSettings.BarcodePatterns)
-                grid.Rows.Add(pattern.Name, pattern.PatternCode, pattern.ResetCode, pattern.Start);
+                grid.Rows[grid.Rows.Add(pattern.Name, pattern.PatternCode, pattern.ResetCode, pattern.Start)].Tag = pattern;
         }
 
         private void Save()
@@ -37,7 +37,7 @@ namespace ValdaLor.SettingsUC
             Utils.OpenConnection();
             for (int i = 0; i < grid.Rows.Count; i++)
             {
-                Pattern pattern = ProgramSettings.BarcodePatterns[i];
+                Pattern pattern = (Pattern)grid.Rows[i].Tag;
                 pattern.PatternCode = Convert.ToString(grid.Rows[i].Cells[1].Value);
                 pattern.ResetCode = Convert.ToString(grid.Rows[i].Cells[2].Value);
                 pattern.Start = Convert.ToInt32(grid.Rows[i].Cells[3].Value);
