@@ -304,10 +304,16 @@ internal class PaymentTerminal
 		if (text != string.Empty)
 		{
 			receivedData += text;
-			NovinPosResponse novinPosResponse = ParseResponse(text);
-			RaiseResponse(novinPosResponse.ResponseText);
+			NovinPosResponse novinPosResponse = ParseResponse(receivedData);
+			if (novinPosResponse.Valid)
+			{
+				RaiseResponse(novinPosResponse.ResponseText);
+				if (GetMessageType() != 2)
+				{
+					serialPort.Close();
+				}
+			}
 		}
-		serialPort.Close();
 	}
 
 	private void TransmitNetwork()
@@ -345,10 +351,10 @@ internal class PaymentTerminal
 			socket.ReceiveTimeout = 20000;
 			string s = BuildRequest(1);
 			byte[] bytes = System.Text.Encoding.ASCII.GetBytes(s);
-			socket.Send(bytes);
 			byte[] buffer = new byte[1024];
 			try
 			{
+				socket.Send(bytes);
 				int charCount = socket.Receive(buffer);
 				char[] chars = new char[charCount];
 				System.Text.Encoding.UTF8.GetDecoder().GetChars(buffer, 0, charCount, chars, 0);
@@ -370,33 +376,42 @@ internal class PaymentTerminal
 			socket.ReceiveTimeout = 20000;
 			string firstRequest = BuildRequest(2);
 			byte[] requestBytes = System.Text.Encoding.ASCII.GetBytes(firstRequest);
-			socket.Send(requestBytes);
-			string secondRequest = BuildRequest(1);
-			requestBytes = System.Text.Encoding.ASCII.GetBytes(secondRequest);
-			byte[] buffer = new byte[1024];
-			int count = socket.Receive(buffer);
-			char[] chars = new char[count];
-			System.Text.Decoder decoder = System.Text.Encoding.UTF8.GetDecoder();
-			decoder.GetChars(buffer, 0, count, chars, 0);
-			string response = new string(chars);
-			NovinPosResponse novinPosResponse2 = ParseResponse(response);
-			if (!novinPosResponse2.Valid || novinPosResponse2.ResponseCode == 99)
+			try
 			{
-				MessageBox.Show(response);
-				if (socket.Connected)
+				socket.Send(requestBytes);
+				string secondRequest = BuildRequest(1);
+				requestBytes = System.Text.Encoding.ASCII.GetBytes(secondRequest);
+				byte[] buffer = new byte[1024];
+				int count = socket.Receive(buffer);
+				char[] chars = new char[count];
+				System.Text.Decoder decoder = System.Text.Encoding.UTF8.GetDecoder();
+				decoder.GetChars(buffer, 0, count, chars, 0);
+				string response = new string(chars);
+				NovinPosResponse novinPosResponse2 = ParseResponse(response);
+				if (!novinPosResponse2.Valid || novinPosResponse2.ResponseCode == 99)
 				{
-					socket.Disconnect(reuseSocket: false);
-					socket.Close();
+					MessageBox.Show(response);
+					if (socket.Connected)
+					{
+						socket.Disconnect(reuseSocket: false);
+						socket.Close();
+					}
+					return;
 				}
+				socket.Send(requestBytes);
+				count = socket.Receive(buffer);
+				chars = new char[count];
+				decoder.GetChars(buffer, 0, count, chars, 0);
+				receivedData = new string(chars);
+				novinPosResponse2 = ParseResponse(receivedData);
+				RaiseResponse(novinPosResponse2.ResponseText);
+			}
+			catch (SocketException ex)
+			{
+				MessageBox.Show(ex.Message);
+				socket.Close();
 				return;
 			}
-			socket.Send(requestBytes);
-			count = socket.Receive(buffer);
-			chars = new char[count];
-			decoder.GetChars(buffer, 0, count, chars, 0);
-			receivedData = new string(chars);
-			novinPosResponse2 = ParseResponse(receivedData);
-			RaiseResponse(novinPosResponse2.ResponseText);
 		}
 		if (socket.Connected)
 		{
@@ -499,7 +514,7 @@ internal class PaymentTerminal
 			}
 			else
 			{
-				string s = BuildRequest(GetMessageType());
+				string s = BuildRequest(1);
 				byte[] bytes = System.Text.Encoding.ASCII.GetBytes(s);
 				serialPort.Write(bytes, 0, bytes.Length);
 			}
