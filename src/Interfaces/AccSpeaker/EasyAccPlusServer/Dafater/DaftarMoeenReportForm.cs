@@ -364,7 +364,7 @@ namespace EasyAccPlusServer.Dafater {
 			if (m_cmbVouchers.SelectedIndex > 0) {
 				try {
 					AccountItem vi = (AccountItem)m_cmbVouchers.SelectedItem;
-					wItem = " AND Moein <= '" + vi.Id.ToString() + "%'";
+					wItem = " AND MoeenID LIKE '" + vi.Id.ToString() + "%'";
 				}
 				catch { }
 			}
