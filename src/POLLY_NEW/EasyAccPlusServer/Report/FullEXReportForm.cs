@@ -207,15 +207,15 @@ namespace EasyAccPlusServer.Report
                     }
                     cmdText = cmdText + " and rec.EF_DATE=@fromDate)";
                     OleDbCommand command = new OleDbCommand(cmdText, DatabaseHelper.MainConnection);
-                    if (fromDate.HasValue)
-                    {
-                        command.Parameters.AddWithValue("@fromDate", fromDate.Value.Date);
-                    }
+                    command.Parameters.AddWithValue("@fromDate", fromDate.HasValue ? (object)fromDate.Value.Date : DBNull.Value);
                     OleDbDataReader reader = command.ExecuteReader();
                     if (reader.HasRows)
                     {
                         reader.Read();
-                        openingBalance = double.Parse(reader["m1"].ToString());
+                        if (!double.TryParse(reader["m1"].ToString(), out openingBalance))
+                        {
+                            openingBalance = 0.0;
+                        }
                     }
                     reader.Close();
                     if (this.columnList.GetItemChecked(this.columnList.Items.Count - 1) && (this.columnList.GetItemChecked(this.columnList.Items.Count - 2) && (checkedCount > 2)))
