@@ -266,7 +266,7 @@ namespace EasyAccPlusServer.Products
                 if (IsEdit)
                 {
                     int index2 = Items.SelectedItems[0].Index;
-                    ItemList[index2] = listItem;
+                    ItemList[ItemList.IndexOf(Items.SelectedItems[0])] = listItem;
                     Items.Items[index2] = listItem;
                     Items.Items[index2].Selected = true;
                 }

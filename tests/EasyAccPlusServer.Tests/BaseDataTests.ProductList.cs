@@ -40,6 +40,13 @@ namespace EasyAccPlusServer.Tests
             Field<ToolStripTextBox>(list, "btnFind").Text = "دفتر";
             Assert.Equal(new[] { "دفتر" }, items.Items.Cast<ListViewItem>().Select(i => Cell(items, i, "نام کالا")).ToArray());
             Assert.Equal("1", Field<ToolStripStatusLabel>(list, "stbItemCount").Text);
+
+            // the product edited while the search shows it alone replaces its own row, not the first product's
+            items.Items[0].Selected = true;
+            SaveProduct(OpenProduct(2, "ProductListEdit.HelpProEdit"), "دفتر کاهی", "5000", "7000");
+            Call(list, "FindNewRow", 2);
+            Field<ToolStripTextBox>(list, "btnFind").Text = "";
+            Assert.Equal(new[] { "دفتر کاهی", "مداد" }, items.Items.Cast<ListViewItem>().Select(i => Cell(items, i, "نام کالا")).OrderBy(n => n).ToArray());
         }
 
         [Fact]
