@@ -135,7 +135,7 @@ namespace EasyAccPlusServer.Factor
             Font headerFont = DisplayData.Fonts[3];
             Font footerFont = DisplayData.Fonts[4];
 
-            if (cmbPaperSize.SelectedIndex == 1)
+            if (cmbPaperSize.SelectedIndex == 0)
             {
                 headerFont = DisplayData.Fonts[8];
                 footerFont = DisplayData.Fonts[9];
