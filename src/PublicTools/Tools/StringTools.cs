@@ -120,7 +120,7 @@ namespace ValdaLor.Classes
         /// <returns></returns>
         public static string GetExcellNumber(string str)
         {
-            StringBuilder sb = new StringBuilder(str.Length, 20);
+            StringBuilder sb = new StringBuilder(Math.Min(str.Length, 20), 20);
             sb.Append(PersianDateHelper.ToLatinDigits(str.Trim()));
             if (sb[sb.Length - 1] == '-')
             {
