@@ -43,6 +43,12 @@ namespace EasyAccPlusServer.Tests
             string before = Snapshot();
             Start();
             Assert.Equal(before, Snapshot());
+
+            // a database without the options row gets it back at the start, and starts again with it
+            Run("DELETE FROM TblOptions WHERE ID=4");
+            Start();
+            Start();
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TblOptions WHERE ID=4")));
         }
 
         [Fact]

@@ -575,7 +575,7 @@ namespace ValdaLor.Code
             {
                 char[] sep = { '#' };
                 string[] args = reader["Val"].ToString().Split(sep);
-                if (args.Length < 13)
+                if (args.Length == 12)
                 {
                     string q = "";
                     for (int i = 0; i < 10; i++)
