@@ -42,7 +42,7 @@ namespace ValdaLor.AnalogClock
                     g.DrawLine(pen, inner, outer);
                 return;
             }
-            SizeF side = new SizeF(Clock.Polar(PointF.Empty, angle + 90, (thickness + length * radius / 2) / 2));
+            SizeF side = new SizeF(Clock.Polar(PointF.Empty, angle + 90, thickness / 2));
             using (GraphicsPath path = new GraphicsPath())
             {
                 path.AddPolygon(new PointF[] { inner + side, outer + side, outer - side, inner - side });
