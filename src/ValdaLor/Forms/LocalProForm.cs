@@ -20,6 +20,7 @@ namespace ValdaLor.Forms
             Controls.Add(lblSep);
             Controls.Add(lblFormName);
             Controls.Add(btnClose);
+            btnClose.BringToFront();
         }
 
         protected void Init()
