@@ -55,10 +55,10 @@ namespace EasyAccPlusServer.Framework
             lstLV.Items.Clear();
             allLst.Clear();
             Utils.OpenConnection();
-            String query = "SELECT Banks.*, Users.Name FROM Banks LEFT JOIN Users ON (Banks.UserID = Users.ID)";
+            String query = "SELECT Banks.*, Users.Name FROM Banks LEFT JOIN Users ON (Banks.UserID = Users.ID) WHERE 1=1";
 
             if (AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Finance
-                && AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Loan) query += " WHERE BankKind <> 3";
+                && AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Loan) query += " AND BankKind <> 3";
 
             if (AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Check)
                     query += " AND (BankKind = 1 OR BankKind = 2 OR BankKind = 4)";
