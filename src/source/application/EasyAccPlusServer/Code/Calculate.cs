@@ -52,6 +52,7 @@ namespace Ledger.Posting
         {
             OleDbCommand Cmd = new OleDbCommand("UPDATE [EXPLINK] SET [CALC_STATUS]=FALSE, [CALC_DATE]=NULL, [DATE]=? WHERE ([DATE]>=? AND [CALC_STATUS]=TRUE)", MainConnection);
             Cmd.Parameters.AddWithValue("p1", _d);
+            Cmd.Parameters.AddWithValue("p2", _d);
             Cmd.ExecuteNonQuery();
             if (AppState.ProgramSettings.SelectedSoftware == Softwares.Check || AppState.ProgramSettings.SelectedSoftware == Softwares.Accounting || AppState.ProgramSettings.SelectedSoftware == Softwares.AccountingPlus || AppState.ProgramSettings.SelectedSoftware == Softwares.AS)
             {
@@ -160,7 +161,7 @@ namespace Ledger.Posting
                     //-loan----
                     Loan = "SELECT [FINANCE].[LOAN_ID] FROM [FINANCE] WHERE [FINANCE].[LOAN_ID]>0 AND [FINANCE].[PERSON_ID]=?";
                     Cmd2 = new OleDbCommand(Loan, MainConnection);
-                    Cmd2.Parameters.AddWithValue("p1", DT);
+                    Cmd2.Parameters.AddWithValue("p1", PI);
                     DR2 = Cmd2.ExecuteReader();
                     while (DR2.Read())
                     {
@@ -169,8 +170,8 @@ namespace Ledger.Posting
                     DR2.Close();
                     if (LoanId != "")
                     {
-                        LoanId = LoanId.Substring(0, LoanId.Length - 3);
-                        Loan = "SELECT SUM([QISSI]) FROM [AVAL] WHERE [ID]=-1" + LoanId + " OR [PARENT_ID]=-1" + LoanId + " ORDER BY [NUM]";
+                        LoanId = LoanId.Substring(0, LoanId.Length - 1);
+                        Loan = "SELECT SUM([QISSI]) FROM [AVAL] WHERE [ID]=-1" + LoanId + " OR [PARENT_ID]=-1" + LoanId.Replace("[ID]", "[PARENT_ID]");
 
                         Cmd2 = new OleDbCommand(Loan, MainConnection);
                         DR2 = Cmd2.ExecuteReader();
@@ -191,7 +192,7 @@ namespace Ledger.Posting
             OleDbCommand Cmd1 = new OleDbCommand("SELECT COUNT([ID]) FROM [AVAL] WHERE [FISH_ID]=-1 AND [AVAL].[DATE]<=?", MainConnection);
             Cmd1.Parameters.AddWithValue("p1", DT);
             OleDbDataReader DR1 = Cmd1.ExecuteReader();
-            if (DR1.HasRows)
+            if (DR1.Read() && int.Parse(DR1[0].ToString()) > 0)
             {
                 ok = true;
             }
@@ -199,7 +200,7 @@ namespace Ledger.Posting
             OleDbCommand Cmd3 = new OleDbCommand("SELECT COUNT([FINANCE].[PERSON_ID]) FROM [FINANCE] WHERE [FINANCE].[OWNER]='PERSON' AND ([FINANCE].[REVERS]=TRUE OR [FINANCE].[FORCE]=TRUE) AND [FINANCE].[PFDATE]<=?", MainConnection);
             Cmd3.Parameters.AddWithValue("p1", DT);
             OleDbDataReader DR3 = Cmd3.ExecuteReader();
-            if (DR3.HasRows)
+            if (DR3.Read() && int.Parse(DR3[0].ToString()) > 0)
             {
                 ok = true;
             }
