@@ -267,7 +267,7 @@ INSERT INTO ts_DefineSort (ID, Name, FormName, Level1Name, Level1Asc, Level2Name
 ALTER TABLE Persons ADD ISPERSON INT DEFAULT 1;
 ALTER TABLE Persons ADD PERSON_CODE INT DEFAULT 0;
 ALTER TABLE Persons ADD GROUP_ID INT DEFAULT 0;
--- Persons and base lists (issue 11). PersonAddForm (first commit) names a person's key PersonID and code PersonCode:
+-- Persons and base lists. PersonAddForm (first commit) names a person's key PersonID and code PersonCode:
 -- they are the ID and PERSON_CODE that the invoices and reports read. Name stays the full name that the invoices
 -- show; PersonName and PersonLastName are its two parts as the form keeps them. ISPERSON: 1 customer, 3 supplier,
 -- 2 employee (Salary and InsuranceNo on the form's two extra pages). RegDate: the member card numbers' date column.
@@ -288,7 +288,7 @@ INSERT INTO AllBanks VALUES (1, 'ملی'), (2, 'ملت'), (3, 'صادرات'), (
   (8, 'رفاه کارگران'), (9, 'پست بانک'), (10, 'پاسارگاد'), (11, 'سامان'), (12, 'پارسیان'), (13, 'اقتصاد نوین'), (14, 'شهر');
 -- Services: products that keep no stock (ServiceListForm).
 ALTER TABLE Products ADD IsService INT DEFAULT 0;
--- Warehouse (issue 9). Units: the product units (UnitListForm). Transit: one row a product's Quantity moved from
+-- Warehouse. Units: the product units (UnitListForm). Transit: one row a product's Quantity moved from
 -- FromStoreID to ToStoreID (TransitListForm). Request: one row a product's Quantity asked for by PersonID
 -- (RequestListForm). Formula: one row a part (PartID, Quantity for one ProductID) of a made product (FormulaListForm).
 -- Manufacture: one row a production of Quantity of ProductID in StoreID, its formula's parts taken out of the store
@@ -306,7 +306,7 @@ CREATE TABLE Manufacture (ID INT PRIMARY KEY, ManufactureDate DATETIME DEFAULT (
 CREATE TABLE POSParameters (ID INT PRIMARY KEY, Name TEXT(100), MethodID INT DEFAULT 1, PSPID INT DEFAULT 0, DeviceID INT,
   ConType INT, Com TEXT(20), IP TEXT(50), BankID INT DEFAULT 0, Terminal TEXT(50), [Default] INT DEFAULT 0, Status BIT DEFAULT TRUE);
 CREATE VIEW VPOS AS SELECT * FROM POSParameters;
--- Issue 10 (treasury entry). Cheque books (CheckbookListForm) and their leaves' cheque number and Sayad id
+-- Treasury entry. Cheque books (CheckbookListForm) and their leaves' cheque number and Sayad id
 -- (ChecksheetListForm; ChecksheetNo is the leaf's place in its book). Transfer: money moved from one bank or cash box
 -- (Banks) to another (TransferListForm); Dealing: a dealing with a party (Persons) for an amount (DealingListForm).
 -- The transfer and dealing reports read these two tables.
@@ -317,7 +317,7 @@ CREATE TABLE Transfer (TransferID INT PRIMARY KEY, TransferDate DATETIME, FromBa
   TransferDesc TEXT(255));
 CREATE TABLE Dealing (DealingID INT PRIMARY KEY, DealingDate DATETIME, PersonID INT, DealingTitle TEXT(255), DealingTotal DOUBLE DEFAULT 0,
   DealingDesc TEXT(255));
--- Issue 16: the trace the program keeps (Utils.CheckUpdates' daily update check, which HistoryForm lists) and the
+-- The trace the program keeps (Utils.CheckUpdates' daily update check, which HistoryForm lists) and the
 -- user's comments to the vendor (CommentListForm; Sent once the vendor took one).
 CREATE TABLE TblTrace (CreateDate TEXT(20), Query_to_Execute MEMO, QueryResult MEMO);
 CREATE TABLE Comments (ID INT PRIMARY KEY, CommentDate DATETIME, [Text] MEMO, Sent BIT);
