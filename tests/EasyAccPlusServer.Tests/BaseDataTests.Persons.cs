@@ -20,12 +20,12 @@ namespace EasyAccPlusServer.Tests
         {
             PersonAddForm add = new PersonAddForm(id);
             add.Show();
-            Field<TextBox>(add, "FTGhcImPZPa").Text = name;
-            Field<TextBox>(add, "SKMhxkJJDno").Text = lastName;
-            Field<TextBox>(add, "FK1hcYmWIUX").Text = mobile;
-            Field<TextBox>(add, "Tt8hbioHhVd").Text = nationalCode;
-            Field<ComboBox>(add, "Ov0hxfHm1eO").SelectedIndex = kind;
-            Field<TextBox>(add, "h9uhxTnCWUc").Text = salary;
+            Field<TextBox>(add, "nameTextBox").Text = name;
+            Field<TextBox>(add, "lastNameTextBox").Text = lastName;
+            Field<TextBox>(add, "mobileTextBox").Text = mobile;
+            Field<TextBox>(add, "nationalCodeTextBox").Text = nationalCode;
+            Field<ComboBox>(add, "kindComboBox").SelectedIndex = kind;
+            Field<TextBox>(add, "salaryTextBox").Text = salary;
             if (id == -1) Call(add, "btnGetKeyCard_Click", null, EventArgs.Empty);
             Func<string> message = Answer(DialogResult.OK);
             Call(add, "SaveBtn_Click", null, EventArgs.Empty);
@@ -100,16 +100,16 @@ namespace EasyAccPlusServer.Tests
             new Bitmap(20, 20).Save(picked);
             PersonAddForm add = new PersonAddForm(-1);
             add.Show();
-            Field<TextBox>(add, "FTGhcImPZPa").Text = "علی";
-            Field<TextBox>(add, "kmThxzb6HPW").Text = "7";
-            add.GetType().GetField("K4ZhcTu7egt", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(add, picked);
+            Field<TextBox>(add, "nameTextBox").Text = "علی";
+            Field<TextBox>(add, "codeTextBox").Text = "7";
+            add.GetType().GetField("pickedPhoto", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(add, picked);
             Call(add, "SaveBtn_Click", null, EventArgs.Empty);
             string kept = Path.Combine(AppState.ProgramSettings.AppDirectory, "Person1.jpg");
             Assert.True(File.Exists(kept));
 
             PersonAddForm edit = new PersonAddForm(1);
             edit.Show();
-            Assert.Equal(kept, Path.GetFullPath(Field<PictureBox>(edit, "wOUhx3iIh3K").ImageLocation));
+            Assert.Equal(kept, Path.GetFullPath(Field<PictureBox>(edit, "photoPictureBox").ImageLocation));
             Answer(DialogResult.Yes);
             Call(edit, "btnDeletePic_Click", null, EventArgs.Empty);
             Assert.False(File.Exists(kept));

@@ -13,11 +13,11 @@ using ValdaLor.Controls;
 
 namespace EasyAccPlusServer.Framework
 {
-    // One entry of the form's lists: a kind of person (QgvMaQyFmJM: its ISPERSON value, 2 an employee with the salary
-    // and insurance pages) or a person group (GjhMafPHZNk: its number, shown as the group's code).
+    // One entry of the form's lists: a kind of person (Kind: its ISPERSON value, 2 an employee with the salary
+    // and insurance pages) or a person group (GroupId: its number, shown as the group's code).
     public class PersonEntry
     {
-        public int QgvMaQyFmJM, GjhMafPHZNk;
+        public int Kind, GroupId;
         public string Name;
         public override string ToString() { return Name; }
     }
@@ -26,32 +26,32 @@ namespace EasyAccPlusServer.Framework
     // logic part uses, the load of a person and the save, which first runs the logic part's validation of each box.
     public partial class PersonAddForm
     {
-        private int RUOhcjD6nbI;
-        private string K4ZhcTu7egt = "";
-        private System.ComponentModel.IContainer HQ7hc3BMLCU = new System.ComponentModel.Container();
-        private readonly List<PersonEntry> M0Chciku1Uv = new List<PersonEntry>
+        private int personId;
+        private string pickedPhoto = "";
+        private System.ComponentModel.IContainer components = new System.ComponentModel.Container();
+        private readonly List<PersonEntry> personKinds = new List<PersonEntry>
         {
-            new PersonEntry { QgvMaQyFmJM = 1, Name = "مشتری" }, new PersonEntry { QgvMaQyFmJM = 3, Name = "تامین کننده" },
-            new PersonEntry { QgvMaQyFmJM = 2, Name = "کارمند" }
+            new PersonEntry { Kind = 1, Name = "مشتری" }, new PersonEntry { Kind = 3, Name = "تامین کننده" },
+            new PersonEntry { Kind = 2, Name = "کارمند" }
         };
-        private readonly List<PersonEntry> zDWhc1QlOcr = new List<PersonEntry>();
-        private readonly TabControl RDchxxDDq2H = new TabControl { Dock = DockStyle.Top, Height = 345 };
+        private readonly List<PersonEntry> personGroups = new List<PersonEntry>();
+        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Top, Height = 345 };
         private readonly TabPage mainPage = new TabPage("مشخصات"), contactPage = new TabPage("تماس و عکس"),
-            WAGhxOr8WUo = new TabPage("حقوق"), evvhbQmmFYj = new TabPage("بیمه");
-        private readonly ComboBox NTLhbEYbsAp = new ComboBox(), an1hxBAOsQ0 = new ComboBox(), Ov0hxfHm1eO = new ComboBox(), groupComboBox = new ComboBox();
-        private readonly TextBox FTGhcImPZPa = new TextBox(), SKMhxkJJDno = new TextBox(), Tt8hbioHhVd = new TextBox(),
-            FK1hcYmWIUX = new TextBox(), kmThxzb6HPW = new TextBox(), d7bhbAvEIpg = new TextBox { ReadOnly = true },
+            salaryPage = new TabPage("حقوق"), insurancePage = new TabPage("بیمه");
+        private readonly ComboBox personTypeComboBox = new ComboBox(), titleComboBox = new ComboBox(), kindComboBox = new ComboBox(), groupComboBox = new ComboBox();
+        private readonly TextBox nameTextBox = new TextBox(), lastNameTextBox = new TextBox(), nationalCodeTextBox = new TextBox(),
+            mobileTextBox = new TextBox(), codeTextBox = new TextBox(), groupCodeTextBox = new TextBox { ReadOnly = true },
             telTextBox = new TextBox(), faxTextBox = new TextBox(), postalTextBox = new TextBox(), economicTextBox = new TextBox(),
-            addressTextBox = new TextBox(), h9uhxTnCWUc = new TextBox(), mn7hbnZmK5X = new TextBox();
-        private readonly Label LyUhcXcGqeq = new Label(), oB3hxnwpiC4 = new Label { Text = "نام خانوادگی :" }, RSVhxAw9tm3 = new Label();
-        private readonly Button X7UhbvHNY1h = new Button { Text = "شماره کارت", Size = new Size(80, 24) };
-        private readonly PictureBox wOUhx3iIh3K = new PictureBox { Location = new Point(20, 190), Size = new Size(120, 120), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
-        private readonly OpenFileDialog nGuhxooOjd5 = new OpenFileDialog { Filter = "Images|*.jpg;*.jpeg;*.png;*.bmp" };
+            addressTextBox = new TextBox(), salaryTextBox = new TextBox(), insuranceTextBox = new TextBox();
+        private readonly Label nameLabel = new Label(), lastNameLabel = new Label { Text = "نام خانوادگی :" }, nationalCodeLabel = new Label();
+        private readonly Button keyCardButton = new Button { Text = "شماره کارت", Size = new Size(80, 24) };
+        private readonly PictureBox photoPictureBox = new PictureBox { Location = new Point(20, 190), Size = new Size(120, 120), SizeMode = PictureBoxSizeMode.Zoom, BorderStyle = BorderStyle.FixedSingle };
+        private readonly OpenFileDialog photoDialog = new OpenFileDialog { Filter = "Images|*.jpg;*.jpeg;*.png;*.bmp" };
         private readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Size = new Size(80, 28) };
 
         public PersonAddForm(int id)
         {
-            RUOhcjD6nbI = id;
+            personId = id;
             InitializeComponent();
             ControlTools.SetFormFont(this);
         }
@@ -70,34 +70,34 @@ namespace EasyAccPlusServer.Framework
 
         private void InitializeComponent()
         {
-            foreach (ComboBox combo in new[] { NTLhbEYbsAp, an1hxBAOsQ0, Ov0hxfHm1eO, groupComboBox })
+            foreach (ComboBox combo in new[] { personTypeComboBox, titleComboBox, kindComboBox, groupComboBox })
                 combo.DropDownStyle = ComboBoxStyle.DropDownList;
-            NTLhbEYbsAp.Items.AddRange(new object[] { "حقیقی", "حقوقی" });
-            an1hxBAOsQ0.Items.AddRange(new object[] { "", "آقای", "خانم" });
-            Ov0hxfHm1eO.Items.AddRange(M0Chciku1Uv.ToArray());
-            FTGhcImPZPa.Name = StringTable.Lookup2(30538);
-            SKMhxkJJDno.Name = StringTable.Lookup2(1162640);
-            FK1hcYmWIUX.Name = StringTable.Lookup2(81806);
-            kmThxzb6HPW.Name = StringTable.Lookup2(1162860);
-            h9uhxTnCWUc.Name = StringTable.Lookup2(1162992);
-            Tt8hbioHhVd.Name = StringTable.Lookup2(1163018);
-            d7bhbAvEIpg.Name = StringTable.Lookup2(1163148);
+            personTypeComboBox.Items.AddRange(new object[] { "حقیقی", "حقوقی" });
+            titleComboBox.Items.AddRange(new object[] { "", "آقای", "خانم" });
+            kindComboBox.Items.AddRange(personKinds.ToArray());
+            nameTextBox.Name = StringTable.Lookup2(30538);
+            lastNameTextBox.Name = StringTable.Lookup2(1162640);
+            mobileTextBox.Name = StringTable.Lookup2(81806);
+            codeTextBox.Name = StringTable.Lookup2(1162860);
+            salaryTextBox.Name = StringTable.Lookup2(1162992);
+            nationalCodeTextBox.Name = StringTable.Lookup2(1163018);
+            groupCodeTextBox.Name = StringTable.Lookup2(1163148);
             addressTextBox.Multiline = true;
             addressTextBox.Height = 50;
 
-            Place(mainPage, 0, new Label(), "نوع :", NTLhbEYbsAp);
-            Place(mainPage, 1, new Label(), "عنوان :", an1hxBAOsQ0);
-            Place(mainPage, 2, LyUhcXcGqeq, null, FTGhcImPZPa);
-            Place(mainPage, 3, oB3hxnwpiC4, null, SKMhxkJJDno);
-            Place(mainPage, 4, RSVhxAw9tm3, null, Tt8hbioHhVd);
-            Place(mainPage, 5, new Label(), "موبایل :", FK1hcYmWIUX);
-            Place(mainPage, 6, new Label(), "کد :", kmThxzb6HPW);
-            kmThxzb6HPW.Width = 160;
-            X7UhbvHNY1h.Location = new Point(190, 191);
-            mainPage.Controls.Add(X7UhbvHNY1h);
-            Place(mainPage, 7, new Label(), "طرف حساب :", Ov0hxfHm1eO);
+            Place(mainPage, 0, new Label(), "نوع :", personTypeComboBox);
+            Place(mainPage, 1, new Label(), "عنوان :", titleComboBox);
+            Place(mainPage, 2, nameLabel, null, nameTextBox);
+            Place(mainPage, 3, lastNameLabel, null, lastNameTextBox);
+            Place(mainPage, 4, nationalCodeLabel, null, nationalCodeTextBox);
+            Place(mainPage, 5, new Label(), "موبایل :", mobileTextBox);
+            Place(mainPage, 6, new Label(), "کد :", codeTextBox);
+            codeTextBox.Width = 160;
+            keyCardButton.Location = new Point(190, 191);
+            mainPage.Controls.Add(keyCardButton);
+            Place(mainPage, 7, new Label(), "طرف حساب :", kindComboBox);
             Place(mainPage, 8, new Label(), "گروه :", groupComboBox);
-            Place(mainPage, 9, new Label(), "کد گروه :", d7bhbAvEIpg);
+            Place(mainPage, 9, new Label(), "کد گروه :", groupCodeTextBox);
             Place(contactPage, 0, new Label(), "تلفن :", telTextBox);
             Place(contactPage, 1, new Label(), "فکس :", faxTextBox);
             Place(contactPage, 2, new Label(), "کد پستی :", postalTextBox);
@@ -105,15 +105,15 @@ namespace EasyAccPlusServer.Framework
             Place(contactPage, 4, new Label(), "آدرس :", addressTextBox);
             Button selectPic = new Button { Text = "انتخاب عکس", Location = new Point(150, 200), Size = new Size(90, 26) };
             Button deletePic = new Button { Text = "حذف عکس", Location = new Point(150, 230), Size = new Size(90, 26) };
-            wOUhx3iIh3K.Image = Properties.Resources.Emp;
-            contactPage.Controls.AddRange(new Control[] { selectPic, deletePic, wOUhx3iIh3K });
-            Place(WAGhxOr8WUo, 0, new Label(), "حقوق ماهانه :", h9uhxTnCWUc);
-            Place(evvhbQmmFYj, 0, new Label(), "شماره بیمه :", mn7hbnZmK5X);
-            RDchxxDDq2H.TabPages.AddRange(new[] { mainPage, contactPage, WAGhxOr8WUo, evvhbQmmFYj });
+            photoPictureBox.Image = Properties.Resources.Emp;
+            contactPage.Controls.AddRange(new Control[] { selectPic, deletePic, photoPictureBox });
+            Place(salaryPage, 0, new Label(), "حقوق ماهانه :", salaryTextBox);
+            Place(insurancePage, 0, new Label(), "شماره بیمه :", insuranceTextBox);
+            tabs.TabPages.AddRange(new[] { mainPage, contactPage, salaryPage, insurancePage });
 
             Button cancelButton = new Button { Text = "انصراف", Size = new Size(80, 28), Location = new Point(100, 355), DialogResult = DialogResult.Cancel };
             saveButton.Location = new Point(190, 355);
-            Controls.AddRange(new Control[] { RDchxxDDq2H, saveButton, cancelButton });
+            Controls.AddRange(new Control[] { tabs, saveButton, cancelButton });
             AcceptButton = saveButton;
             CancelButton = cancelButton;
             ClientSize = new Size(390, 395);
@@ -122,67 +122,67 @@ namespace EasyAccPlusServer.Framework
             StartPosition = FormStartPosition.CenterParent;
             Text = "شخص";
 
-            NTLhbEYbsAp.SelectedIndexChanged += comboBox8_SelectedIndexChanged;
-            Ov0hxfHm1eO.SelectedIndexChanged += TabForm_Load_1;
-            groupComboBox.SelectedIndexChanged += SelectedIndexChanged1;
-            X7UhbvHNY1h.Click += btnGetKeyCard_Click;
-            selectPic.Click += Click1;
+            personTypeComboBox.SelectedIndexChanged += personTypeComboBox_SelectedIndexChanged;
+            kindComboBox.SelectedIndexChanged += kindComboBox_SelectedIndexChanged;
+            groupComboBox.SelectedIndexChanged += groupComboBox_SelectedIndexChanged;
+            keyCardButton.Click += btnGetKeyCard_Click;
+            selectPic.Click += btnSelectPic_Click;
             deletePic.Click += btnDeletePic_Click;
             saveButton.Click += SaveBtn_Click;
             Load += OnFormLoad;
-            Load += TabForm_Load_1;
+            Load += kindComboBox_SelectedIndexChanged;
         }
 
-        private bool ErhhcEHRIvI(PersonEntry entry)
+        private bool IsSelectedGroup(PersonEntry entry)
         {
-            return zDWhc1QlOcr.IndexOf(entry) == groupComboBox.SelectedIndex;
+            return personGroups.IndexOf(entry) == groupComboBox.SelectedIndex;
         }
 
-        private string PhotoPath => ProgramSettings.AppDirectory + StringTable.Lookup2(1161786) + RUOhcjD6nbI + StringTable.Lookup2(470642);
+        private string PhotoPath => ProgramSettings.AppDirectory + StringTable.Lookup2(1161786) + personId + StringTable.Lookup2(470642);
 
         private void OnFormLoad(object sender, EventArgs e)
         {
             Utils.OpenConnection();
             OleDbDataReader Dr = new OleDbCommand("SELECT ID, NAME FROM PERSONGROUPS ORDER BY NAME", DatabaseHelper.MainConnection).ExecuteReader();
             while (Dr.Read())
-                zDWhc1QlOcr.Add(new PersonEntry { GjhMafPHZNk = Convert.ToInt32(Dr["ID"]), Name = Dr["NAME"].ToString() });
+                personGroups.Add(new PersonEntry { GroupId = Convert.ToInt32(Dr["ID"]), Name = Dr["NAME"].ToString() });
             Dr.Close();
-            groupComboBox.Items.AddRange(zDWhc1QlOcr.ToArray());
-            NTLhbEYbsAp.SelectedIndex = 0;
-            an1hxBAOsQ0.SelectedIndex = 0;
-            Ov0hxfHm1eO.SelectedIndex = 0;
+            groupComboBox.Items.AddRange(personGroups.ToArray());
+            personTypeComboBox.SelectedIndex = 0;
+            titleComboBox.SelectedIndex = 0;
+            kindComboBox.SelectedIndex = 0;
             if (groupComboBox.Items.Count > 0) groupComboBox.SelectedIndex = 0;
-            if (RUOhcjD6nbI != -1)
+            if (personId != -1)
             {
-                Dr = new OleDbCommand("SELECT * FROM Persons WHERE ID=" + RUOhcjD6nbI, DatabaseHelper.MainConnection).ExecuteReader();
+                Dr = new OleDbCommand("SELECT * FROM Persons WHERE ID=" + personId, DatabaseHelper.MainConnection).ExecuteReader();
                 if (Dr.Read())
                 {
-                    NTLhbEYbsAp.SelectedIndex = Math.Max(0, NTLhbEYbsAp.Items.IndexOf(Dr["PersonType"].ToString()));
-                    an1hxBAOsQ0.SelectedIndex = Math.Max(0, an1hxBAOsQ0.Items.IndexOf(Dr["Title"].ToString()));
-                    Ov0hxfHm1eO.SelectedIndex = Math.Max(0, M0Chciku1Uv.FindIndex(k => k.QgvMaQyFmJM.ToString() == Dr["ISPERSON"].ToString()));
-                    groupComboBox.SelectedIndex = zDWhc1QlOcr.FindIndex(g => g.GjhMafPHZNk.ToString() == Dr["GROUP_ID"].ToString());
-                    FTGhcImPZPa.Text = Dr["PersonName"].ToString();
-                    SKMhxkJJDno.Text = Dr["PersonLastName"].ToString();
-                    Tt8hbioHhVd.Text = Dr["NationalCode"].ToString();
-                    FK1hcYmWIUX.Text = Dr["Mobile"].ToString();
-                    kmThxzb6HPW.Text = Dr["PERSON_CODE"].ToString();
+                    personTypeComboBox.SelectedIndex = Math.Max(0, personTypeComboBox.Items.IndexOf(Dr["PersonType"].ToString()));
+                    titleComboBox.SelectedIndex = Math.Max(0, titleComboBox.Items.IndexOf(Dr["Title"].ToString()));
+                    kindComboBox.SelectedIndex = Math.Max(0, personKinds.FindIndex(k => k.Kind.ToString() == Dr["ISPERSON"].ToString()));
+                    groupComboBox.SelectedIndex = personGroups.FindIndex(g => g.GroupId.ToString() == Dr["GROUP_ID"].ToString());
+                    nameTextBox.Text = Dr["PersonName"].ToString();
+                    lastNameTextBox.Text = Dr["PersonLastName"].ToString();
+                    nationalCodeTextBox.Text = Dr["NationalCode"].ToString();
+                    mobileTextBox.Text = Dr["Mobile"].ToString();
+                    codeTextBox.Text = Dr["PERSON_CODE"].ToString();
                     telTextBox.Text = Dr["Tel"].ToString();
                     faxTextBox.Text = Dr["Fax"].ToString();
                     postalTextBox.Text = Dr["PostalCode"].ToString();
                     economicTextBox.Text = Dr["EconomicCode"].ToString();
                     addressTextBox.Text = Dr["Address"].ToString();
-                    h9uhxTnCWUc.Text = Dr["Salary"].ToString();
-                    mn7hbnZmK5X.Text = Dr["InsuranceNo"].ToString();
+                    salaryTextBox.Text = Dr["Salary"].ToString();
+                    insuranceTextBox.Text = Dr["InsuranceNo"].ToString();
                 }
                 Dr.Close();
-                if (File.Exists(PhotoPath)) wOUhx3iIh3K.ImageLocation = PhotoPath;
+                if (File.Exists(PhotoPath)) photoPictureBox.ImageLocation = PhotoPath;
             }
             DatabaseHelper.MainConnection.Close();
         }
 
         private void SaveBtn_Click(object sender, EventArgs e)
         {
-            foreach (Control box in new Control[] { FTGhcImPZPa, SKMhxkJJDno, FK1hcYmWIUX, kmThxzb6HPW, h9uhxTnCWUc, Tt8hbioHhVd, d7bhbAvEIpg })
+            foreach (Control box in new Control[] { nameTextBox, lastNameTextBox, mobileTextBox, codeTextBox, salaryTextBox, nationalCodeTextBox, groupCodeTextBox })
             {
                 ValidateProEventArgs check = new ValidateProEventArgs(box);
                 if (box.Enabled) TabForm_Validating(this, check);
@@ -194,7 +194,7 @@ namespace EasyAccPlusServer.Framework
             }
 
             Utils.OpenConnection();
-            int id = RUOhcjD6nbI;
+            int id = personId;
             string Sql = "UPDATE Persons SET Name=?, PersonName=?, PersonLastName=?, Title=?, PersonType=?, ISPERSON=?, GROUP_ID=?, NationalCode=?, Mobile=?, PERSON_CODE=?, Tel=?, Fax=?, PostalCode=?, EconomicCode=?, Address=?, Salary=?, InsuranceNo=? WHERE ID=?";
             if (id == -1)
             {
@@ -203,21 +203,21 @@ namespace EasyAccPlusServer.Framework
                 id = (max == DBNull.Value || max == null ? 0 : Convert.ToInt32(max)) + 1;
             }
             OleDbCommand Cmd = new OleDbCommand(Sql, DatabaseHelper.MainConnection);
-            object[] values = { (FTGhcImPZPa.Text.Trim() + " " + SKMhxkJJDno.Text.Trim()).Trim(), FTGhcImPZPa.Text.Trim(), SKMhxkJJDno.Text.Trim(),
-                an1hxBAOsQ0.Text, NTLhbEYbsAp.Text, M0Chciku1Uv[Ov0hxfHm1eO.SelectedIndex].QgvMaQyFmJM,
-                groupComboBox.SelectedIndex < 0 ? 0 : zDWhc1QlOcr[groupComboBox.SelectedIndex].GjhMafPHZNk, Tt8hbioHhVd.Text.Trim(),
-                FK1hcYmWIUX.Text.Trim(), kmThxzb6HPW.Text.Trim(), telTextBox.Text.Trim(), faxTextBox.Text.Trim(), postalTextBox.Text.Trim(),
-                economicTextBox.Text.Trim(), addressTextBox.Text.Trim(), h9uhxTnCWUc.Enabled ? int.Parse(h9uhxTnCWUc.Text.Trim()) : 0, mn7hbnZmK5X.Text.Trim(), id };
+            object[] values = { (nameTextBox.Text.Trim() + " " + lastNameTextBox.Text.Trim()).Trim(), nameTextBox.Text.Trim(), lastNameTextBox.Text.Trim(),
+                titleComboBox.Text, personTypeComboBox.Text, personKinds[kindComboBox.SelectedIndex].Kind,
+                groupComboBox.SelectedIndex < 0 ? 0 : personGroups[groupComboBox.SelectedIndex].GroupId, nationalCodeTextBox.Text.Trim(),
+                mobileTextBox.Text.Trim(), codeTextBox.Text.Trim(), telTextBox.Text.Trim(), faxTextBox.Text.Trim(), postalTextBox.Text.Trim(),
+                economicTextBox.Text.Trim(), addressTextBox.Text.Trim(), salaryTextBox.Enabled ? int.Parse(salaryTextBox.Text.Trim()) : 0, insuranceTextBox.Text.Trim(), id };
             foreach (object value in values)
                 Cmd.Parameters.AddWithValue("@p", value);
-            if (RUOhcjD6nbI == -1)
+            if (personId == -1)
                 Cmd.Parameters.AddWithValue("@RegDate", DateTime.Now);
             Cmd.ExecuteNonQuery();
             DatabaseHelper.MainConnection.Close();
 
-            RUOhcjD6nbI = id;
-            if (K4ZhcTu7egt != "" && K4ZhcTu7egt != PhotoPath)
-                File.Copy(K4ZhcTu7egt, PhotoPath, true);
+            personId = id;
+            if (pickedPhoto != "" && pickedPhoto != PhotoPath)
+                File.Copy(pickedPhoto, PhotoPath, true);
             DialogResult = DialogResult.OK;
             Close();
         }

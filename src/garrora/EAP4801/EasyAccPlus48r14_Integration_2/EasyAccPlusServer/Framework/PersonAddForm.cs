@@ -21,21 +21,21 @@ namespace EasyAccPlusServer.Framework
             if (e.Control.Name == StringTable.Lookup2(30538))
             {
                 e.PerformDefault = false;
-                if (((Control) FTGhcImPZPa).Text.Trim() == "")
+                if (nameTextBox.Text.Trim() == "")
                 {
-                    RDchxxDDq2H.SelectedIndex = 0;
+                    tabs.SelectedIndex = 0;
                     e.ErrorString = StringTable.Lookup2(538474);
                     e.ValidateOK = false;
                     return;
                 }
                 else
                 {
-                    if (((Control) SKMhxkJJDno).Text.Trim() == "" && ((Control) FK1hcYmWIUX).Text.Trim() == "" &&
+                    if (lastNameTextBox.Text.Trim() == "" && mobileTextBox.Text.Trim() == "" &&
                         DatabaseHelper.RecordExists2(StringTable.Lookup2(1161674), StringTable.Lookup2(132458),
-                            ((Control) FTGhcImPZPa).Text.Trim(), StringTable.Lookup2(132514), "",
-                            StringTable.Lookup2(132388), "", StringTable.Lookup2(132750), this.RUOhcjD6nbI))
+                            nameTextBox.Text.Trim(), StringTable.Lookup2(132514), "",
+                            StringTable.Lookup2(132388), "", StringTable.Lookup2(132750), this.personId))
                     {
-                        RDchxxDDq2H.SelectedIndex = 0;
+                        tabs.SelectedIndex = 0;
                         e.ErrorString = StringTable.Lookup2(538568);
                         e.ValidateOK = false;
                         return;
@@ -48,21 +48,21 @@ namespace EasyAccPlusServer.Framework
                 if (ProgramSettings.LookupTextTen == StringTable.Lookup2(1162672) ||
                     ProgramSettings.LookupTextTen == StringTable.Lookup2(1162688))
                 {
-                    if (RDchxxDDq2H.TabCount == 4 && ((Control) SKMhxkJJDno).Text.Trim() == "")
+                    if (tabs.TabCount == 4 && lastNameTextBox.Text.Trim() == "")
                     {
-                        RDchxxDDq2H.SelectedIndex = 0;
+                        tabs.SelectedIndex = 0;
                         e.ErrorString = StringTable.Lookup2(538474);
                         e.ValidateOK = false;
                         return;
                     }
                 }
 
-                if (((Control) FK1hcYmWIUX).Text.Trim() == "" && DatabaseHelper.RecordExists2(StringTable.Lookup2(1161674),
-                        StringTable.Lookup2(132458), ((Control) FTGhcImPZPa).Text.Trim(), StringTable.Lookup2(132514),
-                        ((Control) SKMhxkJJDno).Text.Trim(), StringTable.Lookup2(132388), "",
-                        StringTable.Lookup2(132750), this.RUOhcjD6nbI))
+                if (mobileTextBox.Text.Trim() == "" && DatabaseHelper.RecordExists2(StringTable.Lookup2(1161674),
+                        StringTable.Lookup2(132458), nameTextBox.Text.Trim(), StringTable.Lookup2(132514),
+                        lastNameTextBox.Text.Trim(), StringTable.Lookup2(132388), "",
+                        StringTable.Lookup2(132750), this.personId))
                 {
-                    RDchxxDDq2H.SelectedIndex = 0;
+                    tabs.SelectedIndex = 0;
                     e.ErrorString = StringTable.Lookup2(538568);
                     e.ValidateOK = false;
                     return;
@@ -72,11 +72,11 @@ namespace EasyAccPlusServer.Framework
             {
                 e.PerformDefault = false;
                 if (DatabaseHelper.RecordExists2(StringTable.Lookup2(1161674), StringTable.Lookup2(132458),
-                        ((Control) FTGhcImPZPa).Text.Trim(), StringTable.Lookup2(132514),
-                        ((Control) SKMhxkJJDno).Text.Trim(), StringTable.Lookup2(132388),
-                        ((Control) FK1hcYmWIUX).Text.Trim(), StringTable.Lookup2(145134), this.RUOhcjD6nbI))
+                        nameTextBox.Text.Trim(), StringTable.Lookup2(132514),
+                        lastNameTextBox.Text.Trim(), StringTable.Lookup2(132388),
+                        mobileTextBox.Text.Trim(), StringTable.Lookup2(145134), this.personId))
                 {
-                    RDchxxDDq2H.SelectedIndex = 0;
+                    tabs.SelectedIndex = 0;
                     e.ErrorString = StringTable.Lookup2(1162724);
                     e.ValidateOK = false;
                     return;
@@ -85,17 +85,17 @@ namespace EasyAccPlusServer.Framework
             else if (e.Control.Name == StringTable.Lookup2(1162860))
             {
                 e.PerformDefault = false;
-                if (((Control) kmThxzb6HPW).Text.Trim() == "")
+                if (codeTextBox.Text.Trim() == "")
                 {
-                    RDchxxDDq2H.SelectedIndex = 0;
+                    tabs.SelectedIndex = 0;
                     e.ErrorString = StringTable.Lookup2(538474);
                     e.ValidateOK = false;
                     return;
                 }
                 else if (DatabaseHelper.RecordExists(StringTable.Lookup2(1161674), StringTable.Lookup2(429716),
-                    ((Control) kmThxzb6HPW).Text.Trim(), StringTable.Lookup2(132750), this.RUOhcjD6nbI))
+                    codeTextBox.Text.Trim(), StringTable.Lookup2(132750), this.personId))
                 {
-                    RDchxxDDq2H.SelectedIndex = 0;
+                    tabs.SelectedIndex = 0;
                     e.ErrorString = StringTable.Lookup2(1162884);
                     e.ValidateOK = false;
                     return;
@@ -104,18 +104,18 @@ namespace EasyAccPlusServer.Framework
             else if (e.Control.Name == StringTable.Lookup2(1162992))
             {
                 e.PerformDefault = false;
-                if (((Control) h9uhxTnCWUc).Text.Trim() == "")
+                if (salaryTextBox.Text.Trim() == "")
                 {
-                    RDchxxDDq2H.SelectedIndex = 2;
+                    tabs.SelectedIndex = 2;
                     e.ErrorString = StringTable.Lookup2(538474);
                     e.ValidateOK = false;
                     return;
                 }
 
                 int outDec;
-                if (!int.TryParse(((Control) h9uhxTnCWUc).Text.Trim(), out outDec))
+                if (!int.TryParse(salaryTextBox.Text.Trim(), out outDec))
                 {
-                    RDchxxDDq2H.SelectedIndex = 2;
+                    tabs.SelectedIndex = 2;
                     e.ErrorString = StringTable.Lookup2(3168);
                     e.ValidateOK = false;
                     return;
@@ -124,9 +124,9 @@ namespace EasyAccPlusServer.Framework
             else if (e.Control.Name == StringTable.Lookup2(1163018))
             {
                 e.PerformDefault = false;
-                if (((Control) Tt8hbioHhVd).Text.Trim() != "" && DatabaseHelper.RecordExists(StringTable.Lookup2(1161674),
-                        StringTable.Lookup2(431184), ((Control) Tt8hbioHhVd).Text.Trim(), StringTable.Lookup2(132750),
-                        this.RUOhcjD6nbI))
+                if (nationalCodeTextBox.Text.Trim() != "" && DatabaseHelper.RecordExists(StringTable.Lookup2(1161674),
+                        StringTable.Lookup2(431184), nationalCodeTextBox.Text.Trim(), StringTable.Lookup2(132750),
+                        this.personId))
                 {
                     e.ErrorString = StringTable.Lookup2(1163036);
                     e.ValidateOK = false;
@@ -136,7 +136,7 @@ namespace EasyAccPlusServer.Framework
             else if (e.Control.Name == StringTable.Lookup2(1163148))
             {
                 e.PerformDefault = false;
-                if (((Control) d7bhbAvEIpg).Text.Trim() != "" && ((Control) d7bhbAvEIpg).Text.Trim().Length != 6)
+                if (groupCodeTextBox.Text.Trim() != "" && groupCodeTextBox.Text.Trim().Length != 6)
                 {
                     e.ErrorString = StringTable.Lookup2(3168);
                     e.ValidateOK = false;
@@ -145,30 +145,30 @@ namespace EasyAccPlusServer.Framework
             }
         }
 
-        private void TabForm_Load_1(object sender, EventArgs e)
+        private void kindComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var val = M0Chciku1Uv[((ListControl) Ov0hxfHm1eO).SelectedIndex].QgvMaQyFmJM;
+            var val = personKinds[kindComboBox.SelectedIndex].Kind;
 
-            RDchxxDDq2H.TabPages.Remove(WAGhxOr8WUo);
-            RDchxxDDq2H.TabPages.Remove(evvhbQmmFYj);
-            h9uhxTnCWUc.Enabled = false;
-            mn7hbnZmK5X.Enabled = false;
+            tabs.TabPages.Remove(salaryPage);
+            tabs.TabPages.Remove(insurancePage);
+            salaryTextBox.Enabled = false;
+            insuranceTextBox.Enabled = false;
             if (val == 2)
             {
-                RDchxxDDq2H.TabPages.Add(WAGhxOr8WUo);
-                RDchxxDDq2H.TabPages.Add(evvhbQmmFYj);
-                h9uhxTnCWUc.Enabled = true;
-                mn7hbnZmK5X.Enabled = true;
+                tabs.TabPages.Add(salaryPage);
+                tabs.TabPages.Add(insurancePage);
+                salaryTextBox.Enabled = true;
+                insuranceTextBox.Enabled = true;
             }
         }
 
 
-        private void Click1(object sender, EventArgs e)
+        private void btnSelectPic_Click(object sender, EventArgs e)
         {
-            if (this.nGuhxooOjd5.ShowDialog() == DialogResult.OK)
+            if (this.photoDialog.ShowDialog() == DialogResult.OK)
             {
-                File.Copy(this.nGuhxooOjd5.FileName, ProgramSettings.AppDirectory + StringTable.Lookup2(1163172), true);
-                this.K4ZhcTu7egt = this.wOUhx3iIh3K.ImageLocation = ProgramSettings.AppDirectory + StringTable.Lookup2(1163172);
+                File.Copy(this.photoDialog.FileName, ProgramSettings.AppDirectory + StringTable.Lookup2(1163172), true);
+                this.pickedPhoto = this.photoPictureBox.ImageLocation = ProgramSettings.AppDirectory + StringTable.Lookup2(1163172);
             }
         }
 
@@ -176,9 +176,9 @@ namespace EasyAccPlusServer.Framework
         {
             if (MessageBoxFa.Show(StringTable.Lookup2(1163210), StringTable.Lookup2(1780), MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
             {
-                File.Delete(ProgramSettings.AppDirectory + StringTable.Lookup2(1161786) + this.RUOhcjD6nbI.ToString() + StringTable.Lookup2(470642));
-                this.wOUhx3iIh3K.Image = Properties.Resources.Emp;
-                this.K4ZhcTu7egt = "";
+                File.Delete(ProgramSettings.AppDirectory + StringTable.Lookup2(1161786) + this.personId.ToString() + StringTable.Lookup2(470642));
+                this.photoPictureBox.Image = Properties.Resources.Emp;
+                this.pickedPhoto = "";
             }
         }
 
@@ -188,48 +188,48 @@ namespace EasyAccPlusServer.Framework
 
         private void btnGetKeyCard_Click(object sender, EventArgs e)
         {
-            X7UhbvHNY1h.Enabled = false;
+            keyCardButton.Enabled = false;
             ValdaLor.Code.Utils.OpenConnection();
-            kmThxzb6HPW.Text = DatabaseHelper.GenerateFactorNumber(StringTable.Lookup2(1161674), StringTable.Lookup2(132750),
+            codeTextBox.Text = DatabaseHelper.GenerateFactorNumber(StringTable.Lookup2(1161674), StringTable.Lookup2(132750),
                 StringTable.Lookup2(431096), StringTable.Lookup2(429716),
                 ValdaLor.Classes.Constants.FactorPatterns.Member);
             DatabaseHelper.MainConnection.Close();
-            X7UhbvHNY1h.Enabled = true;
+            keyCardButton.Enabled = true;
         }
 
 
-        private void SelectedIndexChanged1(object sender, EventArgs e)
+        private void groupComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            d7bhbAvEIpg.Text = zDWhc1QlOcr.Find(new Predicate<PersonEntry>(ErhhcEHRIvI)).GjhMafPHZNk.ToString(StringTable.Lookup2(446996));
+            groupCodeTextBox.Text = personGroups.Find(new Predicate<PersonEntry>(IsSelectedGroup)).GroupId.ToString(StringTable.Lookup2(446996));
         }
 
-        private void comboBox8_SelectedIndexChanged(object sender, EventArgs e)
+        private void personTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (NTLhbEYbsAp.SelectedIndex != 1)
+            if (personTypeComboBox.SelectedIndex != 1)
             {
-                LyUhcXcGqeq.Text = StringTable.Lookup2(30584);
-                RSVhxAw9tm3.Text = StringTable.Lookup2(1163272);
-                oB3hxnwpiC4.Enabled = SKMhxkJJDno.Enabled = true;
-                an1hxBAOsQ0.Enabled = true;
+                nameLabel.Text = StringTable.Lookup2(30584);
+                nationalCodeLabel.Text = StringTable.Lookup2(1163272);
+                lastNameLabel.Enabled = lastNameTextBox.Enabled = true;
+                titleComboBox.Enabled = true;
             }
             else
             {
-                if (this.NTLhbEYbsAp.SelectedIndex == 1)
+                if (this.personTypeComboBox.SelectedIndex == 1)
                 {
-                    LyUhcXcGqeq.Text = StringTable.Lookup2(1163292);
-                    RSVhxAw9tm3.Text = StringTable.Lookup2(1163314);
-                    oB3hxnwpiC4.Enabled = SKMhxkJJDno.Enabled = false;
-                    an1hxBAOsQ0.SelectedIndex = 0;
-                    an1hxBAOsQ0.Enabled = false;
+                    nameLabel.Text = StringTable.Lookup2(1163292);
+                    nationalCodeLabel.Text = StringTable.Lookup2(1163314);
+                    lastNameLabel.Enabled = lastNameTextBox.Enabled = false;
+                    titleComboBox.SelectedIndex = 0;
+                    titleComboBox.Enabled = false;
                 }
             }
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (HQ7hc3BMLCU != null))
+            if (disposing && (components != null))
             {
-                HQ7hc3BMLCU.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);
