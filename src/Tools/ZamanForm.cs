@@ -36,7 +36,7 @@ namespace EasyAccPlusServer.Tools
 		private void ZamanBoro_Load(object sender, EventArgs e)
 		{
 			clock1.UtcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-			lblShamsiDate.Text = Formatting.SolarCalendar.vTJgKu6kPY(DateTime.Today) + StringTable.Literals.nKvTua4y7B8(unchecked(-861511294 - -1999717393) ^ 1137856931) + Formatting.SolarCalendar.EDJgGQxaZo(DateTime.Today);
+			lblShamsiDate.Text = PersianDateUtilities.PersianDateHelper.GetPersianDayName(DateTime.Today) + StringTable.Literals.nKvTua4y7B8(unchecked(-861511294 - -1999717393) ^ 1137856931) + PersianDateUtilities.PersianDateHelper.FormatLongPersianDate(DateTime.Today);
 			lblDate.Text = DateTime.Today.ToLongDateString();
 			lblQomariDate.Text = Zaman.GetQamariDay(DateTime.Today) + StringTable.Literals.nKvTua4y7B8(693920985 << 6 ^ 1461502576) + Zaman.GetLongQamariDate(DateTime.Today);
 		}

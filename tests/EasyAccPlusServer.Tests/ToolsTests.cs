@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using PersianDateUtilities;
 using App.Lookup;
 using Database.Maintenance;
 using EasyAccPlusServer.About;
@@ -81,7 +82,7 @@ namespace EasyAccPlusServer.Tests
             form.Close();
 
             DateTime day = new DateTime(2024, 7, 7);
-            Assert.Equal("یکشنبه 17 تیر 1403", Formatting.SolarCalendar.vTJgKu6kPY(day) + " " + Formatting.SolarCalendar.EDJgGQxaZo(day));
+            Assert.Equal("یکشنبه 17 تیر 1403", PersianDateHelper.GetPersianDayName(day) + " " + PersianDateHelper.FormatLongPersianDate(day));
             Assert.Equal("الاحد 1 محرم 1446", Zaman.GetQamariDay(day) + " " + Zaman.GetLongQamariDate(day));
         }
 

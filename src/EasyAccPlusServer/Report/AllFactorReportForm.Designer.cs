@@ -15,8 +15,6 @@ namespace EasyAccPlusServer.Report
 	{
 		private List<string> _Titles { get { return columnNames; } set { columnNames = value; } }
 
-		private List<string> FepuU09eFL4 { get { return columnNames; } set { columnNames = value; } }
-
 		private ComboBox Account2Box { get { return detailLevel2Combo; } }
 
 		// The columns of the two lists, as the string table names them for every report that reads them.

@@ -55,15 +55,11 @@ namespace EasyAccPlusServer.Report
 		private ToolStripCheckBox hideZeroCheck;
 		private SplitContainer mainSplitter;
 		private GroupBox fieldGroup;
-		private CheckedListBox tSbuje0SiNu;
+		private CheckedListBox lstPivot;
 		private GroupBox listGroup;
 		private CheckedListBox columnList;
 		private WebBrowser ReportBrowser;
 		private SaveFileDialog exportDialog;
-
-		private CheckedListBox lstPivot { get { return tSbuje0SiNu; } }
-
-		private ToolStripComboBox BY6ujTlTsig { get { return ReportOutType; } }
 
 		public WarehouseReportForm(DocTypes fm)
 		{
@@ -73,7 +69,7 @@ namespace EasyAccPlusServer.Report
 			this.Text = GetDocumentTitle();
 			if (AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Inventory)
 			{
-				tSbuje0SiNu.Items.RemoveAt(12);
+				lstPivot.Items.RemoveAt(12);
 			}
 		}
 
@@ -87,8 +83,8 @@ namespace EasyAccPlusServer.Report
 				StartDatePicker.UsePersianFormat = false;
 				EndDatePicker.UsePersianFormat = false;
 			}
-			for (int i = 0; i < tSbuje0SiNu.Items.Count; i++)
-				tSbuje0SiNu.SetItemChecked(i, true);
+			for (int i = 0; i < lstPivot.Items.Count; i++)
+				lstPivot.SetItemChecked(i, true);
 			for (int i = 0; i < columnList.Items.Count; i++)
 				columnList.SetItemChecked(i, true);
 			WarehouseFilterBox.Items.Add("");
@@ -234,7 +230,7 @@ namespace EasyAccPlusServer.Report
 			this.hideZeroCheck = new ValdaLor.Controls.ToolStripCheckBox();
 			this.mainSplitter = new System.Windows.Forms.SplitContainer();
 			this.fieldGroup = new System.Windows.Forms.GroupBox();
-			this.tSbuje0SiNu = new System.Windows.Forms.CheckedListBox();
+			this.lstPivot = new System.Windows.Forms.CheckedListBox();
 			this.listGroup = new System.Windows.Forms.GroupBox();
 			this.columnList = new System.Windows.Forms.CheckedListBox();
 			this.ReportBrowser = new System.Windows.Forms.WebBrowser();
@@ -412,18 +408,18 @@ namespace EasyAccPlusServer.Report
 			this.mainSplitter.Size = new System.Drawing.Size(984, 486);
 			this.mainSplitter.SplitterDistance = 200;
 			this.mainSplitter.TabIndex = 3;
-			this.fieldGroup.Controls.Add(this.tSbuje0SiNu);
+			this.fieldGroup.Controls.Add(this.lstPivot);
 			this.fieldGroup.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.fieldGroup.Name = "fieldGroup";
 			this.fieldGroup.Text = "ستون های ریز اسناد";
-			this.tSbuje0SiNu.CheckOnClick = true;
-			this.tSbuje0SiNu.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tSbuje0SiNu.Items.AddRange(new object[]
+			this.lstPivot.CheckOnClick = true;
+			this.lstPivot.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lstPivot.Items.AddRange(new object[]
 			{
 				"ردیف", "شماره سند", "زمان ثبت", "انبار", "تلفن", "موبایل", "گروه طرف حساب", "کد طرف حساب", "نام طرف حساب", "تاریخ", "ساعت", "شرح",
 				"کد فاکتور", "نوع سند", "کد کالا", "گروه کالا", "زیرگروه کالا", "نام کالا", "سریال", "بارکد", "مدل", "شرح ردیف", "واحد", "تعداد"
 			});
-			this.tSbuje0SiNu.Name = "tSbuje0SiNu";
+			this.lstPivot.Name = "lstPivot";
 			this.listGroup.Controls.Add(this.columnList);
 			this.listGroup.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.listGroup.Name = "listGroup";

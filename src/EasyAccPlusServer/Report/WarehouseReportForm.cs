@@ -15,7 +15,7 @@ using StringTable = StringTable2.StringTable;
 namespace EasyAccPlusServer.Report {
     public partial class WarehouseReportForm : LocalForm {
         private void RunReport() {
-            int m_I_SelectedThingsInLCB = tSbuje0SiNu.CheckedItems.Count;
+            int m_I_SelectedThingsInLCB = lstPivot.CheckedItems.Count;
 
             if (m_I_SelectedThingsInLCB == 0) {
                 MessageBoxFa.Show(StringTable.Lookup2(1814884123 ^ 1814412927), StringTable.Lookup2(1243677558 ^ 1243712042), MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -86,7 +86,7 @@ namespace EasyAccPlusServer.Report {
             int customerid = 0;
             string customist = "";
 
-            if (BY6ujTlTsig.SelectedIndex == 0) {
+            if (ReportOutType.SelectedIndex == 0) {
                 if (FirstCodeFilterBox.SelectedIndex > 0) {
                     customist = StringTable.Lookup2(unchecked(-(1710557888)) ^ -1711182226) + ((ToolStripItem)FirstCodeFilterBox).Text;
                     try {
@@ -96,7 +96,7 @@ namespace EasyAccPlusServer.Report {
                     }
                     customername = StringTable.Lookup2(-2010080951 ^ -2009398773) + customerid.ToString() + StringTable.Lookup2(334087815 << 3 ^ -1622165060);
                 }
-            } else if (BY6ujTlTsig.SelectedIndex == 1) {
+            } else if (ReportOutType.SelectedIndex == 1) {
                 if (SecondCodeFilterBox.SelectedIndex > 0) {
                     customist = StringTable.Lookup2(unchecked(-(1725192970)) ^ -1725762878) + ((ToolStripItem)SecondCodeFilterBox).Text;
                     try {
@@ -126,7 +126,7 @@ namespace EasyAccPlusServer.Report {
                 StringTable.Lookup2(~83055647 ^ -83055556)
             };
 
-            foreach (object obj in tSbuje0SiNu.CheckedItems) {
+            foreach (object obj in lstPivot.CheckedItems) {
                 CheckedColumnNames.Add(obj.ToString());
             }
             Utils.OpenConnection();
@@ -146,7 +146,7 @@ namespace EasyAccPlusServer.Report {
             while (rd.Read()) {
                 number++;
                 int num2 = 0;
-                string[] array2 = new string[tSbuje0SiNu.Items.Count];
+                string[] array2 = new string[lstPivot.Items.Count];
                 array2[num2++] = number.ToString();
 
                 array2[num2++] = rd[StringTable.Lookup2(-442758292 << 4 ^ 1506404232)].ToString();
@@ -181,8 +181,8 @@ namespace EasyAccPlusServer.Report {
 
                 int num3 = 0;
                 string[] array3 = new string[CheckedColumnNames.Count];
-                for (int i = 0; i < tSbuje0SiNu.Items.Count; i++) {
-                    if (tSbuje0SiNu.GetItemChecked(i)) {
+                for (int i = 0; i < lstPivot.Items.Count; i++) {
+                    if (lstPivot.GetItemChecked(i)) {
                         array3[num3] = array2[i];
                         num3++;
                     }
@@ -199,7 +199,7 @@ namespace EasyAccPlusServer.Report {
             }
             rd.Close();
             if (flag2) {
-                if (tSbuje0SiNu.GetItemChecked(tSbuje0SiNu.Items.Count - 1) && m_I_SelectedThingsInLCB > 1) {
+                if (lstPivot.GetItemChecked(lstPivot.Items.Count - 1) && m_I_SelectedThingsInLCB > 1) {
                     array[1] = Utils.ToNumberString(num, false);
                 } else {
                     array = null;

@@ -51,7 +51,7 @@ namespace EasyAccPlusServer.Report
             {
                 DateTime? fromDate = this.FromDatePicker.Value;
                 DateTime? toDate = this.EndDateBox.Value;
-                this.FepuU09eFL4 = new List<string>();
+                this.columnNames = new List<string>();
                 this.ColumnRows = new List<string[]>();
                 string firstFilter = "";
                 string firstTitle = "";
@@ -197,7 +197,7 @@ namespace EasyAccPlusServer.Report
                 }
                 foreach (object column in this.ColumnsCheckList.CheckedItems)
                 {
-                    this.FepuU09eFL4.Add(column.ToString());
+                    this.columnNames.Add(column.ToString());
                 }
                 Utils.OpenConnection();
                 OleDbDataReader reader = Utils.GetDateCmd(string.Concat(new string[] { StringTable.Lookup2(unchecked(1992409283 + 810777029) ^ -1491309090), this.BuildSelectColumns(), StringTable.Lookup2(1642814435 ^ 1642202647), firstFilter, secondFilter, subjectFilter, itemFilter, thirdFilter, "1=1", this.BuildHeaderText() }), StringTable.Lookup2(-1902196576 >> 5 ^ -58874551), fromDate, toDate).ExecuteReader();
@@ -276,7 +276,7 @@ namespace EasyAccPlusServer.Report
                     cells[index++] = Utils.ToNumberString(list[i].Target, true);
                     cells[index++] = Utils.ToNumberString(list[i].Score, true);
                     int selectedIndex = 0;
-                    string[] selectedCells = new string[this.FepuU09eFL4.Count];
+                    string[] selectedCells = new string[this.columnNames.Count];
                     for (int j = 0; j < this.ColumnsCheckList.Items.Count; j++)
                     {
                         if (this.ColumnsCheckList.GetItemChecked(j))
@@ -349,7 +349,7 @@ namespace EasyAccPlusServer.Report
                         summaryRow = null;
                     }
                     this.ReportBrowser.Refresh();
-                    this.ReportBrowser.DocumentText = ReceiptBuilder.BuildReportWithHeader(reportTitle, this.FepuU09eFL4, this.ColumnRows, summaryRow, isDefaultMode, null);
+                    this.ReportBrowser.DocumentText = ReceiptBuilder.BuildReportWithHeader(reportTitle, this.columnNames, this.ColumnRows, summaryRow, isDefaultMode, null);
                 }
                 else
                 {
@@ -375,7 +375,7 @@ namespace EasyAccPlusServer.Report
                         textList = null;
                     }
                     this.ReportBrowser.Refresh();
-                    this.ReportBrowser.DocumentText = ReceiptBuilder.BuildReportWithHeader(reportTitle, this.FepuU09eFL4, this.ColumnRows, textList, isDefaultMode, null);
+                    this.ReportBrowser.DocumentText = ReceiptBuilder.BuildReportWithHeader(reportTitle, this.columnNames, this.ColumnRows, textList, isDefaultMode, null);
                 }
             }
         }
