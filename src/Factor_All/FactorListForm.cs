@@ -117,12 +117,12 @@ namespace EasyAccPlusServer.Factor
 			}
 			TotalLabel.Text = StringTable2.StringTable.Lookup2(-603101847 ^ -1603503916 ^ 2087965723) + Utils.ToNumberStringList(num2, true) + StringTable2.StringTable.Lookup2(-1420702437 << 6 ^ -730632550) + CurrencyLabel.Currency;
 			CountLabel.Text = FactorListView.Items.Count.ToString();
-			AddButton2.Enabled = CancelButton.Enabled = false;
-			DeleteButton.Enabled = EditButton2.Enabled = FirstPageButton.Enabled = false;
-			AddButton.Enabled = false;
-			EditButton.Enabled = PreviousPageButton.Enabled = ExportButton2.Enabled = false;
-			RefreshButton.Enabled = CloseButton.Enabled = false;
-			ReportButton.Enabled = ExportButton.Enabled = PrintButton.Enabled = false;
+			PrintButton.Enabled = PrintFishButton.Enabled = false;
+			StarButton.Enabled = EditButton.Enabled = DeleteButton.Enabled = false;
+			CopyButton.Enabled = false;
+			WarehouseDocumentButton.Enabled = PrintOfficialButton.Enabled = PrintDocumentButton.Enabled = false;
+			FinancialDocumentsButton.Enabled = ProfitReportButton.Enabled = false;
+			PostPrintButton.Enabled = ConvertFactorButton.Enabled = SMSButton.Enabled = false;
 		}
 
 		private void ToggleFilterStrip(object sender, System.EventArgs e)
@@ -130,12 +130,12 @@ namespace EasyAccPlusServer.Factor
 			if (FilterStrip.Visible)
 			{
 				FilterStrip.Visible = false;
-				ToggleFilterButton.Image = Resources.down_1_16;
+				ToggleToolbarButton.Image = Resources.down_1_16;
 			}
 			else
 			{
 				FilterStrip.Visible = true;
-				ToggleFilterButton.Image = Resources.up_1_16;
+				ToggleToolbarButton.Image = Resources.up_1_16;
 			}
 		}
 

@@ -95,11 +95,11 @@ namespace EasyAccPlusServer.Tests
         public void TheSentFilterAndTheSearchBoxNarrowTheListAndItsTotal()
         {
             FactorListForm form = OpenList(DocTypes.SellFactor);
-            Field<ToolStripComboBox>(form, "FactorTypeComboBox").SelectedIndex = 1;
+            Field<ToolStripComboBox>(form, "SentComboBox").SelectedIndex = 1;
             typeof(FactorListForm).GetMethod("LoadFactors", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
             Assert.Equal(new[] { "1001" }, Numbers(form));
 
-            Field<ToolStripComboBox>(form, "FactorTypeComboBox").SelectedIndex = 0;
+            Field<ToolStripComboBox>(form, "SentComboBox").SelectedIndex = 0;
             typeof(FactorListForm).GetMethod("LoadFactors", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
             Field<ToolStripTextBox>(form, "SearchBox").Text = "نمونه";
             Assert.Equal(new[] { "1002" }, Numbers(form));

@@ -41,34 +41,34 @@ namespace EasyAccPlusServer.Factor
 			this.SearchBox = new System.Windows.Forms.ToolStripTextBox();
 			this.ShowAllButton = new System.Windows.Forms.ToolStripButton();
 			this.MoreLabel = new System.Windows.Forms.ToolStripLabel();
-			this.FactorTypeComboBox = new System.Windows.Forms.ToolStripComboBox();
+			this.SentComboBox = new System.Windows.Forms.ToolStripComboBox();
 			this.fromDateLabel = new System.Windows.Forms.ToolStripLabel();
 			this.StartDatePicker = new ValdaLor.ToolStripEasyDateTime();
 			this.toDateLabel = new System.Windows.Forms.ToolStripLabel();
 			this.EndDatePicker = new ValdaLor.ToolStripEasyDateTime();
-			this.filterLabel = new System.Windows.Forms.ToolStripLabel();
+			this.periodLabel = new System.Windows.Forms.ToolStripLabel();
 			this.periodComboBox = new System.Windows.Forms.ToolStripComboBox();
-			this.printButton = new System.Windows.Forms.ToolStripButton();
-			this.ToggleFilterButton = new System.Windows.Forms.ToolStripButton();
-			this.editItemButton = new System.Windows.Forms.ToolStripButton();
-			this.filterButton = new System.Windows.Forms.ToolStripButton();
-			this.DeleteButton = new System.Windows.Forms.ToolStripButton();
+			this.RefreshButton = new System.Windows.Forms.ToolStripButton();
+			this.ToggleToolbarButton = new System.Windows.Forms.ToolStripButton();
+			this.AutoSizeColumnsButton = new System.Windows.Forms.ToolStripButton();
+			this.ColumnSettingButton = new System.Windows.Forms.ToolStripButton();
+			this.StarButton = new System.Windows.Forms.ToolStripButton();
 			this.FilterStrip = new System.Windows.Forms.ToolStrip();
 			this.NewFactorButton = new System.Windows.Forms.ToolStripButton();
-			this.EditButton2 = new System.Windows.Forms.ToolStripButton();
-			this.FirstPageButton = new System.Windows.Forms.ToolStripButton();
-			this.AddButton2 = new System.Windows.Forms.ToolStripButton();
-			this.CancelButton = new System.Windows.Forms.ToolStripButton();
-			this.PreviousPageButton = new System.Windows.Forms.ToolStripButton();
-			this.ExportButton2 = new System.Windows.Forms.ToolStripButton();
-			this.AddButton = new System.Windows.Forms.ToolStripButton();
-			this.PrintButton = new System.Windows.Forms.ToolStripButton();
 			this.EditButton = new System.Windows.Forms.ToolStripButton();
-			this.ExportButton = new System.Windows.Forms.ToolStripButton();
+			this.DeleteButton = new System.Windows.Forms.ToolStripButton();
+			this.PrintButton = new System.Windows.Forms.ToolStripButton();
+			this.PrintFishButton = new System.Windows.Forms.ToolStripButton();
+			this.PrintOfficialButton = new System.Windows.Forms.ToolStripButton();
+			this.PrintDocumentButton = new System.Windows.Forms.ToolStripButton();
+			this.CopyButton = new System.Windows.Forms.ToolStripButton();
+			this.SMSButton = new System.Windows.Forms.ToolStripButton();
+			this.WarehouseDocumentButton = new System.Windows.Forms.ToolStripButton();
+			this.ConvertFactorButton = new System.Windows.Forms.ToolStripButton();
 			this.printSettingsButton = new System.Windows.Forms.ToolStripButton();
-			this.ReportButton = new System.Windows.Forms.ToolStripButton();
-			this.RefreshButton = new System.Windows.Forms.ToolStripButton();
-			this.CloseButton = new System.Windows.Forms.ToolStripButton();
+			this.PostPrintButton = new System.Windows.Forms.ToolStripButton();
+			this.FinancialDocumentsButton = new System.Windows.Forms.ToolStripButton();
+			this.ProfitReportButton = new System.Windows.Forms.ToolStripButton();
 			this.statusBar.SuspendLayout();
 			this.mainToolbar.SuspendLayout();
 			this.FilterStrip.SuspendLayout();
@@ -168,18 +168,18 @@ namespace EasyAccPlusServer.Factor
 				this.SearchBox,
 				this.ShowAllButton,
 				this.MoreLabel,
-				this.FactorTypeComboBox,
+				this.SentComboBox,
 				this.fromDateLabel,
 				this.StartDatePicker,
 				this.toDateLabel,
 				this.EndDatePicker,
-				this.filterLabel,
+				this.periodLabel,
 				this.periodComboBox,
-				this.printButton,
-				this.ToggleFilterButton,
-				this.editItemButton,
-				this.filterButton,
-				this.DeleteButton
+				this.RefreshButton,
+				this.ToggleToolbarButton,
+				this.AutoSizeColumnsButton,
+				this.ColumnSettingButton,
+				this.StarButton
 			});
 			this.mainToolbar.Location = new System.Drawing.Point(0, 69);
 			this.mainToolbar.Name = StringTable2.StringTable.Lookup2(-794325316 ^ -793791428);
@@ -206,18 +206,18 @@ namespace EasyAccPlusServer.Factor
 			this.MoreLabel.Size = new System.Drawing.Size(20, 22);
 			this.MoreLabel.Text = StringTable2.StringTable.Lookup2(691132387 ^ 691642351);
 			this.MoreLabel.Visible = false;
-			this.FactorTypeComboBox.AutoSize = false;
-			this.FactorTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.FactorTypeComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-			this.FactorTypeComboBox.Font = new System.Drawing.Font(StringTable2.StringTable.Lookup2(unchecked(-884483533 + -407305430) ^ -1291788747), 9f);
-			this.FactorTypeComboBox.Items.AddRange(new object[]
+			this.SentComboBox.AutoSize = false;
+			this.SentComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.SentComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+			this.SentComboBox.Font = new System.Drawing.Font(StringTable2.StringTable.Lookup2(unchecked(-884483533 + -407305430) ^ -1291788747), 9f);
+			this.SentComboBox.Items.AddRange(new object[]
 			{
 				StringTable2.StringTable.Lookup2(1818851914 >> 1 ^ 909924249),
 				StringTable2.StringTable.Lookup2(unchecked(-2031213979 - -1845085182) ^ -185660251),
 				StringTable2.StringTable.Lookup2(357530169 ^ 357011685)
 			});
-			this.FactorTypeComboBox.Name = StringTable2.StringTable.Lookup2(-1731314867 << 2 ^ 1664092096);
-			this.FactorTypeComboBox.Size = new System.Drawing.Size(80, 22);
+			this.SentComboBox.Name = StringTable2.StringTable.Lookup2(-1731314867 << 2 ^ 1664092096);
+			this.SentComboBox.Size = new System.Drawing.Size(80, 22);
 			this.fromDateLabel.Name = StringTable2.StringTable.Lookup2(unchecked(1418345285 + -1906453591) ^ -488618248);
 			this.fromDateLabel.Size = new System.Drawing.Size(44, 22);
 			this.fromDateLabel.Text = StringTable2.StringTable.Lookup2(1999451688 ^ -1784735234 ^ -491100178);
@@ -242,9 +242,9 @@ namespace EasyAccPlusServer.Factor
 			this.EndDatePicker.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.EndDatePicker.Size = new System.Drawing.Size(100, 22);
 			this.EndDatePicker.UsePersianFormat = true;
-			this.filterLabel.Name = StringTable2.StringTable.Lookup2(-1902196576 >> 5 ^ -58933601);
-			this.filterLabel.Size = new System.Drawing.Size(61, 22);
-			this.filterLabel.Text = StringTable2.StringTable.Lookup2(unchecked(1418345285 + -1906453591) ^ -488618478);
+			this.periodLabel.Name = StringTable2.StringTable.Lookup2(-1902196576 >> 5 ^ -58933601);
+			this.periodLabel.Size = new System.Drawing.Size(61, 22);
+			this.periodLabel.Text = StringTable2.StringTable.Lookup2(unchecked(1418345285 + -1906453591) ^ -488618478);
 			this.periodComboBox.AutoSize = false;
 			this.periodComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.periodComboBox.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
@@ -263,68 +263,68 @@ namespace EasyAccPlusServer.Factor
 			this.periodComboBox.Name = StringTable2.StringTable.Lookup2(1073497069 ^ 1072958021);
 			this.periodComboBox.Size = new System.Drawing.Size(80, 22);
 			this.periodComboBox.SelectedIndexChanged += new System.EventHandler(this.ApplyPeriodDates);
-			this.printButton.Image = EasyAccPlusServer.Properties.Resources.Refresh_16;
-			this.printButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.printButton.Name = StringTable2.StringTable.Lookup2(889421835 ^ 889946819);
-			this.printButton.Size = new System.Drawing.Size(91, 22);
-			this.printButton.Text = StringTable2.StringTable.Lookup2(unchecked(-563132768 - 1605609968) ^ 2125702752);
-			this.printButton.ToolTipText = StringTable2.StringTable.Lookup2(unchecked(-2031213979 - -1845085182) ^ -185618513);
-			this.printButton.Click += new System.EventHandler(this.ClearSearchAndReload);
-			this.ToggleFilterButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-			this.ToggleFilterButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.ToggleFilterButton.Image = EasyAccPlusServer.Properties.Resources.up_1_16;
-			this.ToggleFilterButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.ToggleFilterButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.ToggleFilterButton.Name = StringTable2.StringTable.Lookup2(548073628 ^ 547544996);
-			this.ToggleFilterButton.Size = new System.Drawing.Size(23, 22);
-			this.ToggleFilterButton.Click += new System.EventHandler(this.ToggleFilterStrip);
-			this.editItemButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-			this.editItemButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.editItemButton.Image = EasyAccPlusServer.Properties.Resources.Resize_16;
-			this.editItemButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.editItemButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.editItemButton.Name = StringTable2.StringTable.Lookup2(-2028777786 >> 6 ^ -32213033);
-			this.editItemButton.Size = new System.Drawing.Size(23, 22);
-			this.editItemButton.Text = StringTable2.StringTable.Lookup2(1642814435 ^ 1642291453);
-			this.editItemButton.Click += new System.EventHandler(this.AutoSizeColumns);
-			this.filterButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-			this.filterButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.filterButton.Image = EasyAccPlusServer.Properties.Resources.Settings_16;
-			this.filterButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.filterButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.filterButton.Name = StringTable2.StringTable.Lookup2(unchecked(-884483533 + -407305430) ^ -1291264007);
-			this.filterButton.Size = new System.Drawing.Size(23, 22);
-			this.filterButton.Text = StringTable2.StringTable.Lookup2(unchecked(-139598377 - -700042719) ^ 561465534);
-			this.filterButton.Click += new System.EventHandler(this.ConfigureColumns);
-			this.DeleteButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-			this.DeleteButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-			this.DeleteButton.Enabled = false;
-			this.DeleteButton.Image = EasyAccPlusServer.Properties.Resources.Star_16;
-			this.DeleteButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.DeleteButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.DeleteButton.Name = StringTable2.StringTable.Lookup2(244919069 ^ 244432923);
-			this.DeleteButton.Size = new System.Drawing.Size(23, 22);
-			this.DeleteButton.Text = StringTable2.StringTable.Lookup2(-812114351 << 6 ^ -435191952);
-			this.DeleteButton.Click += new System.EventHandler(this.DeleteSelected);
+			this.RefreshButton.Image = EasyAccPlusServer.Properties.Resources.Refresh_16;
+			this.RefreshButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.RefreshButton.Name = StringTable2.StringTable.Lookup2(889421835 ^ 889946819);
+			this.RefreshButton.Size = new System.Drawing.Size(91, 22);
+			this.RefreshButton.Text = StringTable2.StringTable.Lookup2(unchecked(-563132768 - 1605609968) ^ 2125702752);
+			this.RefreshButton.ToolTipText = StringTable2.StringTable.Lookup2(unchecked(-2031213979 - -1845085182) ^ -185618513);
+			this.RefreshButton.Click += new System.EventHandler(this.ClearSearchAndReload);
+			this.ToggleToolbarButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+			this.ToggleToolbarButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.ToggleToolbarButton.Image = EasyAccPlusServer.Properties.Resources.up_1_16;
+			this.ToggleToolbarButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.ToggleToolbarButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.ToggleToolbarButton.Name = StringTable2.StringTable.Lookup2(548073628 ^ 547544996);
+			this.ToggleToolbarButton.Size = new System.Drawing.Size(23, 22);
+			this.ToggleToolbarButton.Click += new System.EventHandler(this.ToggleFilterStrip);
+			this.AutoSizeColumnsButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+			this.AutoSizeColumnsButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.AutoSizeColumnsButton.Image = EasyAccPlusServer.Properties.Resources.Resize_16;
+			this.AutoSizeColumnsButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.AutoSizeColumnsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.AutoSizeColumnsButton.Name = StringTable2.StringTable.Lookup2(-2028777786 >> 6 ^ -32213033);
+			this.AutoSizeColumnsButton.Size = new System.Drawing.Size(23, 22);
+			this.AutoSizeColumnsButton.Text = StringTable2.StringTable.Lookup2(1642814435 ^ 1642291453);
+			this.AutoSizeColumnsButton.Click += new System.EventHandler(this.AutoSizeColumns);
+			this.ColumnSettingButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+			this.ColumnSettingButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.ColumnSettingButton.Image = EasyAccPlusServer.Properties.Resources.Settings_16;
+			this.ColumnSettingButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.ColumnSettingButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.ColumnSettingButton.Name = StringTable2.StringTable.Lookup2(unchecked(-884483533 + -407305430) ^ -1291264007);
+			this.ColumnSettingButton.Size = new System.Drawing.Size(23, 22);
+			this.ColumnSettingButton.Text = StringTable2.StringTable.Lookup2(unchecked(-139598377 - -700042719) ^ 561465534);
+			this.ColumnSettingButton.Click += new System.EventHandler(this.ConfigureColumns);
+			this.StarButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+			this.StarButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+			this.StarButton.Enabled = false;
+			this.StarButton.Image = EasyAccPlusServer.Properties.Resources.Star_16;
+			this.StarButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.StarButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.StarButton.Name = StringTable2.StringTable.Lookup2(244919069 ^ 244432923);
+			this.StarButton.Size = new System.Drawing.Size(23, 22);
+			this.StarButton.Text = StringTable2.StringTable.Lookup2(-812114351 << 6 ^ -435191952);
+			this.StarButton.Click += new System.EventHandler(this.DeleteSelected);
 			this.FilterStrip.Font = new System.Drawing.Font(StringTable2.StringTable.Lookup2(-664621423 ^ -664621575), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.FilterStrip.ImageScalingSize = new System.Drawing.Size(48, 48);
 			this.FilterStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
 			{
 				this.NewFactorButton,
-				this.EditButton2,
-				this.FirstPageButton,
-				this.AddButton2,
-				this.CancelButton,
-				this.PreviousPageButton,
-				this.ExportButton2,
-				this.AddButton,
-				this.PrintButton,
 				this.EditButton,
-				this.ExportButton,
+				this.DeleteButton,
+				this.PrintButton,
+				this.PrintFishButton,
+				this.PrintOfficialButton,
+				this.PrintDocumentButton,
+				this.CopyButton,
+				this.SMSButton,
+				this.WarehouseDocumentButton,
+				this.ConvertFactorButton,
 				this.printSettingsButton,
-				this.ReportButton,
-				this.RefreshButton,
-				this.CloseButton
+				this.PostPrintButton,
+				this.FinancialDocumentsButton,
+				this.ProfitReportButton
 			});
 			this.FilterStrip.Location = new System.Drawing.Point(0, 0);
 			this.FilterStrip.Name = StringTable2.StringTable.Lookup2(-1170450040 ^ -1170411444);
@@ -340,106 +340,106 @@ namespace EasyAccPlusServer.Factor
 			this.NewFactorButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.NewFactorButton.ToolTipText = StringTable2.StringTable.Lookup2(573681882 << 4 ^ 588461082);
 			this.NewFactorButton.Click += new System.EventHandler(this.AddItem);
-			this.EditButton2.Enabled = false;
-			this.EditButton2.Image = EasyAccPlusServer.Properties.Resources.FolderEdit_48;
-			this.EditButton2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.EditButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.EditButton2.Name = StringTable2.StringTable.Lookup2(1883453594 ^ 1883963714);
-			this.EditButton2.Size = new System.Drawing.Size(52, 66);
-			this.EditButton2.Text = StringTable2.StringTable.Lookup2(712108258 ^ 712382784);
-			this.EditButton2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.EditButton2.ToolTipText = StringTable2.StringTable.Lookup2(-442758292 << 4 ^ 1506315458);
-			this.EditButton2.Click += new System.EventHandler(this.EditItem);
-			this.FirstPageButton.Enabled = false;
-			this.FirstPageButton.Image = EasyAccPlusServer.Properties.Resources.FolderDelete_48;
-			this.FirstPageButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.FirstPageButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.FirstPageButton.Name = StringTable2.StringTable.Lookup2(2083407048 ^ 2082897644);
-			this.FirstPageButton.Size = new System.Drawing.Size(52, 66);
-			this.FirstPageButton.Text = StringTable2.StringTable.Lookup2(-118033059 ^ -118422289);
-			this.FirstPageButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.FirstPageButton.ToolTipText = StringTable2.StringTable.Lookup2(1073497069 ^ 1072986559);
-			this.FirstPageButton.Click += new System.EventHandler(this.DeleteItems);
-			this.AddButton2.Enabled = false;
-			this.AddButton2.Image = EasyAccPlusServer.Properties.Resources.FolderPrint_48;
-			this.AddButton2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.AddButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.AddButton2.Name = StringTable2.StringTable.Lookup2(unchecked(-(-1878420041)) ^ 1878950169);
-			this.AddButton2.Size = new System.Drawing.Size(52, 66);
-			this.AddButton2.Text = StringTable2.StringTable.Lookup2(-1199303703 ^ -1198720875);
-			this.AddButton2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.AddButton2.ToolTipText = StringTable2.StringTable.Lookup2(-794325316 ^ -793811654);
-			this.AddButton2.Click += new System.EventHandler(this.PrintFactor);
-			this.CancelButton.Enabled = false;
-			this.CancelButton.Image = EasyAccPlusServer.Properties.Resources.FolderFishPrint_48;
-			this.CancelButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.CancelButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.CancelButton.Name = StringTable2.StringTable.Lookup2(~-2065560286 ^ 2064980351);
-			this.CancelButton.Size = new System.Drawing.Size(72, 66);
-			this.CancelButton.Text = StringTable2.StringTable.Lookup2(unchecked(-(-1107389721)) ^ 1107920591);
-			this.CancelButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.CancelButton.ToolTipText = StringTable2.StringTable.Lookup2(-1078188147 ^ -1078670237);
-			this.CancelButton.Click += new System.EventHandler(this.PrintFactorCopy);
-			this.PreviousPageButton.Enabled = false;
-			this.PreviousPageButton.Image = EasyAccPlusServer.Properties.Resources.FolderPrintOrange_48;
-			this.PreviousPageButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.PreviousPageButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.PreviousPageButton.Name = StringTable2.StringTable.Lookup2(-1255741211 ^ -1254881765);
-			this.PreviousPageButton.Size = new System.Drawing.Size(78, 66);
-			this.PreviousPageButton.Text = StringTable2.StringTable.Lookup2(730095703 ^ 730094733);
-			this.PreviousPageButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.PreviousPageButton.ToolTipText = StringTable2.StringTable.Lookup2(1035446637 ^ -1409116110 ^ -1851269525);
-			this.PreviousPageButton.Click += new System.EventHandler(this.PrintFactorClick);
-			this.ExportButton2.Enabled = false;
-			this.ExportButton2.Image = EasyAccPlusServer.Properties.Resources.FolderPrintGreen_48;
-			this.ExportButton2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.ExportButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.ExportButton2.Name = StringTable2.StringTable.Lookup2(-1517188674 ^ -1518098020);
-			this.ExportButton2.Size = new System.Drawing.Size(60, 66);
-			this.ExportButton2.Text = StringTable2.StringTable.Lookup2(1073497069 ^ 1072587705);
-			this.ExportButton2.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.ExportButton2.ToolTipText = StringTable2.StringTable.Lookup2(1728190951 ^ 1729164943);
-			this.ExportButton2.Click += new System.EventHandler(this.PrintDocClick);
-			this.AddButton.Enabled = false;
-			this.AddButton.Image = EasyAccPlusServer.Properties.Resources.FolderCopy_48;
-			this.AddButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.AddButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.AddButton.Name = StringTable2.StringTable.Lookup2(387309567 << 6 ^ -981527592);
-			this.AddButton.Size = new System.Drawing.Size(62, 66);
-			this.AddButton.Text = StringTable2.StringTable.Lookup2(1146942448 ^ 1146363826);
-			this.AddButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.AddButton.ToolTipText = StringTable2.StringTable.Lookup2(1926490467 ^ 1926956341);
-			this.AddButton.Click += new System.EventHandler(this.AddFactorClick);
-			this.PrintButton.Enabled = false;
-			this.PrintButton.Image = EasyAccPlusServer.Properties.Resources.FolderSMS_48;
-			this.PrintButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.PrintButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.PrintButton.Name = StringTable2.StringTable.Lookup2(-190555045 >> 5 ^ -5479360);
-			this.PrintButton.Size = new System.Drawing.Size(75, 66);
-			this.PrintButton.Text = StringTable2.StringTable.Lookup2(-581114260 << 3 ^ -354315736);
-			this.PrintButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.PrintButton.ToolTipText = StringTable2.StringTable.Lookup2(1818851914 >> 1 ^ 910031855);
-			this.PrintButton.Click += new System.EventHandler(this.SendSmsClick);
 			this.EditButton.Enabled = false;
-			this.EditButton.Image = EasyAccPlusServer.Properties.Resources.FolderUp_48;
+			this.EditButton.Image = EasyAccPlusServer.Properties.Resources.FolderEdit_48;
 			this.EditButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.EditButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.EditButton.Name = StringTable2.StringTable.Lookup2(1488330827 ^ -2052301730 ^ -586640487);
-			this.EditButton.Size = new System.Drawing.Size(103, 66);
-			this.EditButton.Text = StringTable2.StringTable.Lookup2(unchecked(1418345285 + -1906453591) ^ -488578488);
+			this.EditButton.Name = StringTable2.StringTable.Lookup2(1883453594 ^ 1883963714);
+			this.EditButton.Size = new System.Drawing.Size(52, 66);
+			this.EditButton.Text = StringTable2.StringTable.Lookup2(712108258 ^ 712382784);
 			this.EditButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.EditButton.ToolTipText = StringTable2.StringTable.Lookup2(-247109128 ^ -246577878);
-			this.EditButton.Click += new System.EventHandler(this.EditSelectedFactor);
-			this.ExportButton.Enabled = false;
-			this.ExportButton.Image = EasyAccPlusServer.Properties.Resources.FolderUp_48;
-			this.ExportButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.ExportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.ExportButton.Name = StringTable2.StringTable.Lookup2(unchecked(686290097 + 1045331550) ^ 1730452681);
-			this.ExportButton.Size = new System.Drawing.Size(83, 66);
-			this.ExportButton.Text = StringTable2.StringTable.Lookup2(712108258 ^ 711132954);
-			this.ExportButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.ExportButton.ToolTipText = StringTable2.StringTable.Lookup2(1243677558 ^ 1244918636);
-			this.ExportButton.Click += new System.EventHandler(this.DeleteFactorClick);
+			this.EditButton.ToolTipText = StringTable2.StringTable.Lookup2(-442758292 << 4 ^ 1506315458);
+			this.EditButton.Click += new System.EventHandler(this.EditItem);
+			this.DeleteButton.Enabled = false;
+			this.DeleteButton.Image = EasyAccPlusServer.Properties.Resources.FolderDelete_48;
+			this.DeleteButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.DeleteButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.DeleteButton.Name = StringTable2.StringTable.Lookup2(2083407048 ^ 2082897644);
+			this.DeleteButton.Size = new System.Drawing.Size(52, 66);
+			this.DeleteButton.Text = StringTable2.StringTable.Lookup2(-118033059 ^ -118422289);
+			this.DeleteButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.DeleteButton.ToolTipText = StringTable2.StringTable.Lookup2(1073497069 ^ 1072986559);
+			this.DeleteButton.Click += new System.EventHandler(this.DeleteItems);
+			this.PrintButton.Enabled = false;
+			this.PrintButton.Image = EasyAccPlusServer.Properties.Resources.FolderPrint_48;
+			this.PrintButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.PrintButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.PrintButton.Name = StringTable2.StringTable.Lookup2(unchecked(-(-1878420041)) ^ 1878950169);
+			this.PrintButton.Size = new System.Drawing.Size(52, 66);
+			this.PrintButton.Text = StringTable2.StringTable.Lookup2(-1199303703 ^ -1198720875);
+			this.PrintButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.PrintButton.ToolTipText = StringTable2.StringTable.Lookup2(-794325316 ^ -793811654);
+			this.PrintButton.Click += new System.EventHandler(this.PrintFactor);
+			this.PrintFishButton.Enabled = false;
+			this.PrintFishButton.Image = EasyAccPlusServer.Properties.Resources.FolderFishPrint_48;
+			this.PrintFishButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.PrintFishButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.PrintFishButton.Name = StringTable2.StringTable.Lookup2(~-2065560286 ^ 2064980351);
+			this.PrintFishButton.Size = new System.Drawing.Size(72, 66);
+			this.PrintFishButton.Text = StringTable2.StringTable.Lookup2(unchecked(-(-1107389721)) ^ 1107920591);
+			this.PrintFishButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.PrintFishButton.ToolTipText = StringTable2.StringTable.Lookup2(-1078188147 ^ -1078670237);
+			this.PrintFishButton.Click += new System.EventHandler(this.PrintFactorCopy);
+			this.PrintOfficialButton.Enabled = false;
+			this.PrintOfficialButton.Image = EasyAccPlusServer.Properties.Resources.FolderPrintOrange_48;
+			this.PrintOfficialButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.PrintOfficialButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.PrintOfficialButton.Name = StringTable2.StringTable.Lookup2(-1255741211 ^ -1254881765);
+			this.PrintOfficialButton.Size = new System.Drawing.Size(78, 66);
+			this.PrintOfficialButton.Text = StringTable2.StringTable.Lookup2(730095703 ^ 730094733);
+			this.PrintOfficialButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.PrintOfficialButton.ToolTipText = StringTable2.StringTable.Lookup2(1035446637 ^ -1409116110 ^ -1851269525);
+			this.PrintOfficialButton.Click += new System.EventHandler(this.PrintFactorClick);
+			this.PrintDocumentButton.Enabled = false;
+			this.PrintDocumentButton.Image = EasyAccPlusServer.Properties.Resources.FolderPrintGreen_48;
+			this.PrintDocumentButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.PrintDocumentButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.PrintDocumentButton.Name = StringTable2.StringTable.Lookup2(-1517188674 ^ -1518098020);
+			this.PrintDocumentButton.Size = new System.Drawing.Size(60, 66);
+			this.PrintDocumentButton.Text = StringTable2.StringTable.Lookup2(1073497069 ^ 1072587705);
+			this.PrintDocumentButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.PrintDocumentButton.ToolTipText = StringTable2.StringTable.Lookup2(1728190951 ^ 1729164943);
+			this.PrintDocumentButton.Click += new System.EventHandler(this.PrintDocClick);
+			this.CopyButton.Enabled = false;
+			this.CopyButton.Image = EasyAccPlusServer.Properties.Resources.FolderCopy_48;
+			this.CopyButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.CopyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.CopyButton.Name = StringTable2.StringTable.Lookup2(387309567 << 6 ^ -981527592);
+			this.CopyButton.Size = new System.Drawing.Size(62, 66);
+			this.CopyButton.Text = StringTable2.StringTable.Lookup2(1146942448 ^ 1146363826);
+			this.CopyButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.CopyButton.ToolTipText = StringTable2.StringTable.Lookup2(1926490467 ^ 1926956341);
+			this.CopyButton.Click += new System.EventHandler(this.AddFactorClick);
+			this.SMSButton.Enabled = false;
+			this.SMSButton.Image = EasyAccPlusServer.Properties.Resources.FolderSMS_48;
+			this.SMSButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.SMSButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.SMSButton.Name = StringTable2.StringTable.Lookup2(-190555045 >> 5 ^ -5479360);
+			this.SMSButton.Size = new System.Drawing.Size(75, 66);
+			this.SMSButton.Text = StringTable2.StringTable.Lookup2(-581114260 << 3 ^ -354315736);
+			this.SMSButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.SMSButton.ToolTipText = StringTable2.StringTable.Lookup2(1818851914 >> 1 ^ 910031855);
+			this.SMSButton.Click += new System.EventHandler(this.SendSmsClick);
+			this.WarehouseDocumentButton.Enabled = false;
+			this.WarehouseDocumentButton.Image = EasyAccPlusServer.Properties.Resources.FolderUp_48;
+			this.WarehouseDocumentButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.WarehouseDocumentButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.WarehouseDocumentButton.Name = StringTable2.StringTable.Lookup2(1488330827 ^ -2052301730 ^ -586640487);
+			this.WarehouseDocumentButton.Size = new System.Drawing.Size(103, 66);
+			this.WarehouseDocumentButton.Text = StringTable2.StringTable.Lookup2(unchecked(1418345285 + -1906453591) ^ -488578488);
+			this.WarehouseDocumentButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.WarehouseDocumentButton.ToolTipText = StringTable2.StringTable.Lookup2(-247109128 ^ -246577878);
+			this.WarehouseDocumentButton.Click += new System.EventHandler(this.EditSelectedFactor);
+			this.ConvertFactorButton.Enabled = false;
+			this.ConvertFactorButton.Image = EasyAccPlusServer.Properties.Resources.FolderUp_48;
+			this.ConvertFactorButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.ConvertFactorButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.ConvertFactorButton.Name = StringTable2.StringTable.Lookup2(unchecked(686290097 + 1045331550) ^ 1730452681);
+			this.ConvertFactorButton.Size = new System.Drawing.Size(83, 66);
+			this.ConvertFactorButton.Text = StringTable2.StringTable.Lookup2(712108258 ^ 711132954);
+			this.ConvertFactorButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.ConvertFactorButton.ToolTipText = StringTable2.StringTable.Lookup2(1243677558 ^ 1244918636);
+			this.ConvertFactorButton.Click += new System.EventHandler(this.DeleteFactorClick);
 			this.printSettingsButton.Image = EasyAccPlusServer.Properties.Resources.FolderSettings_48;
 			this.printSettingsButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.printSettingsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -449,36 +449,36 @@ namespace EasyAccPlusServer.Factor
 			this.printSettingsButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.printSettingsButton.ToolTipText = StringTable2.StringTable.Lookup2(unchecked(-(-1878420041)) ^ 1878951699);
 			this.printSettingsButton.Click += new System.EventHandler(this.OpenPrintSettings);
-			this.ReportButton.Enabled = false;
-			this.ReportButton.Image = EasyAccPlusServer.Properties.Resources.FolderPrintGreen_48;
-			this.ReportButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.ReportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.ReportButton.Name = StringTable2.StringTable.Lookup2(-328072437 ^ -327465475);
-			this.ReportButton.Size = new System.Drawing.Size(94, 66);
-			this.ReportButton.Text = StringTable2.StringTable.Lookup2(1488330827 ^ -2052301730 ^ -585942235);
-			this.ReportButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.ReportButton.ToolTipText = StringTable2.StringTable.Lookup2(1655295272 ^ 1654688378);
-			this.ReportButton.Click += new System.EventHandler(this.PrintSelected);
-			this.RefreshButton.Enabled = false;
-			this.RefreshButton.Image = EasyAccPlusServer.Properties.Resources.FolderUp_48;
-			this.RefreshButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.RefreshButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.RefreshButton.Name = StringTable2.StringTable.Lookup2(294726543 ^ -1062654092 ^ -785713995);
-			this.RefreshButton.Size = new System.Drawing.Size(58, 66);
-			this.RefreshButton.Text = StringTable2.StringTable.Lookup2(-2070451564 ^ -2070919958);
-			this.RefreshButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.RefreshButton.ToolTipText = StringTable2.StringTable.Lookup2(unchecked(-(-1107389721)) ^ 1108581787);
-			this.RefreshButton.Click += new System.EventHandler(this.OpenFinancialRecord);
-			this.CloseButton.Enabled = false;
-			this.CloseButton.Image = EasyAccPlusServer.Properties.Resources.FolderReport_48;
-			this.CloseButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-			this.CloseButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.CloseButton.Name = StringTable2.StringTable.Lookup2(unchecked(-2070808395 + 921730308) ^ -1148023931);
-			this.CloseButton.Size = new System.Drawing.Size(66, 66);
-			this.CloseButton.Text = StringTable2.StringTable.Lookup2(1818851914 >> 1 ^ 909796891);
-			this.CloseButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-			this.CloseButton.ToolTipText = StringTable2.StringTable.Lookup2(unchecked(491623126 - -305845115) ^ 798529575);
-			this.CloseButton.Click += new System.EventHandler(this.OpenProfitReport);
+			this.PostPrintButton.Enabled = false;
+			this.PostPrintButton.Image = EasyAccPlusServer.Properties.Resources.FolderPrintGreen_48;
+			this.PostPrintButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.PostPrintButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.PostPrintButton.Name = StringTable2.StringTable.Lookup2(-328072437 ^ -327465475);
+			this.PostPrintButton.Size = new System.Drawing.Size(94, 66);
+			this.PostPrintButton.Text = StringTable2.StringTable.Lookup2(1488330827 ^ -2052301730 ^ -585942235);
+			this.PostPrintButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.PostPrintButton.ToolTipText = StringTable2.StringTable.Lookup2(1655295272 ^ 1654688378);
+			this.PostPrintButton.Click += new System.EventHandler(this.PrintSelected);
+			this.FinancialDocumentsButton.Enabled = false;
+			this.FinancialDocumentsButton.Image = EasyAccPlusServer.Properties.Resources.FolderUp_48;
+			this.FinancialDocumentsButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.FinancialDocumentsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.FinancialDocumentsButton.Name = StringTable2.StringTable.Lookup2(294726543 ^ -1062654092 ^ -785713995);
+			this.FinancialDocumentsButton.Size = new System.Drawing.Size(58, 66);
+			this.FinancialDocumentsButton.Text = StringTable2.StringTable.Lookup2(-2070451564 ^ -2070919958);
+			this.FinancialDocumentsButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.FinancialDocumentsButton.ToolTipText = StringTable2.StringTable.Lookup2(unchecked(-(-1107389721)) ^ 1108581787);
+			this.FinancialDocumentsButton.Click += new System.EventHandler(this.OpenFinancialRecord);
+			this.ProfitReportButton.Enabled = false;
+			this.ProfitReportButton.Image = EasyAccPlusServer.Properties.Resources.FolderReport_48;
+			this.ProfitReportButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+			this.ProfitReportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.ProfitReportButton.Name = StringTable2.StringTable.Lookup2(unchecked(-2070808395 + 921730308) ^ -1148023931);
+			this.ProfitReportButton.Size = new System.Drawing.Size(66, 66);
+			this.ProfitReportButton.Text = StringTable2.StringTable.Lookup2(1818851914 >> 1 ^ 909796891);
+			this.ProfitReportButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+			this.ProfitReportButton.ToolTipText = StringTable2.StringTable.Lookup2(unchecked(491623126 - -305845115) ^ 798529575);
+			this.ProfitReportButton.Click += new System.EventHandler(this.OpenProfitReport);
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			base.ClientSize = new System.Drawing.Size(1247, 383);

@@ -83,15 +83,15 @@ namespace EasyAccPlusServer.Factor
                     }
                 }
 
-                FirstPageButton.Enabled = EditButton2.Enabled = DeleteButton.Enabled = AddButton2.Enabled = CancelButton.Enabled = true;
-                ExportButton2.Enabled = PreviousPageButton.Enabled = EditButton.Enabled = AddButton.Enabled = true;
-                PrintButton.Enabled = ExportButton.Enabled = ReportButton.Enabled = RefreshButton.Enabled = CloseButton.Enabled = true;
+                DeleteButton.Enabled = EditButton.Enabled = StarButton.Enabled = PrintButton.Enabled = PrintFishButton.Enabled = true;
+                PrintDocumentButton.Enabled = PrintOfficialButton.Enabled = WarehouseDocumentButton.Enabled = CopyButton.Enabled = true;
+                SMSButton.Enabled = ConvertFactorButton.Enabled = PostPrintButton.Enabled = FinancialDocumentsButton.Enabled = ProfitReportButton.Enabled = true;
                 if (AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Factor ||
                     AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Asset ||
                     AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Taxpayer ||
                     docType == DocTypes.PreSellFactor)
                 {
-                    RefreshButton.Enabled = false;
+                    FinancialDocumentsButton.Enabled = false;
                     return;
                 }
 
@@ -100,16 +100,16 @@ namespace EasyAccPlusServer.Factor
                     if (FactorListView.SelectedItems[0].SubItems[columnIndex].Text == "حمل" ||
                         FactorListView.SelectedItems[0].SubItems[columnIndex].Text == "باربری")
                     {
-                        RefreshButton.Enabled = false;
+                        FinancialDocumentsButton.Enabled = false;
                         return;
                     }
                 }
             }
             else
             {
-                FirstPageButton.Enabled = EditButton2.Enabled = DeleteButton.Enabled = AddButton2.Enabled = CancelButton.Enabled = false;
-                ExportButton2.Enabled = PreviousPageButton.Enabled = EditButton.Enabled = AddButton.Enabled = false;
-                PrintButton.Enabled = ExportButton.Enabled = ReportButton.Enabled = RefreshButton.Enabled = CloseButton.Enabled = false;
+                DeleteButton.Enabled = EditButton.Enabled = StarButton.Enabled = PrintButton.Enabled = PrintFishButton.Enabled = false;
+                PrintDocumentButton.Enabled = PrintOfficialButton.Enabled = WarehouseDocumentButton.Enabled = CopyButton.Enabled = false;
+                SMSButton.Enabled = ConvertFactorButton.Enabled = PostPrintButton.Enabled = FinancialDocumentsButton.Enabled = ProfitReportButton.Enabled = false;
             }
         }
 
@@ -354,7 +354,7 @@ namespace EasyAccPlusServer.Factor
 
                             break;
                         case Keys.V:
-                            if (CloseButton.Visible)
+                            if (ProfitReportButton.Visible)
                             {
                                 if (docType == DocTypes.SellFactor)
                                 {

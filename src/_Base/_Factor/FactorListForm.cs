@@ -29,52 +29,52 @@ namespace EasyAccPlusServer.Factor
         private ToolStripTextBox SearchBox;
         private ToolStrip mainToolbar;
         private ToolStripLabel toolbarTitleLabel;
-        private ToolStripButton printButton;
+        private ToolStripButton RefreshButton;
         private ColumnHeader colFactorDate;
         private ColumnHeader colStatus;
         private ToolStrip FilterStrip;
         private ToolStripButton NewFactorButton;
-        private ToolStripButton EditButton2;
-        private ToolStripButton FirstPageButton;
+        private ToolStripButton EditButton;
+        private ToolStripButton DeleteButton;
         private ListView FactorListView;
-        private ToolStripButton AddButton2;
+        private ToolStripButton PrintButton;
         private ColumnHeader colTaxNumber;
         private ColumnHeader colCustomer;
         private ColumnHeader colDescription;
         private ToolStripLabel fromDateLabel;
         private ToolStripLabel toDateLabel;
-        private ToolStripLabel filterLabel;
+        private ToolStripLabel periodLabel;
         private ToolStripComboBox periodComboBox;
         private ColumnHeader colBranch;
         private ColumnHeader colWarehouse;
-        private ToolStripButton CancelButton;
+        private ToolStripButton PrintFishButton;
         private ToolStripEasyDateTime StartDatePicker;
         private ToolStripEasyDateTime EndDatePicker;
         private ToolStripButton printSettingsButton;
         private ColumnHeader colTotal;
-        private ToolStripButton EditButton;
-        private ToolStripButton PreviousPageButton;
+        private ToolStripButton WarehouseDocumentButton;
+        private ToolStripButton PrintOfficialButton;
         private ToolStripStatusLabel leftStatusLabel;
         private ToolStripStatusLabel TotalLabel;
-        private ToolStripButton AddButton;
-        private ToolStripButton PrintButton;
-        private ToolStripButton ExportButton2;
-        private ToolStripButton ExportButton;
+        private ToolStripButton CopyButton;
+        private ToolStripButton SMSButton;
+        private ToolStripButton PrintDocumentButton;
+        private ToolStripButton ConvertFactorButton;
         private ToolStripButton ShowAllButton;
         private ToolStripLabel MoreLabel;
-        private ToolStripButton ReportButton;
-        private ToolStripButton ToggleFilterButton;
-        private ToolStripButton editItemButton;
-        private ToolStripButton RefreshButton;
-        private ToolStripButton CloseButton;
+        private ToolStripButton PostPrintButton;
+        private ToolStripButton ToggleToolbarButton;
+        private ToolStripButton AutoSizeColumnsButton;
+        private ToolStripButton FinancialDocumentsButton;
+        private ToolStripButton ProfitReportButton;
         private ColumnHeader colCheck;
         private ColumnHeader colSerial;
         private ColumnHeader colRemark;
         private ImageList listImages;
         private ColumnHeader colStock;
-        private ToolStripButton DeleteButton;
-        private ToolStripComboBox FactorTypeComboBox;
-        private ToolStripButton filterButton;
+        private ToolStripButton StarButton;
+        private ToolStripComboBox SentComboBox;
+        private ToolStripButton ColumnSettingButton;
 
         public FactorListForm(DocTypes fm)
         {
@@ -87,73 +87,73 @@ namespace EasyAccPlusServer.Factor
             {
                 case DocTypes.BuyFactor:
                     Text = StringTable2.StringTable.Lookup2(294726543 ^ -1062654092 ^ -784677897);
-                    ReportButton.Visible = ReportButton.Enabled = RefreshButton.Enabled = false;
-                    ExportButton.Visible = ExportButton.Enabled = false;
-                    CloseButton.Visible = CloseButton.Enabled = false;
+                    PostPrintButton.Visible = PostPrintButton.Enabled = FinancialDocumentsButton.Enabled = false;
+                    ConvertFactorButton.Visible = ConvertFactorButton.Enabled = false;
+                    ProfitReportButton.Visible = ProfitReportButton.Enabled = false;
                     DocumentNo = StringTable2.StringTable.Lookup2(-2012406903 ^ -2012461761);
                     FactorListView.Columns[3].Text = StringTable2.StringTable.Lookup2(unchecked(1992409283 + 810777029) ^ -1491775516);
                     FactorListView.Columns[13].Text = StringTable2.StringTable.Lookup2(unchecked(555039978 + 1117945169) ^ 1672810995);
                     Icon = Properties.Resources.down_48;
-                    EditButton.Image = Properties.Resources.FolderDown_48;
+                    WarehouseDocumentButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
-                        EditButton.Image = Properties.Resources.Down_16;
+                        WarehouseDocumentButton.Image = Properties.Resources.Down_16;
                     if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(244919069 ^ 245069735)).HasAccess(AccessRules.View, false))
-                        RefreshButton.Enabled = RefreshButton.Visible = false;
+                        FinancialDocumentsButton.Enabled = FinancialDocumentsButton.Visible = false;
                     if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(unchecked(-884483533 + -407305430) ^ -1291679863)).HasAccess(AccessRules.Add, false))
-                        EditButton.Enabled = EditButton.Visible = false;
+                        WarehouseDocumentButton.Enabled = WarehouseDocumentButton.Visible = false;
                     break;
                 case DocTypes.SellFactor:
                     Text = StringTable2.StringTable.Lookup2(1334450061 ^ 1334366369);
-                    ExportButton.Visible = ExportButton.Enabled = false;
+                    ConvertFactorButton.Visible = ConvertFactorButton.Enabled = false;
                     DocumentNo = StringTable2.StringTable.Lookup2(9031849 ^ 8949637);
                     Icon = Properties.Resources.up_48;
-                    RefreshButton.Image = Properties.Resources.FolderDown_48;
+                    FinancialDocumentsButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
-                        RefreshButton.Image = Properties.Resources.Down_16;
+                        FinancialDocumentsButton.Image = Properties.Resources.Down_16;
                     if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(-533453086 ^ -533300682)).HasAccess(AccessRules.View, false))
-                        RefreshButton.Enabled = RefreshButton.Visible = false;
+                        FinancialDocumentsButton.Enabled = FinancialDocumentsButton.Visible = false;
                     if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(730095703 ^ 730217125)).HasAccess(AccessRules.Add, false))
-                        EditButton.Enabled = EditButton.Visible = false;
+                        WarehouseDocumentButton.Enabled = WarehouseDocumentButton.Visible = false;
                     break;
                 case DocTypes.ReturnFactor:
                     Text = StringTable2.StringTable.Lookup2(387941899 ^ 387793239);
-                    ReportButton.Visible = ReportButton.Enabled = RefreshButton.Enabled = false;
-                    ExportButton.Visible = ExportButton.Enabled = false;
-                    CloseButton.Visible = CloseButton.Enabled = false;
+                    PostPrintButton.Visible = PostPrintButton.Enabled = FinancialDocumentsButton.Enabled = false;
+                    ConvertFactorButton.Visible = ConvertFactorButton.Enabled = false;
+                    ProfitReportButton.Visible = ProfitReportButton.Enabled = false;
                     DocumentNo = StringTable2.StringTable.Lookup2(1146942448 ^ 1146983310);
                     FactorListView.Columns[3].Text = StringTable2.StringTable.Lookup2(-607325066 ^ -607354598);
                     Icon = Properties.Resources.up_48;
-                    RefreshButton.Image = Properties.Resources.FolderDown_48;
+                    FinancialDocumentsButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
-                        RefreshButton.Image = Properties.Resources.Down_16;
+                        FinancialDocumentsButton.Image = Properties.Resources.Down_16;
                     if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(~83055647 ^ -82905292)).HasAccess(AccessRules.View, false))
-                        RefreshButton.Enabled = RefreshButton.Visible = false;
+                        FinancialDocumentsButton.Enabled = FinancialDocumentsButton.Visible = false;
                     if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(unchecked(-1348755488 + 1192421019) ^ -156443275)).HasAccess(AccessRules.Add, false))
-                        EditButton.Enabled = EditButton.Visible = false;
+                        WarehouseDocumentButton.Enabled = WarehouseDocumentButton.Visible = false;
                     break;
                 case DocTypes.BackFactor:
                     Text = StringTable2.StringTable.Lookup2(1875642110 >> 1 ^ 937739505);
-                    ReportButton.Visible = ReportButton.Enabled = RefreshButton.Enabled = false;
-                    ExportButton.Visible = ExportButton.Enabled = false;
-                    CloseButton.Visible = CloseButton.Enabled = false;
+                    PostPrintButton.Visible = PostPrintButton.Enabled = FinancialDocumentsButton.Enabled = false;
+                    ConvertFactorButton.Visible = ConvertFactorButton.Enabled = false;
+                    ProfitReportButton.Visible = ProfitReportButton.Enabled = false;
                     DocumentNo = StringTable2.StringTable.Lookup2(730095703 ^ 730136923);
                     FactorListView.Columns[13].Text = StringTable2.StringTable.Lookup2(1348571757 ^ 1348680101);
                     Icon = Properties.Resources.down_48;
-                    EditButton.Image = Properties.Resources.FolderDown_48;
+                    WarehouseDocumentButton.Image = Properties.Resources.FolderDown_48;
                     if (Utils.DisplayData.ToolbarImageSize == 1)
-                        EditButton.Image = Properties.Resources.Down_16;
+                        WarehouseDocumentButton.Image = Properties.Resources.Down_16;
                     if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(387941899 ^ 387832497)).HasAccess(AccessRules.View, false))
-                        RefreshButton.Enabled = RefreshButton.Visible = false;
+                        FinancialDocumentsButton.Enabled = FinancialDocumentsButton.Visible = false;
                     if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(unchecked(-1348755488 + 1192421019) ^ -156443307)).HasAccess(AccessRules.Add, false))
-                        EditButton.Enabled = EditButton.Visible = false;
+                        WarehouseDocumentButton.Enabled = WarehouseDocumentButton.Visible = false;
                     break;
                 case DocTypes.PreSellFactor:
                     Text = StringTable2.StringTable.Lookup2(-2056243023 ^ -2056061071);
-                    EditButton.Visible = EditButton.Enabled = false;
-                    ReportButton.Visible = ReportButton.Enabled = RefreshButton.Enabled = false;
-                    ExportButton2.Visible = ExportButton2.Enabled = false;
-                    CloseButton.Visible = CloseButton.Enabled = false;
-                    RefreshButton.Visible = RefreshButton.Enabled = false;
+                    WarehouseDocumentButton.Visible = WarehouseDocumentButton.Enabled = false;
+                    PostPrintButton.Visible = PostPrintButton.Enabled = FinancialDocumentsButton.Enabled = false;
+                    PrintDocumentButton.Visible = PrintDocumentButton.Enabled = false;
+                    ProfitReportButton.Visible = ProfitReportButton.Enabled = false;
+                    FinancialDocumentsButton.Visible = FinancialDocumentsButton.Enabled = false;
                     DocumentNo = StringTable2.StringTable.Lookup2(-794325316 ^ -794373744);
                     Icon = Properties.Resources.Up_Orange_48;
                     break;
@@ -164,7 +164,7 @@ namespace EasyAccPlusServer.Factor
             if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(unchecked(41454543 + -1413993817) ^ -1372555334)).HasAccess(AccessRules.View, false))
                 printSettingsButton.Enabled = printSettingsButton.Visible = false;
             if (!UserAccess.GetFromTag(StringTable2.StringTable.Lookup2(294726543 ^ -1062654092 ^ -784704591)).HasAccess(AccessRules.View, false))
-                CloseButton.Enabled = CloseButton.Visible = false;
+                ProfitReportButton.Enabled = ProfitReportButton.Visible = false;
         }
 
         private void OnFormLoad(object sender, EventArgs e)
@@ -172,7 +172,7 @@ namespace EasyAccPlusServer.Factor
             ColumnFilter filter = new ColumnFilter();
             filter.Owner = this;
             listImages.Images.Add(StringTable2.StringTable.Lookup2(unchecked(555039978 + 1117945169) ^ 1672488965), Properties.Resources.star);
-            FactorTypeComboBox.SelectedIndex = 0;
+            SentComboBox.SelectedIndex = 0;
             periodComboBox.SelectedIndex = 0;
             StartDatePicker.Value = DateTime.Today.AddDays(-7);
             EndDatePicker.Value = DateTime.Today;
@@ -185,16 +185,16 @@ namespace EasyAccPlusServer.Factor
             if (docType == DocTypes.PreSellFactor || AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.AccountingPlus && AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.AS)
             {
                 FactorListView.Columns.RemoveAt(14);
-                EditButton.Visible = EditButton.Enabled = false;
+                WarehouseDocumentButton.Visible = WarehouseDocumentButton.Enabled = false;
             }
             if (docType == DocTypes.PreSellFactor || AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Factor || AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Asset || AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Taxpayer)
             {
                 FactorListView.Columns.RemoveAt(13);
-                ExportButton2.Visible = ExportButton2.Enabled = false;
-                RefreshButton.Visible = RefreshButton.Enabled = false;
+                PrintDocumentButton.Visible = PrintDocumentButton.Enabled = false;
+                FinancialDocumentsButton.Visible = FinancialDocumentsButton.Enabled = false;
             }
             if (AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.Taxpayer)
-                CloseButton.Enabled = CloseButton.Visible = false;
+                ProfitReportButton.Enabled = ProfitReportButton.Visible = false;
             for (int i = 0; i < FactorListView.Columns.Count; i++)
             {
                 if (FactorListView.Columns[i].Text != "")

@@ -30,11 +30,11 @@ namespace EasyAccPlusServer.Factor
             AllItems.Clear();
 
             string docType = "";
-            if (FactorTypeComboBox.SelectedIndex == 1)
+            if (SentComboBox.SelectedIndex == 1)
             {
                 docType = StringTable.Lookup2(1146942448 ^ 1145977666);
             }
-            else if (FactorTypeComboBox.SelectedIndex == 2)
+            else if (SentComboBox.SelectedIndex == 2)
             {
                 docType = StringTable.Lookup2(1334450061 ^ 1335418729);
             }
@@ -206,9 +206,9 @@ namespace EasyAccPlusServer.Factor
             TotalLabel.Text = StringTable.Lookup2(573681882 << 4 ^ 587842566) + Utils.ToNumberStringList(TotalAmount, true) + " " + CurrencyLabel.Currency;
             CountLabel.Text = FactorListView.Items.Count.ToString();
 
-            FirstPageButton.Enabled = EditButton2.Enabled = DeleteButton.Enabled = AddButton2.Enabled = CancelButton.Enabled = false;
-            ExportButton2.Enabled = PreviousPageButton.Enabled = EditButton.Enabled = AddButton.Enabled = false;
-            PrintButton.Enabled = ExportButton.Enabled = ReportButton.Enabled = RefreshButton.Enabled = CloseButton.Enabled = false;
+            DeleteButton.Enabled = EditButton.Enabled = StarButton.Enabled = PrintButton.Enabled = PrintFishButton.Enabled = false;
+            PrintDocumentButton.Enabled = PrintOfficialButton.Enabled = WarehouseDocumentButton.Enabled = CopyButton.Enabled = false;
+            SMSButton.Enabled = ConvertFactorButton.Enabled = PostPrintButton.Enabled = FinancialDocumentsButton.Enabled = ProfitReportButton.Enabled = false;
             FactorListView.Visible = true;
 
             if (Utils.DisplayData.SearchCount > 0 && AllItems.Count > Utils.DisplayData.SearchCount)
