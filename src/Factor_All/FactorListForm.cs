@@ -144,7 +144,7 @@ namespace EasyAccPlusServer.Factor
 			ControlTools.ListAutoSizeColumns(FactorListView);
 		}
 
-		private void PrintSelected(object sender, System.EventArgs e)
+		private void PostPrint(object sender, System.EventArgs e)
 		{
 			new PostPrintFrom((int)FactorListView.SelectedItems[0].Tag).ShowDialog();
 		}
@@ -190,7 +190,7 @@ namespace EasyAccPlusServer.Factor
 			}.Show();
 		}
 
-		private void DeleteSelected(object sender, System.EventArgs e)
+		private void ToggleStar(object sender, System.EventArgs e)
 		{
 			int num = (int)FactorListView.SelectedItems[0].Tag;
 			Utils.OpenConnection();

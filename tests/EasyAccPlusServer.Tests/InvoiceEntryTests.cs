@@ -159,7 +159,7 @@ namespace EasyAccPlusServer.Tests
 
             FactorListForm list = OpenList(DocTypes.PreSellFactor);
             Rows(list).Items[0].Selected = true;
-            Answered(() => typeof(FactorListForm).GetMethod("DeleteFactorClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, EventArgs.Empty }));
+            Answered(() => typeof(FactorListForm).GetMethod("ConvertToSellFactor", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { list, EventArgs.Empty }));
             Assert.Empty(Rows(list).Items);
             list.Close();
             Assert.Equal(0.0, Sql("SELECT COUNT(*) FROM Sell WHERE SellPre = TRUE"));

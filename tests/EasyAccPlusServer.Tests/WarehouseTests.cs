@@ -97,7 +97,7 @@ namespace EasyAccPlusServer.Tests
                 Application.DoEvents();
                 Field<ListView>(invoices, "FactorListView").Items[0].Selected = true;
                 // FactorListForm opens the enter form for the invoice: its second store chosen, saved
-                WithDialogs(() => invoices.GetType().GetMethod("EditSelectedFactor", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(invoices, new object[] { null, EventArgs.Empty }), dialog =>
+                WithDialogs(() => invoices.GetType().GetMethod("IssueWarehouseDocument", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(invoices, new object[] { null, EventArgs.Empty }), dialog =>
                 {
                     Field<ComboBox>(dialog, "storeComboBox").SelectedIndex = 1;
                     Field<ToolStripButton>(dialog, "saveButton").PerformClick();

@@ -305,7 +305,7 @@ namespace EasyAccPlusServer.Factor
 			this.StarButton.Name = StringTable2.StringTable.Lookup2(244919069 ^ 244432923);
 			this.StarButton.Size = new System.Drawing.Size(23, 22);
 			this.StarButton.Text = StringTable2.StringTable.Lookup2(-812114351 << 6 ^ -435191952);
-			this.StarButton.Click += new System.EventHandler(this.DeleteSelected);
+			this.StarButton.Click += new System.EventHandler(this.ToggleStar);
 			this.FilterStrip.Font = new System.Drawing.Font(StringTable2.StringTable.Lookup2(-664621423 ^ -664621575), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.FilterStrip.ImageScalingSize = new System.Drawing.Size(48, 48);
 			this.FilterStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[]
@@ -379,7 +379,7 @@ namespace EasyAccPlusServer.Factor
 			this.PrintFishButton.Text = StringTable2.StringTable.Lookup2(unchecked(-(-1107389721)) ^ 1107920591);
 			this.PrintFishButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.PrintFishButton.ToolTipText = StringTable2.StringTable.Lookup2(-1078188147 ^ -1078670237);
-			this.PrintFishButton.Click += new System.EventHandler(this.PrintFactorCopy);
+			this.PrintFishButton.Click += new System.EventHandler(this.PrintFish);
 			this.PrintOfficialButton.Enabled = false;
 			this.PrintOfficialButton.Image = EasyAccPlusServer.Properties.Resources.FolderPrintOrange_48;
 			this.PrintOfficialButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
@@ -389,7 +389,7 @@ namespace EasyAccPlusServer.Factor
 			this.PrintOfficialButton.Text = StringTable2.StringTable.Lookup2(730095703 ^ 730094733);
 			this.PrintOfficialButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.PrintOfficialButton.ToolTipText = StringTable2.StringTable.Lookup2(1035446637 ^ -1409116110 ^ -1851269525);
-			this.PrintOfficialButton.Click += new System.EventHandler(this.PrintFactorClick);
+			this.PrintOfficialButton.Click += new System.EventHandler(this.PrintOfficialFactor);
 			this.PrintDocumentButton.Enabled = false;
 			this.PrintDocumentButton.Image = EasyAccPlusServer.Properties.Resources.FolderPrintGreen_48;
 			this.PrintDocumentButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
@@ -409,7 +409,7 @@ namespace EasyAccPlusServer.Factor
 			this.CopyButton.Text = StringTable2.StringTable.Lookup2(1146942448 ^ 1146363826);
 			this.CopyButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.CopyButton.ToolTipText = StringTable2.StringTable.Lookup2(1926490467 ^ 1926956341);
-			this.CopyButton.Click += new System.EventHandler(this.AddFactorClick);
+			this.CopyButton.Click += new System.EventHandler(this.CopyFactor);
 			this.SMSButton.Enabled = false;
 			this.SMSButton.Image = EasyAccPlusServer.Properties.Resources.FolderSMS_48;
 			this.SMSButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
@@ -429,7 +429,7 @@ namespace EasyAccPlusServer.Factor
 			this.WarehouseDocumentButton.Text = StringTable2.StringTable.Lookup2(unchecked(1418345285 + -1906453591) ^ -488578488);
 			this.WarehouseDocumentButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.WarehouseDocumentButton.ToolTipText = StringTable2.StringTable.Lookup2(-247109128 ^ -246577878);
-			this.WarehouseDocumentButton.Click += new System.EventHandler(this.EditSelectedFactor);
+			this.WarehouseDocumentButton.Click += new System.EventHandler(this.IssueWarehouseDocument);
 			this.ConvertFactorButton.Enabled = false;
 			this.ConvertFactorButton.Image = EasyAccPlusServer.Properties.Resources.FolderUp_48;
 			this.ConvertFactorButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
@@ -439,7 +439,7 @@ namespace EasyAccPlusServer.Factor
 			this.ConvertFactorButton.Text = StringTable2.StringTable.Lookup2(712108258 ^ 711132954);
 			this.ConvertFactorButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.ConvertFactorButton.ToolTipText = StringTable2.StringTable.Lookup2(1243677558 ^ 1244918636);
-			this.ConvertFactorButton.Click += new System.EventHandler(this.DeleteFactorClick);
+			this.ConvertFactorButton.Click += new System.EventHandler(this.ConvertToSellFactor);
 			this.printSettingsButton.Image = EasyAccPlusServer.Properties.Resources.FolderSettings_48;
 			this.printSettingsButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
 			this.printSettingsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -458,7 +458,7 @@ namespace EasyAccPlusServer.Factor
 			this.PostPrintButton.Text = StringTable2.StringTable.Lookup2(1488330827 ^ -2052301730 ^ -585942235);
 			this.PostPrintButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
 			this.PostPrintButton.ToolTipText = StringTable2.StringTable.Lookup2(1655295272 ^ 1654688378);
-			this.PostPrintButton.Click += new System.EventHandler(this.PrintSelected);
+			this.PostPrintButton.Click += new System.EventHandler(this.PostPrint);
 			this.FinancialDocumentsButton.Enabled = false;
 			this.FinancialDocumentsButton.Image = EasyAccPlusServer.Properties.Resources.FolderUp_48;
 			this.FinancialDocumentsButton.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;

@@ -252,7 +252,7 @@ namespace EasyAccPlusServer.Factor
             }
         }
 
-        private void PrintFactorCopy(Object sender, EventArgs e)
+        private void PrintFish(Object sender, EventArgs e)
         {
             new FactorPrintForm((int)FactorListView.SelectedItems[0].Tag, 2, docType).ShowDialog();
         }
@@ -310,10 +310,10 @@ namespace EasyAccPlusServer.Factor
                             PrintFactor(sender, e);
                             return;
                         case Keys.Q:
-                            PrintFactorCopy(sender, e);
+                            PrintFish(sender, e);
                             return;
                         case Keys.R:
-                            PrintFactorClick(sender, e);
+                            PrintOfficialFactor(sender, e);
                             return;
                         case Keys.O:
                             if (AppState.ProgramSettings.SelectedSoftware != Constants.Softwares.Factor &&
@@ -325,7 +325,7 @@ namespace EasyAccPlusServer.Factor
 
                             break;
                         case Keys.C:
-                            AddFactorClick(sender, e);
+                            CopyFactor(sender, e);
                             return;
                         case Keys.M:
                             SendSmsClick(sender, e);
@@ -333,14 +333,14 @@ namespace EasyAccPlusServer.Factor
                         case Keys.T:
                             if (docType == DocTypes.PreSellFactor)
                             {
-                                DeleteFactorClick(sender, e);
+                                ConvertToSellFactor(sender, e);
                                 return;
                             }
 
                             if (AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.AccountingPlus ||
                                 AppState.ProgramSettings.SelectedSoftware == Constants.Softwares.AS)
                             {
-                                EditSelectedFactor(sender, e);
+                                IssueWarehouseDocument(sender, e);
                                 return;
                             }
 
@@ -348,7 +348,7 @@ namespace EasyAccPlusServer.Factor
                         case Keys.G:
                             if (docType == DocTypes.SellFactor)
                             {
-                                PrintSelected(sender, e);
+                                PostPrint(sender, e);
                                 return;
                             }
 

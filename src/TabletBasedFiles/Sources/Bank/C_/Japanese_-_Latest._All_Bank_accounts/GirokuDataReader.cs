@@ -14,7 +14,7 @@ namespace EasyAccPlusServer.Factor
 {
 	public partial class FactorListForm : LocalForm
 	{
-		private void EditSelectedFactor(object sender, EventArgs e)
+		private void IssueWarehouseDocument(object sender, EventArgs e)
 		{
 			int factorId = (int)FactorListView.SelectedItems[0].Tag;
 			string documentTitle = "";
@@ -82,12 +82,12 @@ namespace EasyAccPlusServer.Factor
 			}
 		}
 
-		private void PrintFactorClick(object sender, EventArgs e)
+		private void PrintOfficialFactor(object sender, EventArgs e)
 		{
 			new FactorPrintForm((int)FactorListView.SelectedItems[0].Tag, 3, docType).ShowDialog();
 		}
 
-		private void AddFactorClick(object sender, EventArgs e)
+		private void CopyFactor(object sender, EventArgs e)
 		{
 			if (!currentAccess.HasAccess(AccessRules.Add, true))
 			{
@@ -186,7 +186,7 @@ namespace EasyAccPlusServer.Factor
 			new EasyAccPlusServer.Report.DocPrintForm((int)FactorListView.SelectedItems[0].Tag, docType, PrintTypes.A5).ShowDialog();
 		}
 
-		private void DeleteFactorClick(object sender, EventArgs e)
+		private void ConvertToSellFactor(object sender, EventArgs e)
 		{
 			if (!currentAccess.HasAccess(AccessRules.Edit, true))
 			{
