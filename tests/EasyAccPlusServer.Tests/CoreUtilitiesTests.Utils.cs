@@ -88,8 +88,8 @@ namespace EasyAccPlusServer.Tests
         public void ChartKeysGroupPersianMonthsIntoSeasons()
         {
             Assert.Equal(14032, PersianDateHelper.GetPersianYearMonthLengthKey(new DateTime(2024, 6, 21)));
-            Assert.Equal("تابستان 1403", PersianDateHelper.SpellTensGroupOrdinal(14032));
-            Assert.Equal("تیر 1403", PersianDateHelper.SpellHundredsGroupFromMonthNames(140304));
+            Assert.Equal("تابستان 1403", PersianDateHelper.FormatSeason(14032));
+            Assert.Equal("تیر 1403", PersianDateHelper.FormatPersianMonth(140304));
         }
 
         [Fact]

@@ -217,19 +217,19 @@ namespace PrintReports
                 {
                     for (int i = 0; i < chartData.Count - 1; i++)
                     {
-                        series = series + StringTable2.StringTable.Lookup2(-1116577348 ^ -1116440296) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.SpellHundredsGroup(chartData[i].month)) + StringTable2.StringTable.Lookup2(~1950041113 ^ -1950178486) + chartData[i].amount.ToString() + StringTable2.StringTable.Lookup2(561009114 ^ 561400174);
+                        series = series + StringTable2.StringTable.Lookup2(-1116577348 ^ -1116440296) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatGregorianMonth(chartData[i].month)) + StringTable2.StringTable.Lookup2(~1950041113 ^ -1950178486) + chartData[i].amount.ToString() + StringTable2.StringTable.Lookup2(561009114 ^ 561400174);
                     }
                     last = chartData[chartData.Count - 1];
-                    series = series + StringTable2.StringTable.Lookup2(357530169 ^ 357130909) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.SpellHundredsGroup(last.month)) + StringTable2.StringTable.Lookup2(1598480113 << 3 ^ -97456348) + last.amount.ToString() + StringTable2.StringTable.Lookup2(unchecked(-(-994077217)) ^ 994472607);
+                    series = series + StringTable2.StringTable.Lookup2(357530169 ^ 357130909) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatGregorianMonth(last.month)) + StringTable2.StringTable.Lookup2(1598480113 << 3 ^ -97456348) + last.amount.ToString() + StringTable2.StringTable.Lookup2(unchecked(-(-994077217)) ^ 994472607);
                 }
                 else
                 {
                     for (int i = 0; i < chartData.Count - 1; i++)
                     {
-                        series = series + StringTable2.StringTable.Lookup2(unchecked(-(1332624635)) ^ -1332225119) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.SpellHundredsGroupFromMonthNames(chartData[i].month)) + StringTable2.StringTable.Lookup2(-466206838 ^ -466606298) + chartData[i].amount.ToString() + StringTable2.StringTable.Lookup2(-2012406903 ^ -2012544195);
+                        series = series + StringTable2.StringTable.Lookup2(unchecked(-(1332624635)) ^ -1332225119) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatPersianMonth(chartData[i].month)) + StringTable2.StringTable.Lookup2(-466206838 ^ -466606298) + chartData[i].amount.ToString() + StringTable2.StringTable.Lookup2(-2012406903 ^ -2012544195);
                     }
                     last = chartData[chartData.Count - 1];
-                    series = series + StringTable2.StringTable.Lookup2(-812114351 << 6 ^ -436106012) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.SpellHundredsGroupFromMonthNames(last.month)) + StringTable2.StringTable.Lookup2(-1517188674 ^ -1516793582) + last.amount.ToString() + StringTable2.StringTable.Lookup2(1814884123 ^ 1814755237);
+                    series = series + StringTable2.StringTable.Lookup2(-812114351 << 6 ^ -436106012) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatPersianMonth(last.month)) + StringTable2.StringTable.Lookup2(-1517188674 ^ -1516793582) + last.amount.ToString() + StringTable2.StringTable.Lookup2(1814884123 ^ 1814755237);
                 }
             }
             else if (period == 3)
@@ -238,19 +238,19 @@ namespace PrintReports
                 {
                     for (int i = 0; i < chartData.Count - 1; i++)
                     {
-                        series = series + StringTable2.StringTable.Lookup2(-761878056 >> 2 ^ -190598446) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.SpellTensGroup(chartData[i].season)) + StringTable2.StringTable.Lookup2(-1170450040 ^ -1170587356) + chartData[i].amount.ToString() + StringTable2.StringTable.Lookup2(unchecked(1575336451 - -1123671648) ^ -1596358441);
+                        series = series + StringTable2.StringTable.Lookup2(-761878056 >> 2 ^ -190598446) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatQuarter(chartData[i].season)) + StringTable2.StringTable.Lookup2(-1170450040 ^ -1170587356) + chartData[i].amount.ToString() + StringTable2.StringTable.Lookup2(unchecked(1575336451 - -1123671648) ^ -1596358441);
                     }
                     last = chartData[chartData.Count - 1];
-                    series = series + StringTable2.StringTable.Lookup2(573681882 << 4 ^ 589108484) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.SpellTensGroup(last.season)) + StringTable2.StringTable.Lookup2(-729601527 ^ -729468251) + last.amount.ToString() + StringTable2.StringTable.Lookup2(357530169 ^ 357130887);
+                    series = series + StringTable2.StringTable.Lookup2(573681882 << 4 ^ 589108484) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatQuarter(last.season)) + StringTable2.StringTable.Lookup2(-729601527 ^ -729468251) + last.amount.ToString() + StringTable2.StringTable.Lookup2(357530169 ^ 357130887);
                 }
                 else
                 {
                     for (int i = 0; i < chartData.Count - 1; i++)
                     {
-                        series = series + StringTable2.StringTable.Lookup2(387309567 << 6 ^ -982390940) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.SpellTensGroupOrdinal(chartData[i].season)) + StringTable2.StringTable.Lookup2(unchecked(722281374 + 97391484) ^ 819802038) + chartData[i].amount.ToString() + StringTable2.StringTable.Lookup2(294726543 ^ -1062654092 ^ -784458673);
+                        series = series + StringTable2.StringTable.Lookup2(387309567 << 6 ^ -982390940) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatSeason(chartData[i].season)) + StringTable2.StringTable.Lookup2(unchecked(722281374 + 97391484) ^ 819802038) + chartData[i].amount.ToString() + StringTable2.StringTable.Lookup2(294726543 ^ -1062654092 ^ -784458673);
                     }
                     last = chartData[chartData.Count - 1];
-                    series = series + StringTable2.StringTable.Lookup2(-522773462 ^ -523172722) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.SpellTensGroupOrdinal(last.season)) + StringTable2.StringTable.Lookup2(unchecked(-(1332624635)) ^ -1332225111) + last.amount.ToString() + StringTable2.StringTable.Lookup2(~-1491170171 ^ 1491561412);
+                    series = series + StringTable2.StringTable.Lookup2(-522773462 ^ -523172722) + PersianDateHelper.LocalizeDigitsForDisplay(PersianDateHelper.FormatSeason(last.season)) + StringTable2.StringTable.Lookup2(unchecked(-(1332624635)) ^ -1332225111) + last.amount.ToString() + StringTable2.StringTable.Lookup2(~-1491170171 ^ 1491561412);
                 }
             }
             else if (period == 4)

@@ -30,6 +30,6 @@ public class ChartForm : ReportForm
                 Chart.Add(new ChartData { date = date, month = month, year = calendar.GetYear(date) });
             Chart[Chart.Count - 1].amount += Number(row[1]);
         }
-        return Chart.ConvertAll(c => new object[] { Chart.IndexOf(c) + 1, PersianDateHelper.SpellHundredsGroup(c.month), c.amount });
+        return Chart.ConvertAll(c => new object[] { Chart.IndexOf(c) + 1, PersianDateHelper.FormatGregorianMonth(c.month), c.amount });
     }
 }

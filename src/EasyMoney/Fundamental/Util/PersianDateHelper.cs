@@ -14,30 +14,30 @@ namespace PersianDateUtilities
             return day + StringTable2.StringTable.Lookup2(691132387 ^ 691142585) + MonthNumberToName(month) + StringTable2.StringTable.Lookup2(-1517188674 ^ -1517182492) + year;
         }
 
-        public static string SpellHundredsGroup(int number)
+        public static string FormatGregorianMonth(int number)
         {
             int i = number / 100;
 
             return MonthNumberToAlternateName((number % 100).ToString()) + StringTable2.StringTable.Lookup2(1442047641 ^ 1442041539) + i.ToString();
         }
 
-        public static string SpellTensGroup(int number)
+        public static string FormatQuarter(int number)
         {
             int i = number / 10;
 
-            return DigitToWord((number % 10).ToString()) + StringTable2.StringTable.Lookup2(1728190951 ^ 1728197053) + i.ToString();
+            return QuarterName((number % 10).ToString()) + StringTable2.StringTable.Lookup2(1728190951 ^ 1728197053) + i.ToString();
         }
-        public static string SpellHundredsGroupFromMonthNames(int number)
+        public static string FormatPersianMonth(int number)
         {
             int i = number / 100;
             return MonthNumberToName((number % 100).ToString()) + StringTable2.StringTable.Lookup2(-1725192970 ^ -1725199188) + i.ToString();
         }
 
-        public static string SpellTensGroupOrdinal(int number)
+        public static string FormatSeason(int number)
         {
             int i = number / 10;
 
-            return DigitToOrdinalWord((number % 10).ToString()) + StringTable2.StringTable.Lookup2(1728190951 ^ 1728197053) + i.ToString();
+            return SeasonName((number % 10).ToString()) + StringTable2.StringTable.Lookup2(1728190951 ^ 1728197053) + i.ToString();
         }
 
         public static string FormatPersianDateNumeric(DateTime date)
@@ -157,7 +157,7 @@ namespace PersianDateUtilities
             return result;
         }
 
-        public static string DigitToOrdinalWord(string digit)
+        public static string SeasonName(string digit)
         {
             string result = "";
             if (digit == StringTable2.StringTable.Lookup2(unchecked(-(1326812496)) ^ -1326817148))
@@ -179,7 +179,7 @@ namespace PersianDateUtilities
             return result;
         }
 
-        public static string DigitToWord(string digit)
+        public static string QuarterName(string digit)
         {
             string result = "";
             if (digit == StringTable2.StringTable.Lookup2(unchecked(-(1332624635)) ^ -1332621007))
