@@ -64,7 +64,7 @@ namespace ExcelImport {
             ExcelImportWizardForm SW=new ExcelImportWizardForm(Ed);
             SW.ShowDialog();
         }
-        private static bool ImportGeneralItems(List<ExcelRow> RS,bool AddOnly) {
+        private static bool ImportGeneralItems(List<ExcelRow> RS,bool UpdateExisting) {
             int ID2=0,ID=0;
             Utils.OpenConnection();
             OleDbDataReader DR;
@@ -143,7 +143,7 @@ namespace ExcelImport {
                             CMD.ExecuteNonQuery();
 
                             RS[i].AddResult=AddDBResult.Insert;
-                        }else if(AddOnly) {
+                        }else if(UpdateExisting) {
                             CMD=new OleDbCommand("UPDATE Stocks_Items_Data SET CCode=@Code,IName=@Name,MaxLimit=@ML,MinLimit=@OL,MU=@IU,MNdx=@SL,CP=@CP,IDesc=@PKN,Gheir_Mohalah=@MaxLimit,Gheir_Mostahlal=@OrderLimit,UserID=@UID,StockII=@Stock WHERE CNdx=@ID",DatabaseHelper.MainConnection);
                             CMD.Parameters.AddWithValue("@Code",(string)RS[i].Values[0]);
                             CMD.Parameters.AddWithValue("@Name",(string)RS[i].Values[1]);
@@ -174,7 +174,7 @@ namespace ExcelImport {
             DatabaseHelper.MainConnection.Close();
             return(true);
         }
-        private static bool ImportPlusItems(List<ExcelRow> RS,bool AddOnly) {
+        private static bool ImportPlusItems(List<ExcelRow> RS,bool UpdateExisting) {
             int ID2=0,ID=0;
             Utils.OpenConnection();
             OleDbDataReader DR;
@@ -253,7 +253,7 @@ namespace ExcelImport {
                             CMD.ExecuteNonQuery();
 
                             RS[i].AddResult=AddDBResult.Insert;
-                        }else if(AddOnly) {
+                        }else if(UpdateExisting) {
                             CMD=new OleDbCommand("UPDATE Stocks_Items_Data SET CCode=@Code,IName=@Name,MaxLimit=@ML,MinLimit=@OL,MU=@IU,MNdx=@SL,CP=@CP,IDesc=@PKN,Gheir_Mohalah=@MaxLimit,Gheir_Mostahlal=@OrderLimit,UserID=@UID,StockII=@Stock WHERE CNdx=@ID",DatabaseHelper.MainConnection);
                             CMD.Parameters.AddWithValue("@Code",(string)RS[i].Values[0]);
                             CMD.Parameters.AddWithValue("@Name",(string)RS[i].Values[1]);
@@ -284,7 +284,7 @@ namespace ExcelImport {
             DatabaseHelper.MainConnection.Close();
             return(true);
         }
-        private static bool ImportOrderItems(List<ExcelRow> RS,bool AddOnly) {
+        private static bool ImportOrderItems(List<ExcelRow> RS,bool UpdateExisting) {
             int ID2=0,ID=0;
             Utils.OpenConnection();
             OleDbDataReader DR;
@@ -360,7 +360,7 @@ namespace ExcelImport {
                             CMD.ExecuteNonQuery();
 
                             RS[i].AddResult=AddDBResult.Insert;
-                        }else if(AddOnly) {
+                        }else if(UpdateExisting) {
                             CMD=new OleDbCommand("UPDATE Stocks_Items_Data SET CCode=@Code,IName=@Name,MaxLimit=@ML,MU=@IU,MNdx=@SL,CP=@CP,IDesc=@PKN,Gheir_Mohalah=@MaxLimit,UserID=@UID WHERE CNdx=@ID",DatabaseHelper.MainConnection);
                             CMD.Parameters.AddWithValue("@Code",(string)RS[i].Values[0]);
                             CMD.Parameters.AddWithValue("@Name",(string)RS[i].Values[3]);
