@@ -126,7 +126,7 @@ namespace EasyAccPlusServer.Report
                     bool flag11 = this.FirstCodeFilterBox.SelectedIndex > 0;
                     if (flag11)
                     {
-                        itemFilterCmdPart = StringTable.Lookup2(1585647607 ^ 1586009305) + ((ToolStripItem)this.FirstCodeFilterBox).Text;
+                        itemFilterCmdPart = StringTable.Lookup2(1585647607 ^ 1586009305) + this.FirstCodeFilterBox.Text;
                         try
                         {
                             itemFilterID = ((LookupItem)this.FirstCodeFilterBox.SelectedItem).Number;
@@ -146,7 +146,7 @@ namespace EasyAccPlusServer.Report
                         bool flag13 = this.SecondCodeFilterBox.SelectedIndex > 0;
                         if (flag13)
                         {
-                            itemFilterCmdPart = StringTable.Lookup2(-1902196576 >> 5 ^ -58875791) + ((ToolStripItem)this.SecondCodeFilterBox).Text;
+                            itemFilterCmdPart = StringTable.Lookup2(-1902196576 >> 5 ^ -58875791) + this.SecondCodeFilterBox.Text;
                             try
                             {
                                 itemFilterID = ((LookupItem)this.SecondCodeFilterBox.SelectedItem).Number;

@@ -88,7 +88,7 @@ namespace EasyAccPlusServer.Report {
 
             if (ReportOutType.SelectedIndex == 0) {
                 if (FirstCodeFilterBox.SelectedIndex > 0) {
-                    customist = StringTable.Lookup2(unchecked(-(1710557888)) ^ -1711182226) + ((ToolStripItem)FirstCodeFilterBox).Text;
+                    customist = StringTable.Lookup2(unchecked(-(1710557888)) ^ -1711182226) + FirstCodeFilterBox.Text;
                     try {
                         customerid = ((LookupItem)FirstCodeFilterBox.SelectedItem).Number;
                     } catch {
@@ -98,7 +98,7 @@ namespace EasyAccPlusServer.Report {
                 }
             } else if (ReportOutType.SelectedIndex == 1) {
                 if (SecondCodeFilterBox.SelectedIndex > 0) {
-                    customist = StringTable.Lookup2(unchecked(-(1725192970)) ^ -1725762878) + ((ToolStripItem)SecondCodeFilterBox).Text;
+                    customist = StringTable.Lookup2(unchecked(-(1725192970)) ^ -1725762878) + SecondCodeFilterBox.Text;
                     try {
                         customerid = ((LookupItem)SecondCodeFilterBox.SelectedItem).Number;
                     } catch {
@@ -107,9 +107,9 @@ namespace EasyAccPlusServer.Report {
 
                     customername = StringTable.Lookup2(unchecked(-(-1878420041)) ^ 1878913291) + customerid.ToString() + StringTable.Lookup2(244919069 ^ 244885145);
                 }
-            } else if (!string.IsNullOrEmpty(((ToolStripItem)FreeTextBox).Text)) {
-                customist = StringTable.Lookup2(unchecked(-(-1878420041)) ^ 1878998035) + ((ToolStripItem)FreeTextBox).Text.Trim();
-                customername = StringTable.Lookup2(-466206838 ^ -465606398) + ((ToolStripItem)FreeTextBox).Text.Trim().Replace("'", "''") + StringTable.Lookup2(1575019971 ^ 510898963 ^ 1134166116);
+            } else if (!string.IsNullOrEmpty(FreeTextBox.Text)) {
+                customist = StringTable.Lookup2(unchecked(-(-1878420041)) ^ 1878998035) + FreeTextBox.Text.Trim();
+                customername = StringTable.Lookup2(-466206838 ^ -465606398) + FreeTextBox.Text.Trim().Replace("'", "''") + StringTable.Lookup2(1575019971 ^ 510898963 ^ 1134166116);
             }
 
             string res = GetDocumentTitle() + areaname + companyname + brandname + typename + subtypename + customist;
