@@ -106,11 +106,11 @@ namespace EasyAccPlusServer.Factor
                     this.officialTitle = StringTable.Lookup2(unchecked(-(1710557888)) ^ -1709701200);
                     break;
             }
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == PaperSizeType.A5)
             {
                 this.paperSizeComboBox.SelectedIndex = 1;
             }
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == PaperSizeType.A4)
             {
                 this.paperSizeComboBox.SelectedIndex = 0;
             }

@@ -62,9 +62,9 @@ namespace EasyAccPlusServer.Dafater {
 
 		private void Form1_Load(object sender, EventArgs e) {
 			m_cmbPeriods.SelectedIndex = 0;
-			if (Utils.DisplayData.PaperSize == 1)
+			if (Utils.DisplayData.PaperSize == PaperSizeType.A5)
 				m_cmbPaperSize.SelectedIndex = 1;
-			else if (Utils.DisplayData.PaperSize == 2)
+			else if (Utils.DisplayData.PaperSize == PaperSizeType.A4)
 				m_cmbPaperSize.SelectedIndex = 0;
 			m_txtDateFr.Value = DateTime.Today.AddMonths(-1);
 			m_txtDateTo.Value = DateTime.Today;

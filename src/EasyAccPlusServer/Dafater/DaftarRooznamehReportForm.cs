@@ -78,11 +78,11 @@ namespace EasyAccPlusServer.Dafater
 		private void DaftarRooznamehReportForm_Load(object sender, EventArgs e)
 		{
 			this.cmbDateMode.SelectedIndex = 0;
-			if (ValdaLor.Code.Utils.DisplayData.PaperSize == 1)
+			if (ValdaLor.Code.Utils.DisplayData.PaperSize == PaperSizeType.A5)
 			{
 				this.cmbVH.SelectedIndex = 1;
 			}
-			else if (ValdaLor.Code.Utils.DisplayData.PaperSize == 2)
+			else if (ValdaLor.Code.Utils.DisplayData.PaperSize == PaperSizeType.A4)
 			{
 				this.cmbVH.SelectedIndex = 0;
 			}

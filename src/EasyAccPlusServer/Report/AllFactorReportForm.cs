@@ -201,9 +201,9 @@ namespace EasyAccPlusServer.Report
             orderBox.SelectedIndex = 0;
             ItemKindBox.SelectedIndex = 0;
 
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == PaperSizeType.A5)
                 ModeComboBox.SelectedIndex = 1;
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == PaperSizeType.A4)
                 ModeComboBox.SelectedIndex = 0;
 
             FromDatePicker.Value = DateTime.Today.AddMonths(-1);

@@ -67,7 +67,7 @@ namespace EasyAccPlusServer.Report
 
 		private void OnFormLoad(object sender, EventArgs e)
 		{
-			modeComboBox.SelectedIndex = Utils.DisplayData.PaperSize == 1 ? 1 : 0;
+			modeComboBox.SelectedIndex = Utils.DisplayData.PaperSize == PaperSizeType.A5 ? 1 : 0;
 			startDatePicker.Value = DateTime.Today.AddMonths(-1);
 			endDatePicker.Value = DateTime.Today;
 			if (Utils.DisplayData.DateLanguage == 1)

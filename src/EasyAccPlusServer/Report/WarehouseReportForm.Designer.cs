@@ -75,7 +75,7 @@ namespace EasyAccPlusServer.Report
 
 		private void LoadReportData(object sender, EventArgs e)
 		{
-			ModeComboBox.SelectedIndex = Utils.DisplayData.PaperSize == 1 ? 1 : 0;
+			ModeComboBox.SelectedIndex = Utils.DisplayData.PaperSize == PaperSizeType.A5 ? 1 : 0;
 			StartDatePicker.Value = DateTime.Today.AddMonths(-1);
 			EndDatePicker.Value = DateTime.Today;
 			if (Utils.DisplayData.DateLanguage == 1)

@@ -24,11 +24,11 @@ namespace EasyAccPlusServer.Storehouse
 
 		private void SendPrintFrom_Load(object sender, EventArgs e)
 		{
-			if (Utils.DisplayData.PaperSize == 1)
+			if (Utils.DisplayData.PaperSize == PaperSizeType.A5)
 			{
 				toolStripComboBoxPrinterType.SelectedIndex = 1;
 			}
-			else if (Utils.DisplayData.PaperSize == 2)
+			else if (Utils.DisplayData.PaperSize == PaperSizeType.A4)
 			{
 				toolStripComboBoxPrinterType.SelectedIndex = 0;
 			}

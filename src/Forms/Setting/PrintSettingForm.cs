@@ -21,7 +21,7 @@ namespace EasyAccPlusServer.Setting
         {
             DisplayInfo data = Utils.DisplayData;
             paperBox.Items.AddRange(new object[] { "A4", "A5" });
-            paperBox.SelectedIndex = data.PaperSize == 1 ? 1 : 0;
+            paperBox.SelectedIndex = data.PaperSize == PaperSizeType.A5 ? 1 : 0;
             logoBox.Items.AddRange(new object[] { "بدون آرم", "آرم بالای نام", "آرم زیر نام", "آرم سمت چپ نام", "آرم سمت راست نام" });
             logoBox.SelectedIndex = Math.Max(0, Math.Min(data.Logo - 1, 4));
             DialogLayout.AddRows(this, new[] { "اندازه کاغذ :", "آرم سربرگ :" }, new Control[] { paperBox, logoBox });
@@ -40,7 +40,7 @@ namespace EasyAccPlusServer.Setting
         private void SaveBtn_Click(object sender, EventArgs e)
         {
             DisplayInfo data = Utils.DisplayData;
-            data.PaperSize = paperBox.SelectedIndex == 0 ? 2 : 1;
+            data.PaperSize = paperBox.SelectedIndex == 0 ? PaperSizeType.A4 : PaperSizeType.A5;
             data.Logo = logoBox.SelectedIndex + 1;
             data.Name = showBoxes[0].Checked ? 2 : 1;
             data.Tel = showBoxes[1].Checked ? 2 : 1;

@@ -83,11 +83,11 @@ namespace EasyAccPlusServer.Storehouse
 
         private void WarehousePrintForm_Load(object sender, EventArgs e)
         {
-            if (Utils.DisplayData.PaperSize == 1)
+            if (Utils.DisplayData.PaperSize == PaperSizeType.A5)
             {
                 tools_chph.SelectedIndex = 1;
             }
-            else if (Utils.DisplayData.PaperSize == 2)
+            else if (Utils.DisplayData.PaperSize == PaperSizeType.A4)
             {
                 tools_chph.SelectedIndex = 0;
             }
