@@ -17,7 +17,7 @@ using ValdaLor.Controls;
 
 internal partial class DatabaseHelper
 {
-	private static string ConnectionString = StringTable2.StringTable.Lookup2(443150) + AppState.ProgramSettings.LookupTextFive + StringTable2.StringTable.Lookup2(20146) + AppState.ProgramSettings.LookupTextNine;
+	private static string ConnectionString = StringTable2.StringTable.Lookup2(443150) + AppState.ProgramSettings.DatabaseName + StringTable2.StringTable.Lookup2(20146) + AppState.ProgramSettings.LookupTextNine;
 
 	public static OleDbConnection MainConnection = new OleDbConnection(ConnectionString);
 
@@ -705,7 +705,7 @@ internal partial class DatabaseHelper
 
 	public static bool ValidateDatabaseAccess()
 	{
-		string text = AppState.ProgramSettings.AppDirectory + StringTable2.StringTable.Lookup2(16452) + AppState.ProgramSettings.LookupTextFive + StringTable2.StringTable.Lookup2(19912);
+		string text = AppState.ProgramSettings.AppDirectory + StringTable2.StringTable.Lookup2(16452) + AppState.ProgramSettings.DatabaseName + StringTable2.StringTable.Lookup2(19912);
 		if (!File.Exists(text))
 			CreateDatabase();
 		if (!File.Exists(text))
@@ -765,9 +765,9 @@ internal partial class DatabaseHelper
 			LoadLocalServerSettings();
 			if (IsLocalMode)
 			{
-				MainConnection = new OleDbConnection(StringTable2.StringTable.Lookup2(20052) + ServerName + AppState.ProgramSettings.LookupTextTwelve + StringTable2.StringTable.Lookup2(20146) + AppState.ProgramSettings.LookupTextThirteen);
+				MainConnection = new OleDbConnection(StringTable2.StringTable.Lookup2(20052) + ServerName + AppState.ProgramSettings.ServerDatabaseName + StringTable2.StringTable.Lookup2(20146) + AppState.ProgramSettings.LookupTextThirteen);
 				AppState.ProgramSettings.AppDirectory = ServerName;
-				string text = ServerName + AppState.ProgramSettings.LookupTextTwelve + StringTable2.StringTable.Lookup2(19912);
+				string text = ServerName + AppState.ProgramSettings.ServerDatabaseName + StringTable2.StringTable.Lookup2(19912);
 				if (!File.Exists(text))
 				{
 					string text2 = text;
@@ -935,17 +935,17 @@ internal partial class DatabaseHelper
 		string text3 = "";
 		if (IsLocalMode)
 		{
-			text2 = Path.Combine(text2, AppState.ProgramSettings.LookupTextEleven + StringTable2.StringTable.Lookup2(68976) + text);
+			text2 = Path.Combine(text2, AppState.ProgramSettings.ServerProgramName + StringTable2.StringTable.Lookup2(68976) + text);
 			Directory.CreateDirectory(text2);
-			destFileName = Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.LookupTextTwelve + StringTable2.StringTable.Lookup2(19912));
-			text3 = Path.Combine(text2, AppState.ProgramSettings.LookupTextTwelve + StringTable2.StringTable.Lookup2(19912));
+			destFileName = Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.ServerDatabaseName + StringTable2.StringTable.Lookup2(19912));
+			text3 = Path.Combine(text2, AppState.ProgramSettings.ServerDatabaseName + StringTable2.StringTable.Lookup2(19912));
 		}
 		else
 		{
-			text2 = Path.Combine(text2, AppState.ProgramSettings.LookupTextOne + StringTable2.StringTable.Lookup2(68976) + text);
+			text2 = Path.Combine(text2, AppState.ProgramSettings.ProgramName + StringTable2.StringTable.Lookup2(68976) + text);
 			Directory.CreateDirectory(text2);
-			destFileName = Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.LookupTextFive + StringTable2.StringTable.Lookup2(19912));
-			text3 = Path.Combine(text2, AppState.ProgramSettings.LookupTextFive + StringTable2.StringTable.Lookup2(19912));
+			destFileName = Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.DatabaseName + StringTable2.StringTable.Lookup2(19912));
+			text3 = Path.Combine(text2, AppState.ProgramSettings.DatabaseName + StringTable2.StringTable.Lookup2(19912));
 		}
 		File.Copy(destFileName, text3, overwrite: true);
 		string result = text3;
@@ -1018,7 +1018,7 @@ internal partial class DatabaseHelper
 	public static string RunDatabaseRepair(bool writeLog)
 	{
 		CreateBackup(BackupKind.BeforeRepair, writeLog);
-		string arguments = AppState.ProgramSettings.LookupTextFive + StringTable2.StringTable.Lookup2(19912) + AppState.ProgramSettings.LookupTextNine;
+		string arguments = AppState.ProgramSettings.DatabaseName + StringTable2.StringTable.Lookup2(19912) + AppState.ProgramSettings.LookupTextNine;
 		try
 		{
 			arguments = App.Licensing.LicenseManager.Encrypt(arguments, StringTable2.StringTable.Lookup2(442182));

@@ -24,11 +24,11 @@ namespace AppState
 
         #region Texts
 
-        public static string LookupTextOne;
-        public static string LookupTextTwo;
-        public static string LookupTextThree;
-        public static string LookupTextFour;
-        public static string LookupTextFive;
+        public static string ProgramName;
+        public static string ProgramTitle;
+        public static string ProgramDescription;
+        public static string MakerName;
+        public static string DatabaseName;
         public static string EmptyText;
         public static string LookupTextSix;
         public static string LookupTextSeven;
@@ -37,8 +37,8 @@ namespace AppState
         public static bool IsFirstRunEnabled;
         public static string LookupTextTen;
         public static bool IsSettingsVisible;
-        public static string LookupTextEleven;
-        public static string LookupTextTwelve;
+        public static string ServerProgramName;
+        public static string ServerDatabaseName;
         public static string LookupTextThirteen;
         public static string LookupTextFourteen;
         public static string LookupTextFifteen;
@@ -281,11 +281,11 @@ namespace AppState
             SelectedSoftwareGroup = SoftwareGroups.Accounting;
             SelectedSoftware = Softwares.AccountingPlus;
 
-            LookupTextOne = StringTable.Lookup2(561009114 ^ 561432912);
-            LookupTextTwo = StringTable.Lookup2(-761878056 >> 2 ^ -190631226);
-            LookupTextThree = StringTable.Lookup2(421746434 ^ 421908468);
-            LookupTextFour = StringTable.Lookup2(unchecked(-464329321 + 1110244882) ^ 645898433);
-            LookupTextFive = StringTable.Lookup2(1585647607 ^ 1585813179);
+            ProgramName = StringTable.Lookup2(561009114 ^ 561432912);
+            ProgramTitle = StringTable.Lookup2(-761878056 >> 2 ^ -190631226);
+            ProgramDescription = StringTable.Lookup2(421746434 ^ 421908468);
+            MakerName = StringTable.Lookup2(unchecked(-464329321 + 1110244882) ^ 645898433);
+            DatabaseName = StringTable.Lookup2(1585647607 ^ 1585813179);
             EmptyText = "";
             LookupTextSix = StringTable.Lookup2(unchecked(-(1725192970)) ^ -1725191324);
             LookupTextSeven = StringTable.Lookup2(324725232 ^ -1191572174 ^ -1415465002);
@@ -302,8 +302,8 @@ namespace AppState
             AccentColor = SoftwareColors.Red;
 
             IsSettingsVisible = true;
-            LookupTextEleven = "";
-            LookupTextTwelve = "";
+            ServerProgramName = "";
+            ServerDatabaseName = "";
             LookupTextThirteen = "";
             LookupTextFourteen = "";
             LookupTextFifteen = StringTable.Lookup2(~1950041113 ^ -1950211602);

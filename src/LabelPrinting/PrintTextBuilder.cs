@@ -608,7 +608,7 @@ namespace LabelPrinting
 			}
 			dkString.Append(StringTable2.StringTable.Lookup2(unchecked(-728225929 + -839235714) ^ -1567436399) + BackSpace + StringTable2.StringTable.Lookup2(-761878056 >> 2 ^ -190485934));
 			dkString.Append(StringTable2.StringTable.Lookup2(357530169 ^ 357551117));
-			dkString.Append(StringTable2.StringTable.Lookup2(~-1844887625 ^ 1844870880) + AppState.ProgramSettings.LookupTextFour + StringTable2.StringTable.Lookup2(-1332624635 ^ -1332643979));
+			dkString.Append(StringTable2.StringTable.Lookup2(~-1844887625 ^ 1844870880) + AppState.ProgramSettings.MakerName + StringTable2.StringTable.Lookup2(-1332624635 ^ -1332643979));
 			dkString.Append(StringTable2.StringTable.Lookup2(-864603854 ^ 1087625873 ^ -1935385105));
 			dkString.Append(StringTable2.StringTable.Lookup2(unchecked(555039978 + 1117945169) ^ 1672940637));
 			dkString.Append(StringTable2.StringTable.Lookup2(930200866 ^ 930162962));

@@ -371,7 +371,7 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(-761878056 >> 2 ^ -190506938));
             sb.Append(StringTable.Lookup2(unchecked(-(1326812496)) ^ -1326792698));
             sb.Append(StringTable.Lookup2(742088190 ^ 742125212) + tsize + StringTable.Lookup2(1814884123 ^ 1814846567) + LeftAlign +
-                StringTable.Lookup2(unchecked(-1952415950 + -415371723) ^ 1927207203) + AppState.ProgramSettings.LookupTextFour +
+                StringTable.Lookup2(unchecked(-1952415950 + -415371723) ^ 1927207203) + AppState.ProgramSettings.MakerName +
                 StringTable.Lookup2(324725232 ^ -1191572174 ^ -1415556942));
             sb.Append(StringTable.Lookup2(-1457249936 ^ -1457220136) + Logo + StringTable.Lookup2(1334450061 ^ 1334485637));
             sb.Append(StringTable.Lookup2(244919069 ^ 244947071) + tsize + StringTable.Lookup2(1999451688 ^ -1784735234 ^ -491610966) + LeftAlign +
@@ -454,7 +454,7 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(1984809768 ^ 1984788760));
             sb.Append(StringTable.Lookup2(-442758292 << 4 ^ 1506176424));
             sb.Append(StringTable.Lookup2(-2012406903 ^ -2012370709) + tSize + StringTable.Lookup2(867187413 ^ 867207593) + LeftAlign +
-                StringTable.Lookup2(545179590 ^ 545158018) + AppState.ProgramSettings.LookupTextOne +
+                StringTable.Lookup2(545179590 ^ 545158018) + AppState.ProgramSettings.ProgramName +
                 StringTable.Lookup2(unchecked(-(1149881379)) ^ -1149859923));
             sb.Append(StringTable.Lookup2(-1612147698 ^ -1612177242) + Logo + StringTable.Lookup2(380356943 ^ 380337223));
             sb.Append(StringTable.Lookup2(-575178223 ^ -575157901) + tSize + StringTable.Lookup2(-1199303703 ^ -1199267691) + LeftAlign +
@@ -535,7 +535,7 @@ namespace ReceiptPrinting
             sb.Append(StringTable.Lookup2(-1612147698 ^ -1612175810));
             sb.Append(StringTable.Lookup2(-1432625342 ^ -1432654348));
             sb.Append(StringTable.Lookup2(730095703 ^ 730125109) + tSize + StringTable.Lookup2(-1116577348 ^ -1116548416) + LeftAlign +
-                StringTable.Lookup2(-1517188674 ^ -1517208070) + AppState.ProgramSettings.LookupTextFour +
+                StringTable.Lookup2(-1517188674 ^ -1517208070) + AppState.ProgramSettings.MakerName +
                 StringTable.Lookup2(unchecked(-(1725192970)) ^ -1725230970));
             sb.Append(StringTable.Lookup2(-1255741211 ^ -1255777203) + Logo + StringTable.Lookup2(unchecked(-884483533 + -407305430) ^ -1291818923));
             sb.Append(StringTable.Lookup2(9031849 ^ 9003979) + tSize + StringTable.Lookup2(~595789524 ^ -595834281) + tStyle +
@@ -564,8 +564,8 @@ namespace ReceiptPrinting
                 sb.Append("<table width='100%' dir='rtl' style='font-size:" + strMtd + "pt;'><tr><td align='center'>");
 
                 sb.Append("ارايه شده توسط<br />");
-                sb.Append("<span style='font-size:16pt; font-weight:bold; color:blue;'>" + AppState.ProgramSettings.LookupTextFour + "</span><br />");
-                sb.Append("<span style='font-size:10pt;'>تلفن نمايندگان<br />02100000000  " + AppState.ProgramSettings.LookupTextTwo + "</span>");
+                sb.Append("<span style='font-size:16pt; font-weight:bold; color:blue;'>" + AppState.ProgramSettings.MakerName + "</span><br />");
+                sb.Append("<span style='font-size:10pt;'>تلفن نمايندگان<br />02100000000  " + AppState.ProgramSettings.ProgramTitle + "</span>");
                 sb.Append("</td></tr>");
                 sb.Append(StringTable.Lookup2(unchecked(-728225929 + -839235714) ^ -1567313279));
                 sb.Append(StringTable.Lookup2(unchecked(41454543 + -1413993817) ^ -1372141488));

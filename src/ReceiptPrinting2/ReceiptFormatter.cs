@@ -577,7 +577,7 @@ namespace ReceiptPrinting2
 
             html.Append(@"<td align=""left"">" + footer + " </td> ");
             html.Append(StringTable.Lookup2(1875642110 >> 1 ^ 937866571));
-            html.Append(@"<tr><b align=""left"">" + AppState.ProgramSettings.LookupTextTwo + "</td></tr>");
+            html.Append(@"<tr><b align=""left"">" + AppState.ProgramSettings.ProgramTitle + "</td></tr>");
             html.Append(StringTable.Lookup2(930200866 ^ 930155374));
             html.Append(StringTable.Lookup2(387941899 ^ 387919981));
             html.Append(StringTable.Lookup2(-864603854 ^ 1087625873 ^ -1935376493));
@@ -1121,7 +1121,7 @@ namespace ReceiptPrinting2
 
             html.Append(@"<td align=""left"">" + footer + "</td>");
             html.Append(StringTable.Lookup2(~-1844887625 ^ 1844868732));
-            html.Append(@"<tr><td align=""left"">" + AppState.ProgramSettings.LookupTextTwo + "</td></tr>");
+            html.Append(@"<tr><td align=""left"">" + AppState.ProgramSettings.ProgramTitle + "</td></tr>");
             html.Append(StringTable.Lookup2(1073497069 ^ 1073542561));
             html.Append(StringTable.Lookup2(1585647607 ^ 1585691025));
             html.Append(StringTable.Lookup2(-1199303703 ^ -1199274023));

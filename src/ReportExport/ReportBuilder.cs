@@ -83,7 +83,7 @@ namespace ReportExport
                 stringBuilder.Append(StringTable2.StringTable.Lookup2(334087815 << 3 ^ -1622650928) + text + StringTable2.StringTable.Lookup2(1875642110 >> 1 ^ 937870171));
                 stringBuilder.Append(StringTable2.StringTable.Lookup2(unchecked(1575336451 - -1123671648) ^ -1595986345));
                 stringBuilder.Append(StringTable2.StringTable.Lookup2(1146942448 ^ 1146785674) + AppState.ProgramSettings.AppDirectory + StringTable2.StringTable.Lookup2(-2070451564 ^ -2070866048));
-                stringBuilder.Append(StringTable2.StringTable.Lookup2(-1366920404 ^ -1367339504) + AppState.ProgramSettings.LookupTextTwo + StringTable2.StringTable.Lookup2(-764666117 ^ -764779761));
+                stringBuilder.Append(StringTable2.StringTable.Lookup2(-1366920404 ^ -1367339504) + AppState.ProgramSettings.ProgramTitle + StringTable2.StringTable.Lookup2(-764666117 ^ -764779761));
                 stringBuilder.Append(StringTable2.StringTable.Lookup2(-1255741211 ^ -1255776599));
                 stringBuilder.Append(StringTable2.StringTable.Lookup2(-826427665 ^ -826474277));
                 stringBuilder.Append(StringTable2.StringTable.Lookup2(-1170450040 ^ -1170593874));

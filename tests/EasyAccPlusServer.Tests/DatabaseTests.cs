@@ -32,7 +32,7 @@ namespace EasyAccPlusServer.Tests
         {
             Start();
 
-            Assert.True(File.Exists(Path.Combine(_folder, AppState.ProgramSettings.LookupTextFive + ".agdb")));
+            Assert.True(File.Exists(Path.Combine(_folder, AppState.ProgramSettings.DatabaseName + ".agdb")));
             Assert.Equal(Assembly.GetAssembly(typeof(DatabaseHelper)).GetName().Version.ToString(), DatabaseHelper.GetDatabaseVersion());
             Assert.Equal("ریال", Utils.DisplayData.Currency);
             Assert.Equal(20, Utils.DisplayData.SearchCount);

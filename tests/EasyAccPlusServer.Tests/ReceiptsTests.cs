@@ -129,7 +129,7 @@ namespace EasyAccPlusServer.Tests
         {
             string text = Shown(ReceiptPrinting.ReceiptBuilder.BuildReport("گزارش", new List<string> { "مبلغ" }, new List<string[]>(), null, true));
 
-            Assert.Contains("ارايه شده توسط\n" + AppState.ProgramSettings.LookupTextFour, text);
+            Assert.Contains("ارايه شده توسط\n" + AppState.ProgramSettings.MakerName, text);
             Assert.Contains("نسخه ثبت نشده", text);
         }
     }

@@ -881,7 +881,7 @@ namespace App.Invoicing
             }
             kpSource.Append(StringTable2.StringTable.Lookup2(1655295272 ^ 1655272012) + space + StringTable2.StringTable.Lookup2(573681882 << 4 ^ 589024644));
             kpSource.Append(StringTable2.StringTable.Lookup2(1926490467 ^ 1926455127));
-            kpSource.Append(StringTable2.StringTable.Lookup2(1642814435 ^ 1642849611) + AppState.ProgramSettings.LookupTextFour + StringTable2.StringTable.Lookup2(742088190 ^ 742123918));
+            kpSource.Append(StringTable2.StringTable.Lookup2(1642814435 ^ 1642849611) + AppState.ProgramSettings.MakerName + StringTable2.StringTable.Lookup2(742088190 ^ 742123918));
             kpSource.Append(StringTable2.StringTable.Lookup2(545179590 ^ 545157514));
             kpSource.Append(StringTable2.StringTable.Lookup2(1038698295 ^ 1038741841));
             kpSource.Append(StringTable2.StringTable.Lookup2(-2056243023 ^ -2056213375));

@@ -611,7 +611,7 @@ namespace App.Invoicing
 			}
 			stringBuilder.Append(StringTable2.StringTable.Lookup2(-1432625342 ^ -1432657882) + text + StringTable2.StringTable.Lookup2(351298583 << 5 ^ -1643363644));
 			stringBuilder.Append(StringTable2.StringTable.Lookup2(unchecked(686290097 + 1045331550) ^ 1731642683));
-			stringBuilder.Append(StringTable2.StringTable.Lookup2(2083407048 ^ 2083453536) + AppState.ProgramSettings.LookupTextFour + StringTable2.StringTable.Lookup2(-1837293849 ^ 809648812 ^ -1572870085));
+			stringBuilder.Append(StringTable2.StringTable.Lookup2(2083407048 ^ 2083453536) + AppState.ProgramSettings.MakerName + StringTable2.StringTable.Lookup2(-1837293849 ^ 809648812 ^ -1572870085));
 			stringBuilder.Append(StringTable2.StringTable.Lookup2(-328072437 ^ -328026809));
 			stringBuilder.Append(StringTable2.StringTable.Lookup2(~1950041113 ^ -1950085760));
 			stringBuilder.Append(StringTable2.StringTable.Lookup2(387309567 << 6 ^ -982029328));

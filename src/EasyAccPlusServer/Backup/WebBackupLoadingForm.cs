@@ -72,10 +72,10 @@ namespace EasyAccPlusServer.Backup
 
         private string CreateBackup()
         {
-            string str = AppState.ProgramSettings.LookupTextOne + @"\backup " + DateTime.Now.ToString("yy-MM-dd-HH-mm") + ".Zip";
+            string str = AppState.ProgramSettings.ProgramName + @"\backup " + DateTime.Now.ToString("yy-MM-dd-HH-mm") + ".Zip";
             using (ZipFile file = new ZipFile())
             {
-                string str2 = Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.LookupTextFive + ".agdb");
+                string str2 = Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.DatabaseName + ".agdb");
                 file.AddFile(str2, "");
                 file.Save(StringTable2.StringTable.Lookup2(1493294) + str);
             }
@@ -136,8 +136,8 @@ namespace EasyAccPlusServer.Backup
             message.To.Add(mailReceiver);
             message.From = new MailAddress(mailSender);
             string str = PersianDateUtilities.PersianDateHelper.ToPersianDigits(PersianDateUtilities.PersianDateHelper.FormatLongPersianDate(DateTime.Now));
-            message.Subject = "Eacc Backup " + AppState.ProgramSettings.LookupTextTwo + @" " + str;
-            string str2 = "تاریخ " + str + " مسیر " + AppState.ProgramSettings.LookupTextTwo + @" ";
+            message.Subject = "Eacc Backup " + AppState.ProgramSettings.ProgramTitle + @" " + str;
+            string str2 = "تاریخ " + str + " مسیر " + AppState.ProgramSettings.ProgramTitle + @" ";
             message.Body = str2;
             message.IsBodyHtml = true;
             message.Attachments.Add(new Attachment(StringTable2.StringTable.Lookup2(1493294) + this.fileName));

@@ -71,7 +71,7 @@ namespace PrintReports
             stringBuilder.Append(ReportBuilder.GetReportHeaderExtra());
             stringBuilder.Append(StringTable2.StringTable.Lookup2(1243677558 ^ 1244075176));
             stringBuilder.Append(StringTable2.StringTable.Lookup2(-522773462 ^ -522735972));
-            stringBuilder.Append(StringTable2.StringTable.Lookup2(-1905052234 >> 2 ^ -476283377) + logoScale + StringTable2.StringTable.Lookup2(2083407048 ^ 2083452852) + pageSizes + StringTable2.StringTable.Lookup2(930200866 ^ 930154854) + AppState.ProgramSettings.LookupTextFour + StringTable2.StringTable.Lookup2(unchecked(-2070808395 + 921730308) ^ -1149058615));
+            stringBuilder.Append(StringTable2.StringTable.Lookup2(-1905052234 >> 2 ^ -476283377) + logoScale + StringTable2.StringTable.Lookup2(2083407048 ^ 2083452852) + pageSizes + StringTable2.StringTable.Lookup2(930200866 ^ 930154854) + AppState.ProgramSettings.MakerName + StringTable2.StringTable.Lookup2(unchecked(-2070808395 + 921730308) ^ -1149058615));
             stringBuilder.Append(StringTable2.StringTable.Lookup2(-1517188674 ^ -1517208298) + contactBlock + StringTable2.StringTable.Lookup2(-1420702437 << 6 ^ -730598456));
             stringBuilder.Append(StringTable2.StringTable.Lookup2(-533453086 ^ -533424768) + logoScale + StringTable2.StringTable.Lookup2(1334450061 ^ 1334486257) + pageSizes + StringTable2.StringTable.Lookup2(-1116577348 ^ -1116547926) + dateColor + StringTable2.StringTable.Lookup2(-1731314867 << 2 ^ 1664636950));
             if (displayData.PrintDate == 2)

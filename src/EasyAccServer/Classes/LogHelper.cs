@@ -21,7 +21,7 @@ namespace ValdaLor.Classes
             if (!string.IsNullOrEmpty(title))
             { currLog += title + newline; }
             currLog += AppContext.LicenseInfo.LicenseState.ProductRegCode + newline;
-            currLog += AppState.ProgramSettings.LookupTextOne + newline;
+            currLog += AppState.ProgramSettings.ProgramName + newline;
             currLog += PersianDateHelper.FormatPersianDateNumeric(DateTime.Now) + " ";
             currLog += DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss tt");
 

@@ -8,7 +8,7 @@ namespace EasyAccPlusServer.About;
 // The program, its version, and the customer number and licence state that LicenseManager holds.
 public class AboutForm : InfoForm
 {
-    public AboutForm() : base("درباره برنامه", AppState.ProgramSettings.LookupTextTwo, AppState.ProgramSettings.LookupTextThree,
+    public AboutForm() : base("درباره برنامه", AppState.ProgramSettings.ProgramTitle, AppState.ProgramSettings.ProgramDescription,
         "نسخه: " + Assembly.GetExecutingAssembly().GetName().Version,
         "شماره مشتری: " + AppContext.LicenseInfo.LicenseState.ProductRegCode,
         "وضعیت مجوز: " + LicenceState(AppContext.LicenseInfo.LicenseState))

@@ -13,7 +13,7 @@ namespace EasyAccPlusServer.Backup
 
         protected override string Work()
         {
-            FileInfo file = new FileInfo(Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.LookupTextFive + ".agdb"));
+            FileInfo file = new FileInfo(Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.DatabaseName + ".agdb"));
             long before = file.Length;
             DatabaseHelper.ExecuteNonQuery2("VACUUM");
             file.Refresh();

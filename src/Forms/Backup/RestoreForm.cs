@@ -33,7 +33,7 @@ namespace EasyAccPlusServer.Backup
             }
             DatabaseHelper.CreateBackup(DatabaseHelper.BackupKind.BeforeRestore);
             DatabaseHelper.MainConnection.Close();
-            File.Copy(file, Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.LookupTextFive + ".agdb"), true);
+            File.Copy(file, Path.Combine(AppState.ProgramSettings.AppDirectory, AppState.ProgramSettings.DatabaseName + ".agdb"), true);
             return true;
         }
 

@@ -783,7 +783,7 @@ namespace ValdaLor.Code
         {
             try
             {
-                Process.Start(Path.Combine(AppState.ProgramSettings.ConfigDirectory, AppState.ProgramSettings.LookupTextOne + ".exe"));
+                Process.Start(Path.Combine(AppState.ProgramSettings.ConfigDirectory, AppState.ProgramSettings.ProgramName + ".exe"));
             }
             catch { }
             ExitApp();
