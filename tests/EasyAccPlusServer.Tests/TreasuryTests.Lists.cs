@@ -109,6 +109,11 @@ namespace EasyAccPlusServer.Tests
                 AcceptingDialogs(() => Call(form, "deleteButton_Click"));
                 Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Receive"));
                 Assert.Equal(new[] { "2" }, Column(list, 0));
+
+                // a copy is saved as a new document beside its original
+                list.Items[0].Selected = true;
+                AcceptingDialogs(() => Call(form, "copyButton_Click"));
+                Assert.Equal(2, Scalar("SELECT COUNT(*) FROM Receive WHERE ReceiveTotal=80000"));
             }
         }
         [Fact]

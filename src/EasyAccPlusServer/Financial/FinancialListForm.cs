@@ -943,32 +943,32 @@ namespace EasyAccPlusServer.Financial
 				return;
 			}
 			int tid = (int)this.documentsListView.SelectedItems[0].Tag;
-			Form form = new ReceiveAddForm(tid, "r4di0p");
+			Form form = new ReceiveAddForm(tid, "copy");
 			switch (this.docType)
 			{
 			case DocTypes.Received:
-				form = new ReceiveAddForm(tid, "dd");
+				form = new ReceiveAddForm(tid, "copy");
 				break;
 			case DocTypes.Pay:
-				form = new PayAddForm(tid, "pmpm");
+				form = new PayAddForm(tid, "copy");
 				break;
 			case DocTypes.Fund:
-				form = new FundAddForm(tid, "fpfp");
+				form = new FundAddForm(tid, "copy");
 				break;
 			case DocTypes.Harvest:
-				form = new HarvestAddForm(tid, "hrhr");
+				form = new HarvestAddForm(tid, "copy");
 				break;
 			case DocTypes.Income:
-				form = new IncomeAddForm(tid, "iiin");
+				form = new IncomeAddForm(tid, "copy");
 				break;
 			case DocTypes.Cost:
-				form = new CostAddForm(tid, "cccc");
+				form = new CostAddForm(tid, "copy");
 				break;
 			case DocTypes.Creditor:
-				form = new CreditorAddForm(tid, "crcr");
+				form = new CreditorAddForm(tid, "copy");
 				break;
 			default:
-				form = new DebtorAddForm(tid, "dbdb");
+				form = new DebtorAddForm(tid, "copy");
 				break;
 			}
 			if (form.ShowDialog() == DialogResult.OK)

@@ -20,7 +20,7 @@ namespace EasyAccPlusServer.Financial
     public class FinancialAddForm : LocalForm
     {
         protected readonly string Table;
-        private readonly int editingId;
+        private readonly int editingId, sourceId;
         private readonly bool partyOnly, typed;
         private readonly List<int> typeIds = new List<int> { 0 };
         private readonly ComboBox typeComboBox = new ComboBox { Name = "typeComboBox", DropDownStyle = ComboBoxStyle.DropDownList };
@@ -32,10 +32,12 @@ namespace EasyAccPlusServer.Financial
         protected readonly TextBox descTextBox = new TextBox { Name = "descTextBox" };
         protected readonly Button saveButton = new Button { Name = "saveButton", Text = "ذخیره", Size = new Size(80, 28) };
 
-        public FinancialAddForm(int id, string table, string title)
+        public FinancialAddForm(int id, string table, string title, string mode = "")
         {
             Table = table;
-            editingId = id;
+            // a copy ("copy") reads the document under the id and is saved as a new one
+            sourceId = id;
+            editingId = mode == "copy" ? 0 : id;
             partyOnly = table == "Creditor" || table == "Debtor";
             typed = table == "Cost" || table == "Income";
             // a cost or income document also takes its kind (CostTypes, IncomeTypes: <tag>TypeID)
@@ -58,9 +60,9 @@ namespace EasyAccPlusServer.Financial
                 bankComboBox.Items.Add(bank);
             if (bankComboBox.Items.Count > 0) bankComboBox.SelectedIndex = 0;
             if (typed) Fill(typeComboBox, typeIds, "SELECT ID, Name FROM " + Table + "Types ORDER BY Name");
-            if (editingId != 0)
+            if (sourceId != 0)
             {
-                OleDbDataReader Dr = new OleDbCommand("SELECT * FROM " + Table + " WHERE " + Table + "ID=" + editingId, DatabaseHelper.MainConnection).ExecuteReader();
+                OleDbDataReader Dr = new OleDbCommand("SELECT * FROM " + Table + " WHERE " + Table + "ID=" + sourceId, DatabaseHelper.MainConnection).ExecuteReader();
                 if (Dr.Read())
                 {
                     dateTextBox.Text = PersianDateHelper.FormatPersianDateNumeric((DateTime)Dr[Table + "Date"]);
