@@ -49,6 +49,11 @@ namespace EasyAccPlusServer.Tests
             Start();
             Start();
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TblOptions WHERE ID=4")));
+
+            // and one without the display option -4 too
+            Run("DELETE FROM TblOptionsDisplay WHERE ID=-4");
+            Start();
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TblOptionsDisplay WHERE ID=-4")));
         }
 
         [Fact]

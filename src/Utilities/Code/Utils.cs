@@ -609,22 +609,22 @@ namespace ValdaLor.Code
                 di = new DisplayInfo();
                 OleDbDataReader fr = new OleDbCommand("SELECT * FROM TblOptionsDisplay", DatabaseHelper.MainConnection).ExecuteReader();
                 fr.Read();
-                if (fr["Name"].ToString() == "True")
+                if (fr["Val"].ToString() == "True")
                     di.Name = 1;
-                if (fr["Logo"].ToString() == "True")
+                if (fr["Val"].ToString() == "True")
                     di.Logo = 1;
                 fr.Read();
-                if (fr["Name"].ToString() == "True")
+                if (fr["Val"].ToString() == "True")
                     di.Tel = 1;
-                if (fr["Name"].ToString() == "True")
+                if (fr["Val"].ToString() == "True")
                     di.FactorGroup = 1;
                 fr.Read();
-                if (fr["Name"].ToString() == "True")
+                if (fr["Val"].ToString() == "True")
                     di.Address = 1;
-                if (fr["Name"].ToString() == "True")
+                if (fr["Val"].ToString() == "True")
                     di.FactorSubGroup = 1;
                 fr.Read();
-                if (fr["Name"].ToString() == "True")
+                if (fr["Val"].ToString() == "True")
                     di.FactorSerial = 1;
                 fr.Close();
                 hasinfo = true;
