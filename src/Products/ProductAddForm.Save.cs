@@ -46,7 +46,7 @@ namespace EasyAccPlusServer.Products
                 }
                 else if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Inventory)
                 {
-                    insertProductQry = "INSERT INTO Products (ProductId, ProductName,CurrName,CurrPath,BarcodeNumber, Note, ManagerId, CategoryId, AlertQuantity,CompPer,CompVal,UserId,ItemDesc,ItemModel) VALUES (@ProductId, @ProductName,@CurrName,@CurrPath,@BarcodeNumber, @Note, @ManagerId, @CategoryId, @AlertQuantity,@CompPer,@CompVal,@UserId,@ItemDesc,@ItemModel)";
+                    insertProductQry = "INSERT INTO Products (ProductId, ProductName,CurrName,ItemDesc, ManagerId, CategoryId, Note, AlertQuantity,CompPer,CompVal,UserId) VALUES (@ProductId, @ProductName,@CurrName,@ItemDesc, @ManagerId, @CategoryId, @Note, @AlertQuantity,@CompPer,@CompVal,@UserId)";
                 }
                 else if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
                 {
@@ -132,7 +132,7 @@ namespace EasyAccPlusServer.Products
                 }
                 else if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Inventory)
                 {
-                    insertProductQry = "UPDATE Products SET ProductName=@ProductName,CurrName=@CurrName,CurrPath=@CurrPath,BarcodeNumber=@BarcodeNumber,Note=@Note, ManagerId=@ManagerId, CategoryId=@CategoryId, AlertQuantity=@AlertQuantity,CompPer=@CompPer,CompVal=@CompVal,UserId=@UserId,ItemDesc=@ItemDesc,ItemModel=@ItemModel WHERE [ProductId]=@ProductId";
+                    insertProductQry = "UPDATE Products SET ProductName=@ProductName,CurrName=@CurrName,ItemDesc=@ItemDesc, ManagerId=@ManagerId, CategoryId=@CategoryId, Note=@Note, AlertQuantity=@AlertQuantity,CompPer=@CompPer,CompVal=@CompVal,UserId=@UserId WHERE [ProductId]=@ProductId";
                 }
                 else if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.Order)
                 {

@@ -180,6 +180,22 @@ namespace EasyAccPlusServer.Tests
             Assert.Equal(1600.0, Scalar("SELECT SellingPrice FROM Products WHERE ProductId = 1"));
             Assert.Equal("SN-7", Scalar("SELECT CurrName FROM Products WHERE ProductId = 2"));
             Assert.Equal("مداد قرمز", Scalar("SELECT ProductName FROM Products WHERE ProductId = 2"));
+
+            // the inventory edition adds and edits a product with the columns it has
+            AppState.ProgramSettings.SelectedSoftware = Constants.Softwares.Inventory;
+            try
+            {
+                add = OpenProduct(0, "ProductListAdd.HelpProNew");
+                Field<TextBox>(add, "nameTextBox").Text = "نرم";
+                SaveProduct(add, "پاک کن", "0", "0");
+                SaveProduct(OpenProduct(3, "ProductListEdit.HelpProEdit"), "پاک کن سفید", "0", "0");
+            }
+            finally
+            {
+                AppState.ProgramSettings.SelectedSoftware = Constants.Softwares.AccountingPlus;
+            }
+            Assert.Equal("پاک کن سفید", Scalar("SELECT ProductName FROM Products WHERE ProductId = 3"));
+            Assert.Equal("نرم", Scalar("SELECT ItemDesc FROM Products WHERE ProductId = 3"));
         }
 
         [Fact]
