@@ -106,6 +106,12 @@ namespace EasyAccPlusServer.Tests
                 Assert.Equal("دریافت", rows.Find(r => r[2] == LedgerServiceCode(11, 1))[3]);
                 Assert.Contains(Money(22000), Html(form, "wbReport"));
                 Assert.DoesNotContain(Money(99000), Html(form, "wbReport"));
+
+                // the AS edition's filter is whole SQL too
+                AppState.ProgramSettings.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.AS;
+                try { Call(form, "miReport_Click"); }
+                finally { AppState.ProgramSettings.SelectedSoftware = ValdaLor.Classes.Constants.Softwares.AccountingPlus; }
+                Assert.Empty(Get<List<string[]>>(form, "rows"));
             }
         }
 

@@ -307,9 +307,9 @@ namespace EasyAccPlusServer.Dafater
 				condition = string.Concat(new object[]
 				{
 					condition,
-					" AND BSTANKAR>0 AND ACCKIND=",
+					" AND BSTANKAR>0 AND ACCKIND='",
 					ValdaLor.Code.Utils.DisplayData.CompanyType,
-					""
+					"'"
 				});
 			}
 			if (AppState.ProgramSettings.SelectedSoftware == ValdaLor.Classes.Constants.Softwares.AS)
@@ -317,9 +317,11 @@ namespace EasyAccPlusServer.Dafater
 				condition = string.Concat(new object[]
 				{
 					condition,
-					" AND ACTIVE in (4,9) and docdate between ",
+					" AND ACTIVE in (4,9) and docdate between '",
 					ValdaLor.Code.Utils.DisplayData.CompanyType,
-					" and "
+					"' and '",
+					ValdaLor.Code.Utils.DisplayData.CompanyType,
+					"'"
 				});
 			}
 			return condition + " AND TAFSILITYPE IN (101,102,104,105)";
