@@ -20,7 +20,7 @@ namespace EasyAccPlusServer.Tests
                 form.Show();
                 ToolStripComboBox persons = Get<ToolStripComboBox>(form, "m_cmbPersons");
                 persons.SelectedIndex = persons.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "رضا");
-                Call(form, "m_btnShow_Click");
+                Get<ToolStrip>(form, "m_toolStrip").Items.OfType<ToolStripButton>().Single(b => b.Text == "گزارش").PerformClick();
                 List<string[]> rows = Get<List<string[]>>(form, "m_list");
 
                 Assert.Equal(3, rows.Count);

@@ -21,9 +21,9 @@ namespace EasyAccPlusServer.Dafater {
 		private ToolStripButton m_btnPrint;
 		private ToolStrip m_toolStrip;
 		private ToolStripSeparator m_toolStripSeparator1;
-		private ToolStripButton m_btnExcel;
-		private ToolStripComboBox m_cmbPaperSize;
 		private ToolStripButton m_btnShow;
+		private ToolStripComboBox m_cmbPaperSize;
+		private ToolStripButton m_btnExcel;
 		private SaveFileDialog m_saveExcelDialog;
 		private ToolStrip m_toolStrip1;
 		private ToolStripLabel m_lblDaftarOf;
@@ -449,8 +449,8 @@ namespace EasyAccPlusServer.Dafater {
 			this.m_toolStrip = new System.Windows.Forms.ToolStrip();
 			this.m_toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.m_cmbPaperSize = new System.Windows.Forms.ToolStripComboBox();
-			this.m_btnExcel = new System.Windows.Forms.ToolStripButton();
 			this.m_btnShow = new System.Windows.Forms.ToolStripButton();
+			this.m_btnExcel = new System.Windows.Forms.ToolStripButton();
 			this.m_btnPdf = new System.Windows.Forms.ToolStripButton();
 			this.m_btnHide = new System.Windows.Forms.ToolStripButton();
 			this.m_saveExcelDialog = new System.Windows.Forms.SaveFileDialog();
@@ -515,8 +515,8 @@ namespace EasyAccPlusServer.Dafater {
             this.m_btnPageSetup,
             this.m_toolStripSeparator1,
             this.m_cmbPaperSize,
-            this.m_btnExcel,
             this.m_btnShow,
+            this.m_btnExcel,
             this.m_btnPdf,
             this.m_btnHide});
 			this.m_toolStrip.Location = new System.Drawing.Point(0, 0);
@@ -541,25 +541,25 @@ namespace EasyAccPlusServer.Dafater {
 			this.m_cmbPaperSize.Name = "m_cmbPaperSize";
 			this.m_cmbPaperSize.Size = new System.Drawing.Size(75, 25);
 			// 
-			// m_btnExcel
-			// 
-			this.m_btnExcel.Image = global::EasyAccPlusServer.Properties.Resources.Report_16;
-			this.m_btnExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.m_btnExcel.Name = "m_btnExcel";
-			this.m_btnExcel.Size = new System.Drawing.Size(60, 22);
-			this.m_btnExcel.Text = "اکسل";
-			this.m_btnExcel.ToolTipText = "ارسال به اکسل";
-			this.m_btnExcel.Click += new System.EventHandler(this.m_btnShow_Click);
-			// 
 			// m_btnShow
 			// 
-			this.m_btnShow.Image = global::EasyAccPlusServer.Properties.Resources.Excel_16;
+			this.m_btnShow.Image = global::EasyAccPlusServer.Properties.Resources.Report_16;
 			this.m_btnShow.ImageTransparentColor = System.Drawing.Color.Magenta;
 			this.m_btnShow.Name = "m_btnShow";
-			this.m_btnShow.Size = new System.Drawing.Size(102, 22);
-			this.m_btnShow.Text = "ذخیره اکسل";
-			this.m_btnShow.ToolTipText = "ذخیره اکسل";
-			this.m_btnShow.Click += new System.EventHandler(this.m_btnExcel_Click);
+			this.m_btnShow.Size = new System.Drawing.Size(60, 22);
+			this.m_btnShow.Text = "گزارش";
+			this.m_btnShow.ToolTipText = "تهیه گزارش";
+			this.m_btnShow.Click += new System.EventHandler(this.m_btnShow_Click);
+			// 
+			// m_btnExcel
+			// 
+			this.m_btnExcel.Image = global::EasyAccPlusServer.Properties.Resources.Excel_16;
+			this.m_btnExcel.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.m_btnExcel.Name = "m_btnExcel";
+			this.m_btnExcel.Size = new System.Drawing.Size(102, 22);
+			this.m_btnExcel.Text = "ذخیره اکسل";
+			this.m_btnExcel.ToolTipText = "ذخیره اکسل";
+			this.m_btnExcel.Click += new System.EventHandler(this.m_btnExcel_Click);
 			// 
 			// m_btnPdf
 			// 
