@@ -1002,8 +1002,9 @@ namespace PersianDateUtilities
 
         public static int GetPersianYearSeasonKey(DateTime date)
         {
-            string year = date.Year.ToString();
-            string month = date.Month.ToString(StringTable2.StringTable.Lookup2(-1455774207 ^ -1455772109));
+            PersianCalendar calendar = new PersianCalendar();
+            string year = calendar.GetYear(date).ToString();
+            string month = calendar.GetMonth(date).ToString(StringTable2.StringTable.Lookup2(-1455774207 ^ -1455772109));
             string season = "";
 
             if (month == StringTable2.StringTable.Lookup2(-1517188674 ^ -1517233302) || month == StringTable2.StringTable.Lookup2(2083407048 ^ 2083460708) || month == StringTable2.StringTable.Lookup2(~83055647 ^ -82970196))

@@ -88,6 +88,7 @@ namespace EasyAccPlusServer.Tests
         public void ChartKeysGroupPersianMonthsIntoSeasons()
         {
             Assert.Equal(14032, PersianDateHelper.GetPersianYearMonthLengthKey(new DateTime(2024, 6, 21)));
+            Assert.Equal(14032, PersianDateHelper.GetPersianYearSeasonKey(new DateTime(2024, 6, 21)));
             Assert.Equal("تابستان 1403", PersianDateHelper.FormatSeason(14032));
             Assert.Equal("تیر 1403", PersianDateHelper.FormatPersianMonth(140304));
         }
