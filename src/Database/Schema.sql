@@ -208,6 +208,8 @@ CREATE TABLE [Sell] (SellID INT PRIMARY KEY, SellNumber TEXT(50), SellDate DATET
   SellDesc MEMO, SellDiscount DOUBLE DEFAULT 0, SellTax DOUBLE DEFAULT 0, SellTotal DOUBLE DEFAULT 0, SellStar BIT DEFAULT FALSE,
   SellPre BIT DEFAULT FALSE, FactorCommitment INT DEFAULT 0, Send1 DOUBLE DEFAULT 0, Send2 DOUBLE DEFAULT 0, Send3 INT DEFAULT 0,
   FactorProject TEXT(255), Sent BIT DEFAULT FALSE, UserID INT);
+-- The post print of a sell invoice (PostPrintFrom) reads its party through Factors.
+CREATE VIEW Factors AS SELECT SellID AS ID, PersonID FROM [Sell];
 CREATE TABLE Sellgoods (ID INT PRIMARY KEY, SellID INT, ProductID INT, ProductName TEXT(255), GroupName TEXT(100),
   SubGroupName TEXT(100), SerialNumber TEXT(100), Description TEXT(255), Unit TEXT(50), Quantity DOUBLE DEFAULT 0,
   Price DOUBLE DEFAULT 0, Discount DOUBLE DEFAULT 0, Tax DOUBLE DEFAULT 0);

@@ -143,5 +143,20 @@ namespace EasyAccPlusServer.Tests
             Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(150000, true)), html);
             Assert.Contains(PersianDateHelper.LocalizeDigitsForDisplay(Utils.ToNumberString(20000, true)), html);
         }
+
+        [Fact]
+        public void ThePostPrintOfASellInvoiceNamesItsPartyAndTakesTheLogo()
+        {
+            using (PostPrintFrom form = new PostPrintFrom(1))
+            {
+                form.Show();
+                Field<ValdaLor.Controls.ToolStripCheckBox>(form, "chkPrintLogo").Checked = true;
+                object browser = Field<object>(form, "webBrowser");
+                string html = (string)browser.GetType().GetProperty("DocumentText").GetValue(browser);
+
+                Assert.Contains("آقای علی رضایی", html);
+                Assert.Contains("\\Logo.jpg'", html);
+            }
+        }
     }
 }

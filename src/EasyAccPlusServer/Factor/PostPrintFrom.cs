@@ -187,7 +187,7 @@ namespace EasyAccPlusServer.Factor
             reader.Close();
             DatabaseHelper.MainConnection.Close();
             string he = "<div id=logo></div>";
-            string fo = "<div id='tj'><img " + ImageSize + " src='" + AppState.ProgramSettings.AppDirectory + "'></div>";
+            string fo = "<div id='tj'><img " + ImageSize + " src='" + AppState.ProgramSettings.AppDirectory + "\\Logo.jpg'></div>";
 
             StringBuilder sb = new StringBuilder();
             sb.Append("<html>");
