@@ -229,7 +229,7 @@ namespace ReceiptPrinting2
                 string signLine = @" _____ ";
                 if (display.SignDescList[2].SignDigitalEnable)
                 {
-                    signLine = @" <img height=0.4cm width=2cm src=""" + @"file:///" + AppState.ProgramSettings.AppDirectory + @"""> ";
+                    signLine = @" <img height=0.4cm width=2cm src=""" + @"file:///" + AppState.ProgramSettings.AppDirectory + @"\Sign.jpg""> ";
                 }
                 if (title.Contains("收"))
                 {
@@ -498,7 +498,7 @@ namespace ReceiptPrinting2
                 string signLine = @" ____________ ";
                 if (display.SignDescList[2].SignDigitalEnable)
                 {
-                    signLine = @" <img height=" + @"""" + width * 0.4 + @"""" + @"cm width=2cm" + @" src=""" + @"file:///" + AppState.ProgramSettings.AppDirectory + @"""> ";
+                    signLine = @" <img height=" + @"""" + width * 0.4 + @"""" + @"cm width=2cm" + @" src=""" + @"file:///" + AppState.ProgramSettings.AppDirectory + @"\Sign.jpg""> ";
                 }
                 if (title.Contains("收"))
                 {

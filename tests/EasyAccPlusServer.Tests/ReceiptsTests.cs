@@ -81,6 +81,16 @@ namespace EasyAccPlusServer.Tests
         }
 
         [Fact]
+        public void AWarehouseReceiptSignedDigitallyShowsTheSignatureImage()
+        {
+            Invoice(out List<string> labels, out List<string> values);
+            Utils.DisplayData.SignDescList[2].SignEnable = Utils.DisplayData.SignDescList[2].SignDigitalEnable = true;
+            Utils.DisplayData.SignDescList[2].SignCount = 1;
+
+            Assert.Contains("\\Sign.jpg", ReceiptPrinting2.ReceiptFormatter.BuildFullReceipt("رسید انبار", Headers, Rows(), true, labels, values));
+        }
+
+        [Fact]
         public void AReceiptTakesTheReceiptTitleAndThePartyOfTheInvoice()
         {
             Invoice(out List<string> labels, out List<string> values);
